@@ -1,0 +1,7 @@
+namespace GARSATRO.Src
+{
+    /// <summary>
+    /// Delegate to be used by all the screens
+    /// </summary>
+    public delegate void CultureChanged();
+}

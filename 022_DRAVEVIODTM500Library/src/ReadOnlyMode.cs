@@ -1,0 +1,11 @@
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>
+    /// Explicit 0 and 1 so the values can be stored or cast as integers.
+    /// </summary>
+    public enum ReadOnlyMode
+    {
+        Disabled = 0,
+        Enabled = 1
+    } 
+}

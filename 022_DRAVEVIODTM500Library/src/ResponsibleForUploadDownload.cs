@@ -1,0 +1,11 @@
+namespace DRAVEVIO.DTM500.Library
+{
+    /// <summary>
+    /// Says whether the library or the driver does an upload or download.
+    /// </summary>
+    public enum ResponsibleForUploadDownload
+    {
+        Library,
+        Driver
+    }
+}
