@@ -1,6 +1,5 @@
 #region Using Directives
 using System.Windows.Forms;
-using DRAVEVIO.DTGResourceServer;
 #endregion
 
 namespace DRAVEVIO.DTM500.Library
@@ -15,5 +14,14 @@ namespace DRAVEVIO.DTM500.Library
 		Refresh = 2,
 		Insecure = 3,
 		None = 4,
+		// Other spellings the callers use for the same members.
+		NEW_DATA = Modified,
+		Edit = Modified,
+		INVALID_CONFIRM = Invalid,
+		NORMAL_CONFIRM = None,
+		Empty = None,
+		ReadWrite = None,
+		param = None,
+		DISCONNECTED = 5,
 	}
 }

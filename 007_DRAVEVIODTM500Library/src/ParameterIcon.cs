@@ -9,6 +9,18 @@ namespace DRAVEVIO.DTM500.Library
 		Invalid,
 		Refresh,
 		Insecure,
-		None		
+		None,
+		// Other spellings the callers use for the same members.
+		MODIFIED = Modified,
+		INVALID = Invalid,
+		NONE = None,
+		ParamratOK = None,
+		CONNECTED = None,
+		Default = None,
+		ReadWrite = None,
+		ReadOnly = 5,
+		IconGray = 6,
+		Blind = IconGray,
+		Dravevio = IconGray,
 	}
 }

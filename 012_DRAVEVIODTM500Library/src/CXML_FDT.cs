@@ -1,6 +1,7 @@
 using System;
 using System.Xml;
 using System.Diagnostics;
+using Jigfdt.Fdt100;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -21,7 +22,7 @@ namespace DRAVEVIO.DTM500.Library
         /// Every trace line gets the same "DTM500.Library:" prefix so these entries can be picked
         /// out of a shared trace output.
         /// </summary>
-        public static void TraceMessage(TraceLevel eTraceLvl, string lpOutputString)
+        public static void TraceMessage(enmTraceLevel eTraceLvl, string lpOutputString)
         {
             // The ID field is always written empty, which keeps the column layout the same on
             // every trace line.
@@ -37,14 +38,14 @@ namespace DRAVEVIO.DTM500.Library
             // An empty or null file name means the XML came from memory rather than a file, so a
             // generic parser message is logged instead.
             if (!string.IsNullOrEmpty(fileName))
-                TraceMessage(TraceLevel.TRC_ERROR, "Invalid XML file :" + fileName);
+                TraceMessage(enmTraceLevel.TRC_ERROR, "Invalid XML file :" + fileName);
             else
-                TraceMessage(TraceLevel.TRC_ERROR, "Parser error!");
-            TraceMessage(TraceLevel.TRC_ERROR, "Message      : " + objException.Message);
-            TraceMessage(TraceLevel.TRC_ERROR, "Source text  : " + objException.SourceUri);
-            TraceMessage(TraceLevel.TRC_ERROR, "Error   : " + objException.ToString());
-            TraceMessage(TraceLevel.TRC_ERROR, "Line number  : " + objException.LineNumber);
-            TraceMessage(TraceLevel.TRC_ERROR, "File position: " + objException.LinePosition);
+                TraceMessage(enmTraceLevel.TRC_ERROR, "Parser error!");
+            TraceMessage(enmTraceLevel.TRC_ERROR, "Message      : " + objException.Message);
+            TraceMessage(enmTraceLevel.TRC_ERROR, "Source text  : " + objException.SourceUri);
+            TraceMessage(enmTraceLevel.TRC_ERROR, "Error   : " + objException.ToString());
+            TraceMessage(enmTraceLevel.TRC_ERROR, "Line number  : " + objException.LineNumber);
+            TraceMessage(enmTraceLevel.TRC_ERROR, "File position: " + objException.LinePosition);
             // A position of zero means the exception carries no column, so no excerpt is
             // attempted.
             if (objException.LinePosition != 0)
@@ -64,7 +65,7 @@ namespace DRAVEVIO.DTM500.Library
                     // A start at or past the end of the text gives a length of zero or less, and
                     // the excerpt is skipped so Substring never throws.
                     if (li_length > 0)
-                        TraceMessage(TraceLevel.TRC_ERROR, "Text part: " + str_SourceText.Substring(li_start, li_length));
+                        TraceMessage(enmTraceLevel.TRC_ERROR, "Text part: " + str_SourceText.Substring(li_start, li_length));
                 }
             }
         }
@@ -133,7 +134,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (Exception e)
             {
-                Debugging.TraceMessage(TraceLevel.TRC_ERROR, "Error occred in LoadElement method of CXML_FDT: " + e.Message);
+                Debugging.TraceMessage(enmTraceLevel.TRC_ERROR, "Error occred in LoadElement method of CXML_FDT: " + e.Message);
             }
         }
 
@@ -420,7 +421,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (Exception e)
             {
-                Debugging.TraceMessage(TraceLevel.TRC_ERROR, "Error occred in LoadElement method of CXML_Variant: " + e.Message);
+                Debugging.TraceMessage(enmTraceLevel.TRC_ERROR, "Error occred in LoadElement method of CXML_Variant: " + e.Message);
             }
         }
 
@@ -998,7 +999,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (Exception e)
             {
-                Debugging.TraceMessage(TraceLevel.TRC_ERROR, "Error occred in LoadElement method of CXML_FDTUserMessage: " + e.Message);
+                Debugging.TraceMessage(enmTraceLevel.TRC_ERROR, "Error occred in LoadElement method of CXML_FDTUserMessage: " + e.Message);
             }
         }
 
@@ -1194,7 +1195,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (Exception e)
             {
-                Debugging.TraceMessage(TraceLevel.TRC_ERROR, "Error occred in LoadElement method of CXML_StringData: " + e.Message);
+                Debugging.TraceMessage(enmTraceLevel.TRC_ERROR, "Error occred in LoadElement method of CXML_StringData: " + e.Message);
             }
         }
 

@@ -4,8 +4,6 @@ using System.Globalization;
 using System.Threading;
 using System.Text;
 using Microsoft.Win32;
-using DRAVEVIO.DTM500.Library.DTGDebugger;
-using DRAVEVIO.DTM500.Library.DTGInterfaces.Domain;
 using System.Runtime.InteropServices;
 
 namespace DRAVEVIO.DTM500.Library

@@ -2,12 +2,8 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Globalization;
-using DRAVEVIO.DTGTrace;
 using DRAVEVIO.DTM500;
 using DRAVEVIO.DTM500.Library;
-using DTGCommonUtil;
-using DTGDDManager;
-using DTGDlg;
 
 namespace DRAVEVIO.DTM500.Library {
     /// <summary>
@@ -1153,7 +1149,7 @@ namespace DRAVEVIO.DTM500.Library {
         }
 
         public GeneralCodes GetItemOldDoubleValue(DTGSVItem item, ref double dblReturnValue) {
-            GeneralCodes theGC = DTM500.GeneralCodes.ERROR;
+            GeneralCodes theGC = GeneralCodes.ERROR;
             if (item == null) { return theGC; }
             if (item.DataType == DataTypeId.SINGLEDIMARRAY_OF_BYTE || item.DataType == DataTypeId.UNSIGNED_INTEGER) {
                 theGC = appletItemManager.fncGetUIntOldValue(item.ItemHandle, ref dblReturnValue);

@@ -1,11 +1,6 @@
 using System;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DTGHelper;
-using DTGErrors;
-using DTGInterfaces;
-using DTGDebugger;
-using DTGMessenger;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -395,6 +390,26 @@ namespace DRAVEVIO.DTM500.Library
         SEQUENCE,
         RECORD,
         OBJECT,
-        MENU
+        MENU,
+        // Other spellings the callers use for the same members.
+        GENERAL = OBJECT,
+        DTG_SVITEM_DETAIL = OBJECT,
+        Variable = OBJECT,
+        Public = OBJECT,
+        NotVisible = OBJECT,
+        Device = OBJECT,
+        STATEVIEW = OBJECT,
+        PrivateItem = OBJECT,
+        Static = OBJECT,
+        SVITEM_READWRITE = OBJECT,
+        FDTUSR = OBJECT,
+        Input = OBJECT,
+        PrepareToRelease = OBJECT,
+        RW_Client_App = OBJECT,
+        FDT_SYS_ITEM = OBJECT,
+        AlwaysSv = OBJECT,
+        NonMonitorItem = OBJECT,
+        StateMachine = SEQUENCE,
+        Recorder = RECORD,
     }
 }

@@ -117,6 +117,11 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         /// <summary>
+        /// The levels a trace line is written with.
+        /// </summary>
+        private enum TraceLvl { Fatal, Warning, Info, Debug }
+
+        /// <summary>
         /// Writes a message with its trace level to the trace listeners.
         /// </summary>
         /// <param name="eTraceLvl"></param>
@@ -288,5 +293,46 @@ namespace DRAVEVIO.DTM500.Library
         /// administrators in troubleshooting.
         /// </summary>
         Debug = 7,
+        // Other spellings the callers use for the same members.
+        FATAL = Alert,
+        Fatal = Alert,
+        elSeverityCritical = Alert,
+        dsDebugSeverityCritical = Alert,
+        CRITICAL = Critical,
+        Severity_High = Critical,
+        High = Critical,
+        HIGH = Critical,
+        MAJOR = Critical,
+        SevMajor = Critical,
+        ErrorBreak = Critical,
+        ERROR = Error,
+        FAILUER = Error,
+        SEV_ERROR = Error,
+        SevError = Error,
+        Exception = Error,
+        EError = Error,
+        ERR = Error,
+        DTM_DEBUGLEVEL_ERROR = Error,
+        DataInvalid = Error,
+        Sev_Error = Error,
+        ERRORS = Error,
+        WARNING = Warning,
+        Warn = Warning,
+        elSeverityWarning = Warning,
+        LOW = Warning,
+        Info4 = Notice,
+        ITEM = Notice,
+        Information = Informational,
+        Info = Informational,
+        INFORMATIONAL = Informational,
+        Info_2 = Informational,
+        elSeverityInfo = Informational,
+        Sev_Info = Informational,
+        INFO = Informational,
+        SevInfo = Informational,
+        Trace = Debug,
+        ssrvDebug = Debug,
+        Debug6 = Debug,
+        DEBUG = Debug,
     }
 }

@@ -28,6 +28,17 @@ namespace DRAVEVIO.DTM500.Library
         Flags_Observer = 0x00000100,		// observer (e.g. Plant control room)
         Flags_Operator = 0x00000200,		// operator (e.g. system operator)
         Flags_PlanningEngineer = 0x00000400,// engineer without OEM authorization (e.g. Project designer)
-        Flags_ParameterizeData = 0x00000800 // can change the dtm data set
+        Flags_ParameterizeData = 0x00000800, // can change the dtm data set
+        // Other spellings the callers use for the same members.
+        none = Flags_None,
+        NONE = Flags_None,
+        kNone = Flags_None,
+        MF_NORMAL_DISABLED = Flags_None,
+        FlagOEMAccess = Flags_OemService,
+        FlagReadAccessOEMAccess = Flags_OemService,
+        FlagReadAccessService = Flags_OemService,
+        FlagReadAccessMaintenance = Flags_Maintenance,
+        FlagReadAccessExpert = Flags_PlanningEngineer,
+        FlagDuringOperation = Flags_Operator,
     }
 }

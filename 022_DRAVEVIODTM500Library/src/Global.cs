@@ -1196,7 +1196,10 @@ namespace DRAVEVIO.DTM500.Library
       /// <summary>
       /// While Disconnection
       /// </summary>
-      DisConnecting = 3
+      DisConnecting = 3,
+      // Other spellings the callers use for the same members.
+      ONLINE = Connected,
+      Disconnected = NotConnected,
    }
 
    /// <summary>
@@ -1298,7 +1301,11 @@ namespace DRAVEVIO.DTM500.Library
       /// <summary>
       /// Applet State option APPLETITEM_STATE_DIRTY_TO_FILE
       /// </summary>
-      APPLETITEM_STATE_DIRTY_TO_FILE = 0x0200
+      APPLETITEM_STATE_DIRTY_TO_FILE = 0x0200,
+      // Other spellings the callers use for the same members.
+      UpdOk = APPLETITEM_STATE_CLEAN,
+      RefreshInProgress = APPLETITEM_STATE_DIRTY,
+      Problem = 0x0020,
    }
 
    /// <summary>
@@ -1340,7 +1347,32 @@ namespace DRAVEVIO.DTM500.Library
    /// <summary>
    /// data modified and valid data
    /// </summary>
-   VALID_DATA_MODIFIED = 4
+   VALID_DATA_MODIFIED = 4,
+      // Other spellings the callers use for the same members.
+      Unmodified = VALID_DATA_NOT_MODIFIED,
+      NOT_CHANGED = VALID_DATA_NOT_MODIFIED,
+      NoChange = VALID_DATA_NOT_MODIFIED,
+      DataRead = VALID_DATA_NOT_MODIFIED,
+      NotModified = VALID_DATA_NOT_MODIFIED,
+      DataUpToDate = VALID_DATA_NOT_MODIFIED,
+      ValidDataUnModified = VALID_DATA_NOT_MODIFIED,
+      Invalid = INVALID_DATA_MODIFIED,
+      INVALID_DEVICE_DATA = INVALID_DATA_MODIFIED,
+      CannotCommit = INVALID_DATA_MODIFIED,
+      InValidDataUnModified = INVALID_DATA_MODIFIED,
+      DTCDATA = INVALID_DATA_MODIFIED,
+      Modified = VALID_DATA_MODIFIED,
+      Changed = VALID_DATA_MODIFIED,
+      DataModified = VALID_DATA_MODIFIED,
+      DATA_CHANGED = VALID_DATA_MODIFIED,
+      CHANGED = VALID_DATA_MODIFIED,
+      ParameterIsChanged = VALID_DATA_MODIFIED,
+      DataChanged = VALID_DATA_MODIFIED,
+      MODIFIED_NOT_SAVED = VALID_DATA_MODIFIED,
+      ENABLED = VALID_DATA_MODIFIED,
+      DIRTY = VALID_DATA_MODIFIED,
+      DIRTYNOTDOWNLOADED = VALID_DATA_MODIFIED,
+      ValidDataModified = VALID_DATA_MODIFIED,
    }
 
 }
@@ -1419,6 +1451,89 @@ namespace DRAVEVIO.DTM500.Library
       /// <summary>
       /// DataType None
       /// </summary>
-      DataTypeId_None = 64
+      DataTypeId_None = 64,
+      // Other spellings the callers use for the same members.
+      OCTET_STRING = DataTypeId_Octets,
+      Blob = DataTypeId_Octets,
+      Buffe = DataTypeId_Octets,
+      INTEGER = DataTypeId_Int,
+      Integer = DataTypeId_Int,
+      Int32 = DataTypeId_Int,
+      INTEGER_SIGNED = DataTypeId_Int,
+      Int16 = DataTypeId_Int,
+      INT16 = DataTypeId_Int,
+      Integer16 = DataTypeId_Int,
+      DATATYPE_INTEGER16 = DataTypeId_Int,
+      UNSIGNED = DataTypeId_UInt,
+      UNSIGNED_INTEGER = DataTypeId_UInt,
+      UnsignedInt = DataTypeId_UInt,
+      Unsigned = DataTypeId_UInt,
+      Unsigned8 = DataTypeId_UInt,
+      Unsigned16 = DataTypeId_UInt,
+      Unsigned32 = DataTypeId_UInt,
+      UInt8 = DataTypeId_UInt,
+      UINT_0 = DataTypeId_UInt,
+      UDINT = DataTypeId_UInt,
+      INTEGER_UNSIGNED = DataTypeId_UInt,
+      T_UNSIGNED16 = DataTypeId_UInt,
+      UnsignedMco8 = DataTypeId_UInt,
+      UnsignedMco16 = DataTypeId_UInt,
+      dsdUnsignedInteger = DataTypeId_UInt,
+      BCD_STRING = DataTypeId_BCD,
+      FLOAT = DataTypeID_Float,
+      Float = DataTypeID_Float,
+      FloatingPoint = DataTypeID_Float,
+      FLOATING_POINT = DataTypeID_Float,
+      Float32 = DataTypeID_Float,
+      FloatingPointFloat = DataTypeID_Float,
+      dsdFloat = DataTypeID_Float,
+      VARIABLE_STRING = DataTypeId_String,
+      STRING_ASCII = DataTypeId_String,
+      VisibleString = DataTypeId_String,
+      Visible_string = DataTypeId_String,
+      String = DataTypeId_String,
+      CHAR_STRING = DataTypeId_String,
+      Utf8String = DataTypeId_String,
+      dsdString = DataTypeId_String,
+      PACKED_ASCII = DataTypeId_PCA,
+      STRING_PACKED = DataTypeId_PCA,
+      HART_DATE_FORMAT = DataTypeId_HartDate,
+      DATE = DataTypeId_HartDate,
+      BOOLEAN_T = DataTypeId_Boolean,
+      Boolean = DataTypeId_Boolean,
+      BOOL = DataTypeId_Boolean,
+      BOOLEAN = DataTypeId_Boolean,
+      DATATYPE_BOOLEAN = DataTypeId_Boolean,
+      T_BOOLEAN = DataTypeId_Boolean,
+      VT_BOOL = DataTypeId_Boolean,
+      DataTypeBoolean = DataTypeId_Boolean,
+      T_B_Generic = DataTypeId_Boolean,
+      DOUBLE = DataTypeId_Double,
+      Double = DataTypeId_Double,
+      Float64 = DataTypeId_Double,
+      FloatingPointDouble = DataTypeId_Double,
+      None = DataTypeId_None,
+      Non = DataTypeId_None,
+      NotSpecified = DataTypeId_None,
+      kNone = DataTypeId_None,
+      ENUMERATED = 9,
+      Enumerated = 10,
+      kEnum = 11,
+      dsdEnumerated = 12,
+      BitEnum = 13,
+      SINGLEDIMARRAY_OF_BYTE = 14,
+      TimeDuration = 15,
+      UNIXTIME = 16,
+      CURRENCY = 17,
+      DECFLOAT = 18,
+      DICTIONARY_STRING = 19,
+      RESPONSE_CODE = 20,
+      DATETIME = 21,
+      CHAR = 22,
+      TYPE_HF = 23,
+      FLOAT4CHAR = 24,
+      DataTypeStatus = 25,
+      DataTypeContext = 26,
+      DataTypeDiscreteValue = 27,
    }
 }

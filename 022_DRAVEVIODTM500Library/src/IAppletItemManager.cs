@@ -26,7 +26,7 @@ namespace DRAVEVIO.DTM500.Library
         /// handle and iUpdateInterval sets how often the view is refreshed.
         /// </summary>
         [DispId(1610809376)]
-        GeneralCodes fncRegisterViewAtAppletItem(string sAppletItemName, bool bShadow, int lViewHandle, ref int lAppletItemHandle, int lUserlong, short iUpdateInterval);
+        GeneralCodes fncRegisterViewAtAppletItem(string sAppletItemName, bool bShadow, int lViewHandle, ref int lAppletItemHandle, int lUserlong = 0, short iUpdateInterval = 0);
 
         /// <summary>
         /// Same as the call without priority, but it adds a communication priority. It has no

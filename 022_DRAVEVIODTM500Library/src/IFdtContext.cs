@@ -1,4 +1,5 @@
 using System.Runtime.InteropServices;
+using Jigfdt.Fdt100;
 
 namespace DRAVEVIO.DTM500.Library
 {

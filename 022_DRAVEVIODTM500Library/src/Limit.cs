@@ -10,6 +10,8 @@ namespace DRAVEVIO.DTM500.Library
     {
         Limit_None,
         Limit_MinMax,
-        Limit_Set
+        Limit_Set,
+        // Other spellings the callers use for the same members.
+        NoLimit = Limit_None,
     }
 }

@@ -10,6 +10,13 @@ namespace DRAVEVIO.DTM500.Library
         Download,
         EasySetupUpload,
         EasySetupDownload,
-        Cancel
+        Cancel,
+        // Other spellings the callers use for the same members.
+        UploadDeviceConfiguration = Upload,
+        ParameterUpload = Upload,
+        DownloadDeviceConfiguration = Download,
+        ParameterDownload = Download,
+        ParameterDownload_EasySetup = EasySetupDownload,
+        UploadDownloadCancel = Cancel,
     }
 }

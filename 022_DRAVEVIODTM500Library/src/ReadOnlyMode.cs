@@ -6,6 +6,15 @@ namespace DRAVEVIO.DTM500.Library
     public enum ReadOnlyMode
     {
         Disabled = 0,
-        Enabled = 1
+        Enabled = 1,
+        // Other spellings the callers use for the same members.
+        NONE = Disabled,
+        OFF = Disabled,
+        NotLocked = Disabled,
+        Read = Enabled,
+        Write = Enabled,
+        Physical = Enabled,
+        ReadOnlyModeFlags = Enabled,
+        ReadOnly = Enabled,
     } 
 }

@@ -6,6 +6,9 @@ namespace DRAVEVIO.DTM500.Library
     public enum ResponsibleForUploadDownload
     {
         Library,
-        Driver
+        Driver,
+        // Other spellings the callers use for the same members.
+        DRIVER = Driver,
+        DeviceDriver = Driver,
     }
 }

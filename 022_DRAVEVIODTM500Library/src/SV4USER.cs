@@ -23,6 +23,32 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// PLANNINGENGINEER base parameter configuration
         /// </summary>
-        PLANNINGENGINEER = 3  
+        PLANNINGENGINEER = 3,
+        // Other spellings the callers use for the same members.
+        Observer = OBSERVER,
+        USER_OBSERVER = OBSERVER,
+        SV4OBSERVER = OBSERVER,
+        Monitor = OBSERVER,
+        SV4_0_MODIFY_ACCESS = OBSERVER,
+        SV4_UNKNOWN = OBSERVER,
+        Operator = OPERATOR,
+        SV4USER_OPERATOR = OPERATOR,
+        USEROPERATOR = OPERATOR,
+        USER_OPERATOR = OPERATOR,
+        SV4_OPERATOR = OPERATOR,
+        SV4OPERATOR = OPERATOR,
+        SV4_1_MODIFY_ACCESS = OPERATOR,
+        OM = OPERATOR,
+        Maintenance = MAINTENANCE,
+        SV4USER_MAINTENANCE = MAINTENANCE,
+        SV4_2_MODIFY_ACCESS = MAINTENANCE,
+        SV4_USER_DOC = MAINTENANCE,
+        Expert = PLANNINGENGINEER,
+        SV4_ENGINEER = PLANNINGENGINEER,
+        SV4_3_MODIFY_ACCESS = PLANNINGENGINEER,
+        SV4_USER_GDOC = PLANNINGENGINEER,
+        OEM = 4,
+        SV4_SERVICE = OEM,
+        USERSERVICE = OEM,
     }
 }

@@ -1,0 +1,16 @@
+using System;
+using System.IO;
+using DRAVEVIO.DTM500.Library;
+
+namespace DTM500.Tests
+{
+    /// <summary>Points the DTM at the installation that ships with the library, as the start does.</summary>
+    internal static class Install
+    {
+        internal static void Use()
+        {
+            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            DTM500Config.UpdateConfigFilePath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DTM500Config.xml"));
+        }
+    }
+}
