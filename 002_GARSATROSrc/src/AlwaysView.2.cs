@@ -225,7 +225,8 @@ namespace GARSATRO.Src
         Float,
         Boolean,
         String,
-        Octets
+        Octets,
+        Integer = UInt,
     } ;
 
 

@@ -252,6 +252,20 @@ namespace GARSATRO.Src
         {
             MINT_VERSION = 0,
             NON_MINT_VERSION = 1,
+            // The screens' names: the FCX1xx family runs the "..._FCX1xx_Version" sequences, as MINT_VERSION
+            // does in Do; every other type has its own value.
+            FCX1xx = MINT_VERSION,
+            FCX100 = MINT_VERSION,
+            FEX100 = 2,
+            FCX400Type = 3,
+            FCX4xx = FCX400Type,
+            Dynamic = 4,
+            DensiMass = 5,
+            Mag180 = 6,
+            OLD = 7,
+            TXMOTHERISENSOR = 8,
+            FailedTransmitter = 9,
+            None = 10,
         }
 
         public enum MenuStatusMasks
@@ -322,8 +336,8 @@ namespace GARSATRO.Src
 
         event EventHandler<CultureArgsEventArgs> IAlwaysView.OnCultureChanged
         {
-            add { OnCultureChanged += this.CultureChanged; }
-            remove { OnCultureChanged -= this.CultureChanged; }
+            add { OnCultureChanged += value; }
+            remove { OnCultureChanged -= value; }
         }
 
         bool IAlwaysView.CommunicationActive
@@ -1947,7 +1961,7 @@ namespace GARSATRO.Src
                 _objCurrentCulture = new CultureInfo(_intCountrycode);
                 if (OnCultureChanged != null)
                 {
-                    OnCultureChanged += this.CultureChanged;
+                    CultureChanged(this, null);
                 }
             }
         }

@@ -625,6 +625,9 @@ namespace GARSATRO.Src
                                               false, DTGSVItemType.DTG_SVITEM_DETAIL) == null)
                 DebugTrace.LogError(COMPONENT_NAME, "Failed to Register private applet item PRIV_APPLETITEM_PREPARE_TO_RELEASE");
 
+            if (dtgItems.Register(DataTypeId.BOOL, "&&private_Fdt&&Locked",
+                                              false, DTGSVItemType.DTG_SVITEM_DETAIL) == null)
+                DebugTrace.LogError(COMPONENT_NAME, "Failed to Register private applet item PRIV_APPLETITEM_FDT_LOCKED");
 
             if (dtgItems.Register(DataTypeId.UNSIGNED, "&&private&&CurrentSource",
                                               false, DTGSVItemType.DTG_SVITEM_DETAIL) == null)
@@ -1115,7 +1118,7 @@ namespace GARSATRO.Src
             // then cast to ConnectState. Any value without a matching member is still cast and
             // counts as not connected.
             ConnectState enmConnectState =
-                (ConnectState)Convert.ToInt16(dtgItems.GetItemCurrentValue(APPLETItems.PRIV_APPLETITEM_CONNECT),
+                (ConnectState)Convert.ToInt16(dtgItems.GetItemCurrentValue(GlobalConstants.PRIV_APPLETITEM_CONNECT),
                                               objCurrentCulture.NumberFormat);
 
             // Only CONNECTED sets blnIsConnected to true; every other state sets it to false.

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-using DTGSVItemManager;
 using DRAVEVIO.DTM500.Library;
-using DTGDebugger;
 
 
 

@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 
 
-using DTGSVItemManager;
-using DTGDebugger;
 
 namespace DRAVEVIO.DTM500.Library
 {

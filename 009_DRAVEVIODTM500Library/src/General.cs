@@ -30,6 +30,7 @@ namespace DRAVEVIO.DTM500.Library
         Connecting = 1,
         Connected = 2,
         Disconnecting = 3,
+        CONNECTED = Connected,
     }
 
     /// <summary>
@@ -53,7 +54,12 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Archive menus
         /// </summary>
-        None
+        None,
+        // The menu kinds 002 names: actions need the device, items work in both states, and
+        // picture menus (Connect, ConfigureModules) keep the state the host gives them.
+        DTGMENU_ACTION = Online,
+        DTGMENU_ITEM = Both,
+        DTGMENU_PICTURE = None,
     };
 
     /// <summary>

@@ -6,6 +6,7 @@ namespace DRAVEVIO.DTM500.Library
     public enum ItemListtype
     {
         DEVICE,
-        INSTANCE
+        INSTANCE,
+        siISA5_Variables = DEVICE,
     }
 }

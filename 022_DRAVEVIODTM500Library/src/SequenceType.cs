@@ -9,6 +9,7 @@ namespace DRAVEVIO.DTM500.Library
         /// Direction of a sequence: read from or write to the device.
         /// </summary>
         Read,
-        Write
+        Write,
+        Download = Write,
     }
 }

@@ -31,4 +31,12 @@ namespace DRAVEVIO.DTM500.Library
         siASI_DOWNLOAD_SUCCESS = StateInfo.DownloadSuccess,
         siASI_LOCAL_UPDATE = StateInfo.LocalUpdate,
     }
+
+    /// <summary>The same state bits under the host's name for them.</summary>
+    [Flags]
+    public enum enmAppletItemStateInfo
+    {
+        siASI_DOWNLOAD_SUCCESS = StateInfo.DownloadSuccess,
+        siASI_LOCAL_UPDATE = StateInfo.LocalUpdate,
+    }
 }
