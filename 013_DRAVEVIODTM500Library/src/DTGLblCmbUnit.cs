@@ -1265,7 +1265,15 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Denotes the Write Only To File state of the control.
         /// </summary>
-        WriteOnlyToFile = 3
+        WriteOnlyToFile = 3,
+        /// <summary>
+        /// Denotes a control that is read only in the file (data set); it locks like ReadOnly.
+        /// </summary>
+        ReadOnlyFile = 4,
+        /// <summary>
+        /// Denotes a control that the user may not see; it is disabled like ReadOnly.
+        /// </summary>
+        Invisible = 5
     }//end of enum UserStatus
 
 }//end of namespace DRAVEVIO.DTM500.Library

@@ -617,7 +617,7 @@ namespace DRAVEVIO.DTM500.Library
                         if (objControl.Items.Count > 0)
                         {
                             if (blnFirstLoad == true)
-                                objControl.intOriginalCombo = index;
+                                objControl.intOriginalCombo = iLastValue;
 
                             objControl.ListIndex_ = index;
                         }

@@ -3,10 +3,6 @@ using System;
 using System.Windows.Forms;
 using System.Drawing;
 using System.ComponentModel;
-using DTGDebugger;
-using DTGInterfaces;
-
-internal class resBitMap { }
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -484,7 +480,7 @@ namespace DRAVEVIO.DTM500.Library
             // Each enable or disable while bound to device data reloads the original from the
             // device. This makes the current device value the new baseline, which can clear the
             // Modified icon.
-            if (myClass != null && myClass.intDataSet == (int)DataSource.Device)
+            if (myClass != null && myClass.intDataSet == (int)ParameterSetType.DeviceData)
             {
                 int iValue = myClass.GetValue(true);
                 intOriginalShadowState = iValue;

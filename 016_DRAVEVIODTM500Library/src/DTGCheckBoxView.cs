@@ -1363,12 +1363,4 @@ namespace DRAVEVIO.DTM500.Library
         public delegate void AsynchDelegate(bool value);
         #endregion
     }//DTGCheckBoxView
-
-    //!To Show the Levels of User - updates in the UI based on this
-    internal enum UserStatus
-    {
-        ReadCycle = 0,
-        ReadOnly = 1,
-        ReadWrite = 2
-    }
 }//DRAVEVIO.DTM500.Library
