@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Collections;
-using DTG;
 using System.Globalization;
 
 namespace DRAVEVIO.DTM500.Library

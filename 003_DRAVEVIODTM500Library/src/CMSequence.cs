@@ -2,7 +2,6 @@ using System;
 using System.Collections;
 using System.IO;
 
-using DRAVEVIO.DTM500.Dlg;
 
 namespace DRAVEVIO.DTM500.Library
 { 

@@ -1,7 +1,5 @@
 namespace DRAVEVIO.DTM500.Library
 {
-    using DRAVEVIO.DTM500.Helper;
-    using DRAVEVIO.DTM500.Interface;
     using System;
     using System.ComponentModel;
     using System.Drawing;

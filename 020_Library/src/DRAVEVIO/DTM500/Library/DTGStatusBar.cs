@@ -1,14 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Data;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using System.Drawing.Design;
 
-using DTGDebugger;
-using DTGUtils;
 using System.Diagnostics;
 using System.Reflection;
 
@@ -1903,7 +1900,7 @@ namespace DRAVEVIO.DTM500.Library
                 // InitializeStringfromParent returns at once without a parent.
                 objParent = Parent;
 
-                IExposedUtils.GetIExposedFromParent<IResource>(Parent, out objExposed);               
+                IExposedUtils.GetIExposedFromParent<IResource>(Parent, ref objExposed);               
 
                 this.InitializeStringfromParent();
                 // A Form parent drives the wait cursor in UpdateGUIs; any other parent is only

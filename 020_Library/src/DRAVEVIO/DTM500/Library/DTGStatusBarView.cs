@@ -1,7 +1,5 @@
 namespace DRAVEVIO.DTM500.Library
 {
-    using DTGHelper;
-    using DTGUtils;
     using System;
     using System.Linq;
     using System.Windows.Forms;
@@ -891,7 +889,7 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     // Writes to the control handle looked up when the sequence name last changed;
                     // before that the handle is still 0.
-                    eResult = objAppletItemManager.PutUIntValue(intCurSeqCtrlItemHdl, (uint)Sequence.CancelSequence, false);
+                    eResult = objAppletItemManager.PutUIntValue(intCurSeqCtrlItemHdl, (int)Sequence.CancelSequence, false);
                     if (eResult == GeneralCodes.OK)
                     {
                         strLogMsg = "Cancelled the Sequence " + strCurSequence;
