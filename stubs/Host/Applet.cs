@@ -1,0 +1,207 @@
+// Stand-in for the applet of the generic DTM runtime (IApplet) and for the field device behind it, neither of which
+// can be had here. The device holds a value per object of the description. Writing 1 to &&Sequence_Control&&<name>
+// (or StartSequence, ForceSequence, StartAdjust) starts a sequence of the description, writing 2 aborts it. While it
+// runs, &&Sequence_State&&<name> shows it active and &&Sequence_Progress&&<name> climbs to 100; then a read sequence
+// copies the device's values into the data set, a write sequence copies the data set to the device, and the state
+// goes back to idle (0). The device refuses every value written to a code it checks (Refused in Device.xml): no key
+// is made for them. Members nobody calls throw NotSupportedException.
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using DRAVEVIO.DTM500.Library;
+
+namespace DTM500.Host
+{
+    public sealed class Applet : IApplet
+    {
+        private const string STATE = "&&Sequence_State&&", CONTROL = "&&Sequence_Control&&", PROGRESS = "&&Sequence_Progress&&";
+        private readonly AppletItemManager store;
+        // Running sequence -> progress.
+        private readonly Dictionary<string, int> running = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, Dictionary<string, object>> databases = new Dictionary<string, Dictionary<string, object>>();
+
+        /// <summary>The values the device holds, by object name.</summary>
+        public readonly Dictionary<string, object> Device = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+
+        public Applet(AppletItemManager store)
+        {
+            this.store = store;
+            foreach (ItemDef d in store.Description.Items.Values)
+                Device[d.Name] = d.Value;
+            foreach (string name in store.Description.Sequences.Keys)
+            {
+                store.Set(STATE + name, (double)Sequence.SEQUENCE_STATE_READY);
+                store.Set(CONTROL + name, (double)Sequence.SEQUENCE_ACTION_DO_NOTHING);
+                store.Set(PROGRESS + name, 0.0);
+            }
+            store.Written += item =>
+            {
+                if (!item.Name.StartsWith(CONTROL, StringComparison.OrdinalIgnoreCase))
+                    return;
+                string name = item.Name.Substring(CONTROL.Length);
+                double action = Convert.ToDouble(item.Current, CultureInfo.InvariantCulture);
+                if (action == (double)Sequence.SEQUENCE_ACTION_START)
+                    Start(name, 0);
+                else if (action == (double)Sequence.SEQUENCE_ACTION_ABORT)
+                    Stop(name, false);
+            };
+        }
+
+        public bool IsRunning(string name)
+        {
+            return running.ContainsKey(name);
+        }
+
+        /// <summary>The data set saved under that name in the frame's data base; "" is the instance's own.</summary>
+        public Dictionary<string, object> Database(string name)
+        {
+            Dictionary<string, object> database;
+            if (!databases.TryGetValue(name, out database))
+                databases[name] = database = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+            return database;
+        }
+
+        private GeneralCodes Start(string name, Sequence active)
+        {
+            SequenceDef s;
+            if (name == null || !store.Description.Sequences.TryGetValue(name, out s))
+                return GeneralCodes.SQM_E_ITEM_NOT_EXIST;
+            if (running.ContainsKey(name))
+                return GeneralCodes.SQM_E_BUSY;
+            if (active == 0)
+                active = s.Direction == DirectionTypeId.DirectionTypeId_Write ? Sequence.SEQUENCE_STATE_WRITE_ACTIVE : Sequence.SEQUENCE_STATE_READ_ACTIVE;
+            running[name] = 0;
+            store.Set(PROGRESS + name, 0.0);
+            store.Set(STATE + name, (double)active);
+            return GeneralCodes.OK;
+        }
+
+        /// <summary>Moves every running sequence one step on; the start calls it from a timer.</summary>
+        public void Tick()
+        {
+            foreach (string name in running.Keys.ToList())
+            {
+                int progress;
+                if (!running.TryGetValue(name, out progress))
+                    continue;
+                running[name] = progress += 25;
+                store.Set(PROGRESS + name, (double)progress);
+                if (progress >= 100)
+                    Stop(name, true);
+            }
+        }
+
+        private void Stop(string name, bool done)
+        {
+            if (!running.Remove(name))
+                return;
+            SequenceDef s = store.Description.Sequences[name];
+            if (done)
+                foreach (string item in s.Items)
+                    Transfer(store.Find(item), s.Direction == DirectionTypeId.DirectionTypeId_Write);
+            else
+                store.Set(PROGRESS + name, 0.0);
+            store.Set(STATE + name, (double)Sequence.SEQUENCE_STATE_READY);
+            store.Set(CONTROL + name, (double)Sequence.SEQUENCE_ACTION_DO_NOTHING);
+        }
+
+        private void Transfer(Item item, bool write)
+        {
+            // Only objects of the description live in the device.
+            if (item.Def == null)
+                return;
+            if (!write)
+                store.ReadFromDevice(item, Device[item.Name]);
+            else if (!item.Def.Refused && item.Current != null)
+            {
+                Device[item.Name] = item.Current;
+                store.WrittenToDevice(item);
+            }
+        }
+
+        public GeneralCodes StartSequence(string sSequence)
+        {
+            return Start(sSequence, 0);
+        }
+
+        public GeneralCodes ForceSequence(string sSequence)
+        {
+            return Start(sSequence, 0);
+        }
+
+        public GeneralCodes StartAdjust(string sSequence)
+        {
+            return Start(sSequence, Sequence.SEQUENCE_STATE_ADJUST_ACTIVE);
+        }
+
+        public GeneralCodes LoadFromDevice()
+        {
+            foreach (ItemDef d in store.Description.Items.Values)
+                Transfer(store.Find(d.Name), false);
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes SaveToDatabase(string sDataBase)
+        {
+            Dictionary<string, object> database = Database(sDataBase);
+            foreach (ItemDef d in store.Description.Items.Values)
+                database[d.Name] = store.Find(d.Name).Current;
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes LoadFromDatabase(string sDataBase)
+        {
+            Dictionary<string, object> database;
+            if (!databases.TryGetValue(sDataBase, out database))
+                return GeneralCodes.AIM_E_LOADFROMDB;
+            foreach (KeyValuePair<string, object> value in database)
+                store.Set(value.Key, value.Value);
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes Connect()
+        {
+            store.Set("&&private&&Connect", (double)ConnectionState.Connected);
+            store.Set("&&Menu_State&&Connect", 3.0);
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes Disconnect()
+        {
+            store.Set("&&private&&Connect", (double)ConnectionState.Disconnected);
+            store.Set("&&Menu_State&&Connect", 1.0);
+            return GeneralCodes.OK;
+        }
+
+        public GeneralCodes CompareDeviceAndInstanceDatasetStatus()
+        {
+            bool same = store.Description.Items.Keys.All(name => AppletItemManager.Same(store.Find(name).Current, Device[name]));
+            return same ? GeneralCodes.OK : GeneralCodes.FALSE;
+        }
+
+        // Not called by the code.
+        public IFDTParser FDTParserInstance { get { throw new NotSupportedException(); } }
+        public IFbInstanceData FbInstanceDataInstance { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+        public IAppletItemManager AppletItemManagerInstance { get { throw new NotSupportedException(); } }
+        public SingleDataAccessType ActiveSingleDataAccess { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+        public IFDTManagerCallback ClsTkDispatcherAccess { get { throw new NotSupportedException(); } set { throw new NotSupportedException(); } }
+        public bool IsAnyActiveSequnce { get { throw new NotSupportedException(); } }
+        public event EventHandler<EventProgressEventArgs> eventProgress { add { throw new NotSupportedException(); } remove { throw new NotSupportedException(); } }
+        public GeneralCodes Destroy() { throw new NotSupportedException(); }
+        public GeneralCodes InitializeApplet(string sSVDFileName, string sParameterFileName, int iCountryCode, string LoadOptions) { throw new NotSupportedException(); }
+        public GeneralCodes MenuSetSlaveAddr() { throw new NotSupportedException(); }
+        public GeneralCodes SaveToDevice() { throw new NotSupportedException(); }
+        public GeneralCodes LoadFromDatabase() { throw new NotSupportedException(); }
+        public GeneralCodes SaveParameterToDatabase(int iObjectHandle) { throw new NotSupportedException(); }
+        public GeneralCodes OpenFromDatabase() { throw new NotSupportedException(); }
+        public GeneralCodes SaveAsToDatabase() { throw new NotSupportedException(); }
+        public GeneralCodes StartView(string sView) { throw new NotSupportedException(); }
+        public GeneralCodes SetCServer(ICServerRequest objCServer) { throw new NotSupportedException(); }
+        public GeneralCodes SetDBInstance(IFbInstanceData objDBInstance) { throw new NotSupportedException(); }
+        public GeneralCodes StartForm(string sViewClass) { throw new NotSupportedException(); }
+        public GeneralCodes CloseForm(string sViewClass) { throw new NotSupportedException(); }
+        public GeneralCodes StartFormbyRef(ref IView objViewClass, string sViewname) { throw new NotSupportedException(); }
+        public void StartCyclicRequest(bool start) { throw new NotSupportedException(); }
+    }
+}

@@ -1,0 +1,97 @@
+// Stand-in for the field-device frame and the generic DTM runtime around this DTM (IFDTManagerCallback, and the
+// frame's Jigfdt.Fdt100.IDtm that a screen's Init receives), which cannot be had here. It creates the start-always
+// view by name, binds each screen to its invoke id and, when a screen writes the close request to
+// &&private_FDT&&FDT_Operation, asks the start to close it. Members nobody calls throw NotSupportedException.
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
+
+namespace DTM500.Host
+{
+    public sealed class FdtManager : IFDTManagerCallback, IDtm
+    {
+        /// <summary>The start-always view the runtime creates for the DTM.</summary>
+        public const string ALWAYS_VIEW = "GARSATRO.Src.AlwaysView, GARSATRO";
+        private const string CLOSE_REQUEST = "IFdtActiveX::CloseActiveXControlRequest";
+        private readonly Dictionary<string, IView> screens = new Dictionary<string, IView>();
+
+        public FdtManager(AppletItemManager store)
+        {
+            Store = store;
+            store.Written += item =>
+            {
+                IView screen;
+                if (string.Equals(item.Name, "&&private_FDT&&FDT_Operation", StringComparison.OrdinalIgnoreCase)
+                    && (item.Current as string) == CLOSE_REQUEST
+                    && screens.TryGetValue(Convert.ToString(store.Find("&&private_FDT&&FDT_InvokeId").Current), out screen)
+                    && CloseRequested != null)
+                    CloseRequested(screen);
+            };
+        }
+
+        public AppletItemManager Store { get; private set; }
+
+        public IDTMStartAlwaysCallback AlwaysView { get; private set; }
+
+        /// <summary>Raised when a screen asks to be closed; the start then releases it.</summary>
+        public event Action<IView> CloseRequested;
+
+        /// <summary>Creates the start-always view, initialises and registers it and sends it its first notifications;
+        /// false when its assembly is not there.</summary>
+        public bool StartAlwaysView()
+        {
+            Type type = Type.GetType(ALWAYS_VIEW);
+            if (type == null)
+                return false;
+            AlwaysView = (IDTMStartAlwaysCallback)Activator.CreateInstance(type);
+            AlwaysView.Initialize(this);
+            Store.fncRegisterView((IView)AlwaysView);
+            Store.DeliverFirstNotifications();
+            return true;
+        }
+
+        public bool InvokeSVAppletRegisterView(ref IView sActiveXControlView, string InvokeId, string functionCall)
+        {
+            screens[InvokeId] = sActiveXControlView;
+            return true;
+        }
+
+        public IDTMStartAlwaysCallback FetchStartAlwaysView()
+        {
+            return AlwaysView;
+        }
+
+        public IAppletItemManager FetchAppletItemmanager()
+        {
+            return Store;
+        }
+
+        public bool NormalSequenceRequest(string invokeId, string SequenceName)
+        {
+            return Store.Applet.ForceSequence(SequenceName) == GeneralCodes.OK;
+        }
+
+        public void ProcessAuditTrailVariableEvent(string ParameterName, string ChangedFrom, string ChangedTo)
+        {
+            Trace.WriteLine("Audit trail: " + ParameterName + ": " + ChangedFrom + " -> " + ChangedTo);
+        }
+
+        public bool OnItemListChanged(ItemListtype type)
+        {
+            return true;
+        }
+
+        public bool ReleaseStartAlwaysViewRef()
+        {
+            AlwaysView = null;
+            return true;
+        }
+
+        // Not called by the code.
+        public void StartAuditTrailTransaction(string EventDescription) { throw new NotSupportedException(); }
+        public void EndAuditTrailTransaction() { throw new NotSupportedException(); }
+        public bool GetFunctionCallParameters(string functioncall, ref string ComponentName, ref string ViewName) { throw new NotSupportedException(); }
+    }
+}

@@ -1,0 +1,66 @@
+using System;
+using System.IO;
+using DRAVEVIO.DTM500.Library;
+using DTM500.Host;
+using Moq;
+using Xunit;
+
+namespace DTM500.Tests
+{
+    public class HostTests
+    {
+        private const string QV_MAX = "FrontendCalcs_QvMax1_value";
+
+        private static AppletItemManager Store()
+        {
+            return new AppletItemManager(new DeviceDescription(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.xml")));
+        }
+
+        private static DTGSVItems View(AppletItemManager store, Mock<IView> view)
+        {
+            int handle = 0;
+            view.Setup(v => v.SetAppletItemManagRef(It.IsAny<int>(), store))
+                .Callback<int, IAppletItemManager>((h, m) => handle = h).Returns(ViewResult.OK);
+            Assert.Equal(GeneralCodes.OK, store.fncRegisterView(view.Object));
+            return new DTGSVItems(store, handle);
+        }
+
+        [Fact]
+        public void AValueWrittenThroughOneViewReachesTheStoreAndTheOtherView()
+        {
+            AppletItemManager store = Store();
+            Mock<IView> other = new Mock<IView>();
+            DTGSVItems writer = View(store, new Mock<IView>());
+            DTGSVItems reader = View(store, other);
+            writer.Register(DataTypeId.FLOAT, QV_MAX, false, DTGSVItemType.OBJECT);
+            DTGSVItem item = reader.Register(DataTypeId.FLOAT, QV_MAX, false, DTGSVItemType.OBJECT);
+
+            Assert.Equal(GeneralCodes.OK, writer.PutItemValue(QV_MAX, 42.5f));
+
+            Assert.Equal(42.5, store.Find(QV_MAX).Current);
+            Assert.Equal(42.5f, reader.GetItemCurrentValue(item));
+            other.Verify(v => v.NotifyChanged(item.ItemHandle, false, It.Is<int>(s => (s & (int)StateInfo.LocalUpdate) != 0), 0), Times.Once());
+        }
+
+        [Fact]
+        public void AnUploadStartedThroughItsControlItemCopiesTheDeviceValuesAndReturnsToIdle()
+        {
+            AppletItemManager store = Store();
+            DTGSVItems items = View(store, new Mock<IView>());
+            DTGSVItem qvMax = items.Register(DataTypeId.FLOAT, QV_MAX, true, DTGSVItemType.OBJECT);
+            items.Register(DataTypeId.UNSIGNED, "&&Sequence_Control&&Upload", false, DTGSVItemType.OBJECT);
+            DTGSVItem state = items.Register(DataTypeId.UNSIGNED, "&&Sequence_State&&Upload", false, DTGSVItemType.OBJECT);
+            store.Applet.Device[QV_MAX] = 250.0;
+
+            Assert.Equal(GeneralCodes.OK, items.PutItemValue("&&Sequence_Control&&Upload", 1));
+            Assert.Equal((double)Sequence.SEQUENCE_STATE_READ_ACTIVE, items.GetItemCurrentValue(state));
+            for (int tick = 0; tick < 4; tick++)
+                store.Applet.Tick();
+
+            Assert.Equal(250f, items.GetItemCurrentValue(qvMax));
+            Assert.Equal(250.0, store.Find(QV_MAX).Current);
+            Assert.Equal((double)Sequence.SEQUENCE_STATE_READY, items.GetItemCurrentValue(state));
+            Assert.Equal(100.0, store.Find("&&Sequence_Progress&&Upload").Current);
+        }
+    }
+}
