@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Globalization;
 using System.Reflection;
 using System.Resources;
-using DRAVEVIO.DTM500.Library.resBitMap;
-using DTGIntermText;
 
 namespace DRAVEVIO.DTM500.Library
 {

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Text;
 using System.Windows.Forms;
-using DRAVEVIO.DTM500.Library.Interfaces;
 using System.Diagnostics.CodeAnalysis;
 using System.Globalization;
 using System.Runtime.InteropServices;
@@ -30,6 +29,7 @@ namespace DRAVEVIO.DTM500.Library
         private const string HEX_PREFIX_UPPER = "0X";
         private const int STATEINFO_CONNECTSTATE = 16;
         private const int E_INVALIDARG = unchecked((int)0x80070057);
+        private static class ComConst { internal const int E_FAIL = (int)GeneralCodes.E_FAIL; }
         internal FormatId enmFormatText;
         private FormatId enmFormatUnit;
         private int intLengthText = 0;

@@ -1265,7 +1265,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Denotes the Write Only To File state of the control.
         /// </summary>
-        WriteOnlyToFile = 3
+        WriteOnlyToFile = 3, ReadOnlyFile = ReadOnly
     }//end of enum UserStatus
 
 }//end of namespace DRAVEVIO.DTM500.Library

@@ -1,15 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using DRAVEVIO.DTM500.Util;
 using System.Drawing;
-using DRAVEVIO.DTM500.Interface;
-using DRAVEVIO.DTM500.Common;
-using DTGDebugger;
 using System.Diagnostics;
-using DRAVEVIO.DTM500.Errors;
-using DRAVEVIO.DTM500.Core;
-using DRAVEVIO.DTM500.Library.Properties;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -540,8 +533,3 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
     }
 }
-
-/// <summary>
-/// Empty type that only gives ToolboxBitmap an assembly in which to look up the bitmap resource.
-/// </summary>
-class resBitMap{}

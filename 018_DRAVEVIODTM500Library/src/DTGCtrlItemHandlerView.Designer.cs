@@ -1,9 +1,5 @@
 using System;
 using System.Windows.Forms;
-using DRAVEVIO.DTM500.Interface;
-using DRAVEVIO.DTM500.Common;
-using DRAVEVIO.DTM500.Errors;
-using DRAVEVIO.DTM500.Core;
 
 namespace DRAVEVIO.DTM500.Library
 {

@@ -4,8 +4,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DTGInterfaces;
-using DRAVEVIO.DTM500.Applet;
 
 #endregion
 

@@ -1,8 +1,6 @@
 using System;
 using System.Collections.Generic;
-using DTGInterfaces;
 using System.Globalization;
-using DRAVEVIO.DTM500.Applet;
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library

@@ -1,0 +1,115 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using Moq;
+using Xunit;
+
+namespace DTM500.Tests
+{
+    /// <summary>A screen with one DTGLabelTextUnit bound to the float item "Qv", joined through its DTGCtrlItemHandler.</summary>
+    public class TextControlsTests : IDisposable
+    {
+        private const int Qv = 42, Country = 9;
+        private delegate GeneralCodes RegisterAt(string name, bool shadow, int view, ref int handle, int user, short interval);
+        private delegate GeneralCodes GetString(int handle, ref string value, bool shadow);
+        private delegate GeneralCodes GetInt(int handle, ref int value);
+
+        private readonly Mock<IAppletItemManager> host = new Mock<IAppletItemManager>();
+        private readonly Form screen = new Form();
+        private readonly DTGLabelTextUnit field = new DTGLabelTextUnit { ObjectNameText = "Qv", ObjectNameUnit = "" };
+        private readonly TextBox other = new TextBox();
+        private readonly DTGCtrlItemHandler handler = new DTGCtrlItemHandler();
+        private readonly List<IView> views = new List<IView>();
+        private string value = "12.5";
+
+        public TextControlsTests()
+        {
+            Install.Use();
+            Mock<IDDManager> dd = new Mock<IDDManager>();
+            string id, help, unit; int length = 4; DataTypeId type = DataTypeId.FLOAT; FormatId format = FormatId.DecimalFloat;
+            dd.Setup(d => d.GetObjectDataTypeInfo("Qv", out id, out type, out length, out format, out help)).Returns(GeneralCodes.OK);
+            // read-only unless the user level may write; every level may (eVARIABLE_FLAG_READ_ONLY | ..._OPERATOR_PLUS)
+            Flags flags = (Flags)0x09; double offset, factor; string[] reread;
+            dd.Setup(d => d.GetObjectDataRest("Qv", out flags, out offset, out factor, out help, out reread, out unit)).Returns(GeneralCodes.OK);
+            host.Setup(h => h.DDManagInst).Returns(dd.Object);
+            host.Setup(h => h.fncRegisterView(It.IsAny<IView>())).Returns((IView v) => { views.Add(v); v.SetAppletItemManagRef(views.Count, host.Object); return GeneralCodes.OK; });
+            // the host's items: handles, and the private ones' values (data source 1 = data set, country 1033)
+            Dictionary<string, int> handles = new Dictionary<string, int> { { "Qv", Qv }, { "&&private&&CurrentSource", 11 } };
+            Dictionary<int, int> values = new Dictionary<int, int> { { 11, 1 }, { Country, 1033 } };
+            host.Setup(h => h.fncRegisterViewAtAppletItem(It.IsIn<string>(handles.Keys), It.IsAny<bool>(), It.IsAny<int>(), ref It.Ref<int>.IsAny, 0, 0))
+                .Returns(new RegisterAt((string n, bool s, int v, ref int handle, int u, short i) => { handle = handles[n]; return GeneralCodes.OK; }));
+            int country = Country;
+            host.Setup(h => h.GetItemHandle("&&private&&CountryCode", out country)).Returns(GeneralCodes.OK);
+            host.Setup(h => h.GetUIntValue(It.IsIn<int>(values.Keys), ref It.Ref<int>.IsAny)).Returns(new GetInt((int h, ref int v) => { v = values[h]; return GeneralCodes.OK; }));
+            host.Setup(h => h.fncGetAsString(Qv, ref It.Ref<string>.IsAny, It.IsAny<bool>()))
+                .Returns(new GetString((int h, ref string v, bool s) => { v = value; return GeneralCodes.OK; }));
+            host.Setup(h => h.fncPutValueAsString(Qv, It.IsAny<string>())).Returns((int h, string v) => { value = v; return GeneralCodes.OK; });
+
+            screen.Controls.AddRange(new Control[] { field, other, handler });
+            screen.Show();
+            screen.Activate();
+            Application.DoEvents();
+            handler.Register(host.Object, new Mock<IResource>().Object);
+            Notify(11); // the first notifications, in the order of registration
+            Notify(Qv);
+        }
+
+        public void Dispose() { screen.Dispose(); }
+
+        private void Notify(int item)
+        {
+            foreach (IView v in views)
+                v.NotifyChanged(item, false, (int)StateInfo.DataChange, 0);
+        }
+
+        private TextBox Box { get { return field.Controls.OfType<TextBox>().First(); } }
+
+        /// <summary>Types into the field's box as the keyboard does (one WM_CHAR per key).</summary>
+        private void Type(string keys)
+        {
+            Box.Focus();
+            Box.SelectAll();
+            MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char key in keys)
+                wndProc.Invoke(Box, new object[] { Message.Create(Box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+        }
+
+        private void FocusLeaves()
+        {
+            other.Focus();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void TheFieldShowsTheItemsValueWhenTheHostNotifiesIt()
+        {
+            Assert.Equal("12.5", field.Text);
+            value = "3.75";
+            Notify(Qv);
+            Assert.Equal("3.75", field.Text);
+        }
+
+        [Fact]
+        public void ATypedValueIsWrittenToTheItem()
+        {
+            Type("7.25");
+            FocusLeaves();
+            host.Verify(h => h.fncPutValueAsString(Qv, "7.25"), Times.Once());
+            Assert.Equal("7.25", value);
+        }
+
+        [Fact]
+        public void ANonNumericEntryIsRefusedAndTheItemsValueComesBack()
+        {
+            Type("7x");
+            Assert.Equal(DataState.Invalid, handler.ControlDataModifiedStatus());
+            FocusLeaves();
+            host.Verify(h => h.fncPutValueAsString(Qv, It.IsAny<string>()), Times.Never());
+            Assert.Equal("12.5", field.Text);
+            Assert.Equal(DataState.Unmodified, handler.ControlDataModifiedStatus());
+        }
+    }
+}
