@@ -92,8 +92,8 @@ namespace DTM500.Host
             IView view = screen as IView;
             IRegUnregister control = screen as IRegUnregister;
             bool opened = activeX != null ? activeX.Init(Guid.NewGuid().ToString(), string.Empty, frame)
-                : view != null ? frame.Store.fncRegisterView(view) == GeneralCodes.OK
-                : control == null || control.Register(frame.Store, frame.AlwaysView as IResource) == GeneralCodes.OK;
+                : control != null ? control.Register(frame.Store, frame.AlwaysView as IResource) == GeneralCodes.OK
+                : view == null || frame.Store.fncRegisterView(view) == GeneralCodes.OK;
             frame.Store.DeliverFirstNotifications();
             return opened;
         }

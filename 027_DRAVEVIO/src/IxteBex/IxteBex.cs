@@ -1,19 +1,9 @@
 using System;
 
 using System.Windows.Forms;
-using Type = BELLAVANInterfaces.Type;
 using System.Resources;
-using BELLAVANResourceServer;
-using BELLAVANDlg;
 
-class resBitMap
-{
-    public resBitMap()
-    {
-    }
-}
-
-namespace IxteBex
+namespace DRAVEVIO.DTM500.Library
 {
     public class DTM500CustomEventArgs : EventArgs
     {

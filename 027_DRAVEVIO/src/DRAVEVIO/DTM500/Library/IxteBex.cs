@@ -4,10 +4,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
-using DTGInterfaces;
-using DTGResourceServer;
 using System.Diagnostics;
-using DRAVEVIO.DTM500.DTM500Modular;
 
 namespace DRAVEVIO.DTM500.Library
 {
@@ -666,13 +663,11 @@ namespace DRAVEVIO.DTM500.Library
                 string imageid1 = string.Empty;//variable for the Device logo location
                 string imageid2 = string.Empty;//variable for the vendor logo location
                 objDDMgr.GetGeneralFilename("PictureFile", out strFullName);
-                // The installation root is joined without adding a separator, so it has to end in
-                // a backslash. The path is root + "Resources\\" + the PictureFile name.
-                imageid1 = objDlg.GetInstallationRoot + "Resources\\";
-                imageid1 = imageid1 + strFullName;
+                // The path is root + "Resources" + the PictureFile name, joined with the platform's separator.
+                imageid1 = System.IO.Path.Combine(objDlg.GetInstallationRoot, "Resources", strFullName);
                 // Setting DeviceImageId loads the file at once through Image.FromFile.
                 DeviceImageId = imageid1;//set the image id to the variable imageid
-                imageid2 = objDlg.GetInstallationRoot + "Resources\\DRAVEVIO_Std.gif";
+                imageid2 = System.IO.Path.Combine(objDlg.GetInstallationRoot, "Resources", "DRAVEVIO_Std.gif");
                 VendorImageId = imageid2;// set the image idto the variable imageid
                 // This replaces the URL field's initial value with the website string in the
                 // current culture.
@@ -723,6 +718,8 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         #region ENABLE BUTTONS - TOOLSTRIP & MENUS FOR THREADSAFE
+        private delegate void EnableToolStripButton(ToolStripButton sender, bool bValue);
+        private delegate void EnableToolStripMenu(ToolStripMenuItem sender, bool bValue);
         /// <summary>
         /// This is the target of the BeginInvoke calls, so it runs on the UI thread. Its first
         /// parameter is the item to switch, not an event source.
