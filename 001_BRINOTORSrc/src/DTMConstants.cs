@@ -24,6 +24,7 @@ namespace BRINOTOR.Src
         /// separates.
         /// </summary>
         internal const string DTM_SEPERATOR = "DTM_SEPERATOR";
+        internal const string DTM_CONNECT_SVITEM_ST = "&&private&&Connect";
         /// <summary>
         /// Parameter key string. It must match the device's key exactly, including case.
         /// </summary>
