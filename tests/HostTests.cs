@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using DRAVEVIO.DTM500.Library;
 using DTM500.Host;
+using GARSATRO.Src;
 using Moq;
 using Xunit;
 
@@ -23,6 +24,36 @@ namespace DTM500.Tests
                 .Callback<int, IAppletItemManager>((h, m) => handle = h).Returns(ViewResult.OK);
             Assert.Equal(GeneralCodes.OK, store.fncRegisterView(view.Object));
             return new DTGSVItems(store, handle);
+        }
+
+        [Fact]
+        public void TheStartBringsUpTheAlwaysViewConnectedInTheSeededCountryAndUserLevel()
+        {
+            IAlwaysView view = (IAlwaysView)Program.Start(AppDomain.CurrentDomain.BaseDirectory).AlwaysView;
+
+            Assert.True(view.IsConnected);
+            Assert.True(view.IsCommunicationSet());
+            Assert.Equal(1033, view.GetCountryCode);
+            Assert.Equal(SV4USER.PLANNINGENGINEER, view.UserLevel);
+        }
+
+        [Fact]
+        public void AFullDownloadThroughTheAlwaysViewWritesTheDataSetToTheDeviceAndCallsBack()
+        {
+            FdtManager frame = Program.Start(AppDomain.CurrentDomain.BaseDirectory);
+            DTGSVItems items = View(frame.Store, new Mock<IView>());
+            items.Register(DataTypeId.FLOAT, QV_MAX, false, DTGSVItemType.OBJECT);
+            Assert.Equal(GeneralCodes.OK, items.PutItemValue(QV_MAX, 42.5f));
+            bool? done = null;
+
+            Assert.Equal(GeneralCodes.OK, ((IUploadDownloadHandlingByDriver)frame.AlwaysView).Do(OnlineParameterizeRequest.ParameterDownload, ok => done = ok, null));
+            Assert.Equal((double)Sequence.SEQUENCE_STATE_WRITE_ACTIVE, frame.Store.Find("&&Sequence_State&&Download").Current);
+            Assert.Null(done);
+            for (int tick = 0; tick < 4; tick++)
+                frame.Store.Applet.Tick();
+
+            Assert.Equal(42.5, frame.Store.Applet.Device[QV_MAX]);
+            Assert.True(done);
         }
 
         [Fact]

@@ -1,10 +1,13 @@
 // Stand-in for the applet of the generic DTM runtime (IApplet) and for the field device behind it, neither of which
 // can be had here. The device holds a value per object of the description. Writing 1 to &&Sequence_Control&&<name>
-// (or StartSequence, ForceSequence, StartAdjust) starts a sequence of the description, writing 2 aborts it. While it
-// runs, &&Sequence_State&&<name> shows it active and &&Sequence_Progress&&<name> climbs to 100; then a read sequence
+// (or StartSequence, ForceSequence) starts a sequence of the description, writing 2 aborts it. While it runs,
+// &&Sequence_State&&<name> shows it active and &&Sequence_Progress&&<name> climbs to 100; then a read sequence
 // copies the device's values into the data set, a write sequence copies the data set to the device, and the state
-// goes back to idle (0). The device refuses every value written to a code it checks (Refused in Device.xml): no key
-// is made for them. Members nobody calls throw NotSupportedException.
+// goes back to idle (0). The adjust a view asks for after a read (StartAdjust) starts on the next tick, not inside
+// the notification that asked for it; it shows adjust active and moves no values (the description holds no relations
+// to adjust by). The records of the description answer with codes 0: their items stay idle. The device refuses every
+// value written to a code it checks (Refused in Device.xml): no key is made for them. Members nobody calls throw
+// NotSupportedException.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -19,6 +22,9 @@ namespace DTM500.Host
         private readonly AppletItemManager store;
         // Running sequence -> progress.
         private readonly Dictionary<string, int> running = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
+        // Adjusts asked for and not started yet; adjusts running.
+        private readonly Queue<string> adjustsAsked = new Queue<string>();
+        private readonly HashSet<string> adjusting = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, Dictionary<string, object>> databases = new Dictionary<string, Dictionary<string, object>>();
 
         /// <summary>The values the device holds, by object name.</summary>
@@ -34,6 +40,12 @@ namespace DTM500.Host
                 store.Set(STATE + name, (double)Sequence.SEQUENCE_STATE_READY);
                 store.Set(CONTROL + name, (double)Sequence.SEQUENCE_ACTION_DO_NOTHING);
                 store.Set(PROGRESS + name, 0.0);
+            }
+            foreach (string name in store.Description.Records)
+            {
+                store.Set("&&Record_State&&" + name, (double)RecordState.RECORD_STATE_READY);
+                store.Set("&&Record_Response&&" + name, new int[3]);
+                store.Set("&&Record_Response_Control&&" + name, (double)RecordState.RECORD_ACTION_DO_NOTHING);
             }
             store.Written += item =>
             {
@@ -80,6 +92,12 @@ namespace DTM500.Host
         /// <summary>Moves every running sequence one step on; the start calls it from a timer.</summary>
         public void Tick()
         {
+            while (adjustsAsked.Count > 0)
+            {
+                string name = adjustsAsked.Dequeue();
+                if (Start(name, Sequence.SEQUENCE_STATE_ADJUST_ACTIVE) == GeneralCodes.OK)
+                    adjusting.Add(name);
+            }
             foreach (string name in running.Keys.ToList())
             {
                 int progress;
@@ -97,11 +115,12 @@ namespace DTM500.Host
             if (!running.Remove(name))
                 return;
             SequenceDef s = store.Description.Sequences[name];
-            if (done)
+            bool adjust = adjusting.Remove(name);
+            if (!done)
+                store.Set(PROGRESS + name, 0.0);
+            else if (!adjust)
                 foreach (string item in s.Items)
                     Transfer(store.Find(item), s.Direction == DirectionTypeId.DirectionTypeId_Write);
-            else
-                store.Set(PROGRESS + name, 0.0);
             store.Set(STATE + name, (double)Sequence.SEQUENCE_STATE_READY);
             store.Set(CONTROL + name, (double)Sequence.SEQUENCE_ACTION_DO_NOTHING);
         }
@@ -132,7 +151,10 @@ namespace DTM500.Host
 
         public GeneralCodes StartAdjust(string sSequence)
         {
-            return Start(sSequence, Sequence.SEQUENCE_STATE_ADJUST_ACTIVE);
+            if (sSequence == null || !store.Description.Sequences.ContainsKey(sSequence))
+                return GeneralCodes.SQM_E_ITEM_NOT_EXIST;
+            adjustsAsked.Enqueue(sSequence);
+            return GeneralCodes.OK;
         }
 
         public GeneralCodes LoadFromDevice()

@@ -33,7 +33,7 @@ namespace DTM500.Host
         private readonly Dictionary<string, Item> byName = new Dictionary<string, Item>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<int, IView> views = new Dictionary<int, IView>();
         private readonly List<Subscription> subscriptions = new List<Subscription>();
-        private readonly Queue<Subscription> firstNotifications = new Queue<Subscription>();
+        private readonly List<Subscription> firstNotifications = new List<Subscription>();
         private int lastView;
 
         public AppletItemManager(DeviceDescription description)
@@ -132,16 +132,24 @@ namespace DTM500.Host
             }
         }
 
-        /// <summary>Sends every item registered since the last call its first notification; the start calls it when idle.</summary>
-        public void DeliverFirstNotifications()
+        /// <summary>Sends every item registered since the last call its first notification, those of the items named
+        /// first in that order, the others in the order they were registered; the start calls it when idle.</summary>
+        public void DeliverFirstNotifications(params string[] first)
         {
             while (firstNotifications.Count > 0)
             {
-                Subscription s = firstNotifications.Dequeue();
+                Subscription s = firstNotifications.OrderBy(x => Rank(first, x.Item.Name)).First();
+                firstNotifications.Remove(s);
                 IView view;
                 if (subscriptions.Contains(s) && views.TryGetValue(s.View, out view))
                     view.NotifyChanged(s.Item.Handle, s.Shadow, (int)StateInfo.ForceUpdate | State(s.Item, s.Shadow), s.UserLong);
             }
+        }
+
+        private static int Rank(string[] first, string name)
+        {
+            int rank = Array.FindIndex(first, n => string.Equals(n, name, StringComparison.OrdinalIgnoreCase));
+            return rank < 0 ? first.Length : rank;
         }
 
         public GeneralCodes fncRegisterView(IView clsView)
@@ -184,7 +192,7 @@ namespace DTM500.Host
                 subscriptions.Add(s);
             }
             s.UserLong = lUserlong;
-            firstNotifications.Enqueue(s);
+            firstNotifications.Add(s);
             return GeneralCodes.OK;
         }
 
@@ -281,6 +289,12 @@ namespace DTM500.Host
             return Put(handle, value, CultureInfo.InvariantCulture);
         }
 
+        /// <summary>An array value: the store keeps a copy; no array is no value of the item's type.</summary>
+        private GeneralCodes Put(int handle, int[] value)
+        {
+            return value == null ? GeneralCodes.AIT_E_INVALID_TYPE : Put(handle, value.Clone());
+        }
+
         private GeneralCodes Step(int handle, int by, ref int value)
         {
             double current = 0;
@@ -343,9 +357,9 @@ namespace DTM500.Host
         public GeneralCodes fncPutIntValue(int h, int v) { return Put(h, (double)v); }
         public GeneralCodes fncPutFloatValue(int h, float v) { return Put(h, v); }
         public GeneralCodes fncPutBCDValue(int h, int v) { return Put(h, (double)v); }
-        public GeneralCodes fncPutOctetsValue(int h, ref int[] v) { return Put(h, (int[])v.Clone()); }
-        public GeneralCodes fncPutPCAValue(int h, ref int[] v) { return Put(h, (int[])v.Clone()); }
-        public GeneralCodes fncPutHartDateValue(int h, ref int[] v) { return Put(h, (int[])v.Clone()); }
+        public GeneralCodes fncPutOctetsValue(int h, ref int[] v) { return Put(h, v); }
+        public GeneralCodes fncPutPCAValue(int h, ref int[] v) { return Put(h, v); }
+        public GeneralCodes fncPutHartDateValue(int h, ref int[] v) { return Put(h, v); }
         public GeneralCodes fncPutStringValue(int h, string v) { return Put(h, v); }
         public GeneralCodes fncPutBooleanValue(int h, bool v) { return Put(h, v); }
         public GeneralCodes PutUIntValue(int h, int v, bool bCommit) { return Put(h, (double)v); }

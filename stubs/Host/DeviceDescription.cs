@@ -1,6 +1,6 @@
 // Stand-in for the device description (DD) that the generic DTM runtime interprets, which cannot be had here.
 // It reads Device.xml: the objects the screens use (type, unit, limits, enumeration, start value), the
-// enumerations, the sequences and the general entries, and answers the IDDManager questions the code asks.
+// enumerations, the sequences, the records and the general entries, and answers the IDDManager questions the code asks.
 // Members nobody calls throw NotSupportedException.
 using System;
 using System.Collections.Generic;
@@ -34,9 +34,10 @@ namespace DTM500.Host
     {
         public readonly Dictionary<string, ItemDef> Items = new Dictionary<string, ItemDef>(StringComparer.OrdinalIgnoreCase);
         public readonly Dictionary<string, SequenceDef> Sequences = new Dictionary<string, SequenceDef>(StringComparer.OrdinalIgnoreCase);
+        public readonly List<string> Records = new List<string>();
         private readonly Dictionary<string, Dictionary<int, string>> enums = new Dictionary<string, Dictionary<int, string>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, string> general = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        // Entry handle - 1 -> (kind, name); kinds are OBJECT, ENUMERATION and SEQUENCE.
+        // Entry handle - 1 -> (kind, name); kinds are OBJECT, ENUMERATION, SEQUENCE and RECORD.
         private readonly List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>();
 
         public DeviceDescription(string file)
@@ -77,6 +78,12 @@ namespace DTM500.Host
                 };
                 Sequences[s.Name] = s;
                 entries.Add(new KeyValuePair<string, string>("SEQUENCE", s.Name));
+            }
+            foreach (XElement e in root.Elements("Record"))
+            {
+                string name = (string)e.Attribute("Name");
+                Records.Add(name);
+                entries.Add(new KeyValuePair<string, string>("RECORD", name));
             }
         }
 

@@ -38,8 +38,10 @@ namespace DTM500.Host
         /// <summary>Raised when a screen asks to be closed; the start then releases it.</summary>
         public event Action<IView> CloseRequested;
 
-        /// <summary>Creates the start-always view, initialises and registers it and sends it its first notifications;
-        /// false when its assembly is not there.</summary>
+        /// <summary>Creates the start-always view, initialises and registers it and sends it its first notifications:
+        /// the country code first (the culture every screen takes from it), then the connect menu state (its active bit
+        /// makes the view register its sequences and records), the user level and the connect state; false when its
+        /// assembly is not there.</summary>
         public bool StartAlwaysView()
         {
             Type type = Type.GetType(ALWAYS_VIEW);
@@ -48,7 +50,7 @@ namespace DTM500.Host
             AlwaysView = (IDTMStartAlwaysCallback)Activator.CreateInstance(type);
             AlwaysView.Initialize(this);
             Store.fncRegisterView((IView)AlwaysView);
-            Store.DeliverFirstNotifications();
+            Store.DeliverFirstNotifications("&&private&&CountryCode", "&&Menu_State&&Connect", "&&private&&UserLevel", "&&private&&Connect");
             return true;
         }
 

@@ -5,9 +5,13 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
+
+// The tests go through the start as it is.
+[assembly: InternalsVisibleTo("DTM500.Tests")]
 
 namespace DTM500.Host
 {
@@ -25,15 +29,9 @@ namespace DTM500.Host
                 Console.Error.WriteLine("usage: DTM500Host <screen class>; no control class " + string.Join(" ", args));
                 return 2;
             }
-            string folder = AppDomain.CurrentDomain.BaseDirectory;
-            Environment.CurrentDirectory = folder;
-            DTM500Config.UpdateConfigFilePath(Path.Combine(folder, "DTM500Config.xml"));
             Application.EnableVisualStyles();
-
-            AppletItemManager store = new AppletItemManager(new DeviceDescription(Path.Combine(folder, "Device.xml")));
-            Seed(store);
-            FdtManager frame = new FdtManager(store);
-            frame.StartAlwaysView();
+            FdtManager frame = Start(AppDomain.CurrentDomain.BaseDirectory);
+            AppletItemManager store = frame.Store;
 
             Control screen = (Control)Activator.CreateInstance(type);
             Form form = new Form { Text = type.FullName, ClientSize = screen.Size };
@@ -69,6 +67,19 @@ namespace DTM500.Host
                 : ASSEMBLIES.Select(assembly => Type.GetType(name + ", " + assembly)).FirstOrDefault(type => type != null);
         }
 
+        /// <summary>The start up to the screen, from the folder that holds the installation and the device description:
+        /// points the DTM at its config, seeds the private items and starts the start-always view.</summary>
+        internal static FdtManager Start(string folder)
+        {
+            Environment.CurrentDirectory = folder;
+            DTM500Config.UpdateConfigFilePath(Path.Combine(folder, "DTM500Config.xml"));
+            AppletItemManager store = new AppletItemManager(new DeviceDescription(Path.Combine(folder, "Device.xml")));
+            Seed(store);
+            FdtManager frame = new FdtManager(store);
+            frame.StartAlwaysView();
+            return frame;
+        }
+
         /// <summary>The private items the frame and the runtime set before any view starts.</summary>
         private static void Seed(AppletItemManager store)
         {
@@ -77,6 +88,8 @@ namespace DTM500.Host
             store.Set("&&private&&UserLevel", (double)SV4USER.PLANNINGENGINEER);
             store.Set("&&private_Fdt&&Locked", false);
             store.Set("&&private&&CurrentSource", (double)InstanceDataSet.idsFromDevice);
+            store.Set("&&private&&OperationState", (double)OperationState.None);
+            store.Set("&&private_PM&&TagName", store.Find("TAG").Current);
             store.Set("&&private&&PreparetoRelease", false);
             store.Set("&&private&&PreparetoReleaseComm", false);
             store.Set("&&private&&CommunicationActive", false);
