@@ -41,7 +41,7 @@ namespace DTM500.Host
         /// <summary>Creates the start-always view, initialises and registers it and sends it its first notifications:
         /// the country code first (the culture every screen takes from it), then the connect menu state (its active bit
         /// makes the view register its sequences and records), the user level and the connect state; false when its
-        /// assembly is not there.</summary>
+        /// assembly is not there or it did not register.</summary>
         public bool StartAlwaysView()
         {
             Type type = Type.GetType(ALWAYS_VIEW);
@@ -49,7 +49,8 @@ namespace DTM500.Host
                 return false;
             AlwaysView = (IDTMStartAlwaysCallback)Activator.CreateInstance(type);
             AlwaysView.Initialize(this);
-            Store.fncRegisterView((IView)AlwaysView);
+            if (Store.fncRegisterView((IView)AlwaysView) != GeneralCodes.OK)
+                return false;
             Store.DeliverFirstNotifications("&&private&&CountryCode", "&&Menu_State&&Connect", "&&private&&UserLevel", "&&private&&Connect");
             return true;
         }

@@ -76,7 +76,8 @@ namespace DTM500.Host
             AppletItemManager store = new AppletItemManager(new DeviceDescription(Path.Combine(folder, "Device.xml")));
             Seed(store);
             FdtManager frame = new FdtManager(store);
-            frame.StartAlwaysView();
+            if (!frame.StartAlwaysView())
+                Console.Error.WriteLine("DTM500Host: the start-always view " + FdtManager.ALWAYS_VIEW + " did not start");
             return frame;
         }
 
