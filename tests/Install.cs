@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using DRAVEVIO.DTM500.Library;
+using Xunit;
+
+// The views share static state (the dialog services, AlwaysView's helpers): one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace DTM500.Tests
 {
