@@ -1,10 +1,8 @@
 using System;
 using System.Windows.Forms;
 using System.Resources;
-using DTGLblTextUnit;
 using System.Drawing.Drawing2D;
 using Syncfusion.Windows.Forms.Chart;
-using Syncfusion.Windows.Forms.Tools;
 
 namespace DRAVEVIO.DTM500.Library
 {

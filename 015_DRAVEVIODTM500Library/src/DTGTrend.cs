@@ -8,8 +8,6 @@ using System.Threading;
 using System.IO;
 
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.Applet;
-using DRAVEVIO.DTM500.Resource;
 using Syncfusion.Windows.Forms.Chart;
 using System.Globalization;
 using System.Timers;
@@ -1544,7 +1542,9 @@ namespace DRAVEVIO.DTM500.Library
             this.chkLogToFile.TabIndex = 22;
             this.chkLogToFile.Text = "Log to File\r\n";
             this.chkLogToFile.UseVisualStyleBackColor = true;
-            this.chkLogToFile.CheckStateChanged += new EventHandler(this.chkLogToFile_CheckStateChanged);
+            // CheckedChanged, not CheckStateChanged: Mono raises CheckStateChanged only when CheckState itself is set,
+            // so setting Checked from code (restored settings, unregistering) would not reach the handler.
+            this.chkLogToFile.CheckedChanged += new EventHandler(this.chkLogToFile_CheckStateChanged);
             // 
             // txtPath
             // 

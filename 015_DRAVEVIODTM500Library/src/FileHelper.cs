@@ -3,7 +3,6 @@ using System.Text;
 using System.IO;
 using System.Windows.Forms;
 using System.Resources;
-using DRAVEVIO.DTM500.Components;
 namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>

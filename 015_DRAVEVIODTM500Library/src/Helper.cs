@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Resources;
 using System.Text;
 using System.Windows.Forms;
-using DRAVEVIO.DTM500.Components;
 namespace DRAVEVIO.DTM500.Library
 {
     /// <summary>
@@ -146,7 +145,7 @@ namespace DRAVEVIO.DTM500.Library
             for (int i = 0; i < strArr.Length; i++)
             {
                 // Entries starting with two NUL characters are treated as empty.
-                if (strArr[i].StartsWith("\0\0"))
+                if (strArr[i].StartsWith("\0\0", StringComparison.Ordinal))
                     strArr[i] = string.Empty;
             }
             if (!strArr[0].Equals(" "))
@@ -161,9 +160,9 @@ namespace DRAVEVIO.DTM500.Library
             objTrend.objFileHelper.FormTrendLogFileName();
             int m = 2;
             string[] arr=null;
-            // Curves 1 to 5 are probed here, and each matching control takes the next record
-            // starting at m = 2.
-            for (int i = 1; i <= 5; )
+            // Curves 1 to intConfigCurveCount, as saved, each take the next record starting at
+            // m = 2.
+            for (int i = 1; i <= objTrend.intConfigCurveCount; )
             {
                 foreach (Control ctlParamView in objTrend.grpTrendConfig.Controls)
                 {

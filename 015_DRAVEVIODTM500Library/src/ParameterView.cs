@@ -572,7 +572,9 @@ namespace DRAVEVIO.DTM500.Library
             this.checkValue.Size = new System.Drawing.Size(15, 14);
             this.checkValue.TabIndex = 0;
             this.checkValue.UseVisualStyleBackColor = true;
-            this.checkValue.CheckStateChanged += new System.EventHandler(this.checkValue_CheckStateChanged);
+            // CheckedChanged, not CheckStateChanged: Mono raises CheckStateChanged only when CheckState itself is set,
+            // so setting Checked from code (restored settings, unregistering) would not reach the handler.
+            this.checkValue.CheckedChanged += new System.EventHandler(this.checkValue_CheckStateChanged);
             // 
             // Colour
             // 

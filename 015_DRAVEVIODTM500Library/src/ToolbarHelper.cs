@@ -228,7 +228,7 @@ namespace DRAVEVIO.DTM500.Library
                 // message is shown.
                 if (this.objTrend.chartControl1.Series.VisibleCount == 0)
                 {
-                    this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTGTREND_CHGTIME_ACCESS"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, this.objTrend.objHelper.GetTextFromResource("Trend"));
+                    this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTGTREND_CHGTIME_ACCESS"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, this.objTrend.objHelper.GetTextFromResource("Trend"), string.Empty, 0);
                 }
                 else
                 {
@@ -269,7 +269,7 @@ namespace DRAVEVIO.DTM500.Library
             // Switching mode is refused while live values are being logged to file.
             if (this.objTrend.chkLogToFile.Checked)
             {
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTGTREND_HISTORY_ACCESS"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, this.objTrend.objHelper.GetTextFromResource("Trend"));
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTGTREND_HISTORY_ACCESS"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, this.objTrend.objHelper.GetTextFromResource("Trend"), string.Empty, 0);
                 return;
             }
 
@@ -439,7 +439,7 @@ namespace DRAVEVIO.DTM500.Library
                     //Check Whether File Contains Configuration of a Trend Control 
                     if (strControlName != this.objTrend.objHelper.GetTextFromResource(this.objTrend.grpTrendValues.Text)  && strControlName != "DTGTrend") //DCM6000_98043
                     {
-                        this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTGTREND_CONFIG"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, this.objTrend.objHelper.GetTextFromResource("DTGTrend_LoadTrend"));
+                        this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTGTREND_CONFIG"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, this.objTrend.objHelper.GetTextFromResource("DTGTrend_LoadTrend"), string.Empty, 0);
                         return false;
                     }
 
@@ -452,7 +452,7 @@ namespace DRAVEVIO.DTM500.Library
                     // CheckForCompare.
                     if (this.blnCanCompare == true && this.CheckForCompare(arrStrData) == false)
                     {
-                        this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTGTREND_CONFIG"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, this.objTrend.objHelper.GetTextFromResource("DTGTrend_LoadTrend"));
+                        this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTGTREND_CONFIG"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, this.objTrend.objHelper.GetTextFromResource("DTGTrend_LoadTrend"), string.Empty, 0);
                         return false;
                     }
 
@@ -711,31 +711,31 @@ namespace DRAVEVIO.DTM500.Library
                 // All expected load failures log the exception and show the same message, then
                 // return false so the caller resets the curves.
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);//DCM6000_109246
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);//DCM6000_109246
                 return false;
             }
             catch (System.IndexOutOfRangeException objEx)
             {
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);//DCM6000_109246
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);//DCM6000_109246
                 return false;
             }
             catch (IOException objEx)
             {
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);//DCM6000_109246
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);//DCM6000_109246
                 return false;
             }
             catch (ArgumentException objEx)
             {
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);//DCM6000_109246
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);//DCM6000_109246
                 return false;
             }
             catch (FormatException objEx)
             {
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly);//DCM6000_109246
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);//DCM6000_109246
                 return false;
             }
         }
@@ -749,7 +749,7 @@ namespace DRAVEVIO.DTM500.Library
             // Compare needs curves to compare against.
             if (this.objTrend.chartControl1.Series.Count == 0)
             {
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTGTREND_COMPARE_ACCESS"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, this.objTrend.objHelper.GetTextFromResource("Trend"));
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTGTREND_COMPARE_ACCESS"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, this.objTrend.objHelper.GetTextFromResource("Trend"), string.Empty, 0);
                 return;
             }
 

@@ -6,7 +6,6 @@ namespace DRAVEVIO.DTM500.Library
     using System.IO;
     using System.Xml;
 
-    using DRAVEVIO.DTM500.BaseIO;
 
     #region Structure Definitions
     /// <summary>

@@ -1,0 +1,128 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using System.Xml.Linq;
+using DRAVEVIO.DTM500.Library;
+using DTM500.Host;
+using Moq;
+using Syncfusion.Windows.Forms.Chart;
+using Xunit;
+
+namespace DTM500.Tests
+{
+    /// <summary>A DTGTrend on the host stand-in, set up by the shipped TrendConfig.xml (one curve: FrontendCalcs_QvMax1_value).</summary>
+    public class TrendTests : IDisposable
+    {
+        private const string QV = "FrontendCalcs_QvMax1_value", SETTINGS = "TrendSettings";
+        private readonly string root = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N")), dir;
+        private readonly Form screen = new Form();
+        private readonly AppletItemManager store;
+        private readonly Mock<IResource> texts = new Mock<IResource>();
+
+        public TrendTests()
+        {
+            Install.Use();
+            dir = Directory.CreateDirectory(Path.Combine(root, "trend")).FullName;
+            // The trend reads its settings file (and writes its log) in folders joined with '\': Windows and
+            // MONO_IOMAP take it as a folder, plain Mono as part of a file name in root; the file is put in both.
+            XElement device = XElement.Load(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Device.xml"));
+            device.Add(new XElement("General", new XAttribute("Name", "HelpFile"), new XAttribute("Value", dir + "\\DTM500.chm")));
+            device.Save(Path.Combine(dir, "Device.xml"));
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "XML", "SVD-Xml", "TrendConfig.xml");
+            File.Copy(shipped, Path.Combine(dir, "TrendConfig.xml"));
+            File.Copy(shipped, dir + "\\TrendConfig.xml", true);
+            store = new AppletItemManager(new DeviceDescription(Path.Combine(dir, "Device.xml")));
+            texts.Setup(r => r.GetTextFromResource(It.IsAny<string>())).Returns((string id) => id);
+            // what the frame seeds before a view starts; the user has not kept his own trend settings yet
+            store.Set("&&private&&CountryCode", 1033.0);
+            store.Set("&&private&&UserLevel", (double)SV4USER.PLANNINGENGINEER);
+            store.Set("&&private&&CurrentSource", (double)InstanceDataSet.idsFromDevice);
+            store.Set("&&private&&OEM_ACCESS", false);
+            store.Set("&&private&&ImportActive", false);
+            store.Set("&&private&&UseDefaultSettings", true);
+            screen.Show();
+        }
+
+        public void Dispose()
+        {
+            screen.Dispose();
+            Directory.Delete(root, true);
+        }
+
+        private static object Get(object o, string field)
+        {
+            return o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        private static object Call(object o, string method, params object[] args)
+        {
+            return o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        private DTGTrend Open()
+        {
+            DTGTrend trend = new DTGTrend { ConfigFilename = "TrendConfig.xml", ObjectNameTrend = SETTINGS };
+            screen.Controls.Add(trend);
+            ((IRegUnregister)trend).Register(store, texts.Object);
+            store.DeliverFirstNotifications();
+            return trend;
+        }
+
+        /// <summary>The user ticks the first curve (the configured one).</summary>
+        private void ShowCurve(DTGTrend trend)
+        {
+            Call(Get(trend, "trendValues1"), "SetCurrentSettings", true, 0);
+            store.DeliverFirstNotifications();
+            Application.DoEvents();
+        }
+
+        [Fact]
+        public void TheSettingsFileSetsUpTheCurveAndTheLogAndTheUsersChoicesComeBackWithTheNextTrend()
+        {
+            DTGTrend first = Open();
+            Assert.Equal(1, ((ChartControl)Get(first, "chartControl1")).Series.Count);
+            Assert.Equal(5000, ((Timer)Get(first, "logTimer")).Interval);
+            ShowCurve(first);
+            first.SavePath = dir;
+            store.Set("&&private&&UseDefaultSettings", false);
+            ((IRegUnregister)first).UnRegister();
+            Assert.Equal("#" + dir + "#0#1%0#", store.Find(SETTINGS).Current);
+
+            DTGTrend second = Open();
+
+            Assert.Equal(dir, second.SavePath);
+            Assert.True((bool)Get(Get(second, "trendValues1"), "blnRegistered"));
+        }
+
+        [Fact]
+        public void TheValuesLoggedToTheCsvFileLoadBackAsTheCurve()
+        {
+            DTGTrend trend = Open();
+            ShowCurve(trend);
+            trend.SavePath = dir;
+            CheckBox logToFile = (CheckBox)Get(trend, "chkLogToFile");
+            logToFile.Checked = true;
+            object log = Get(trend, "objFileHelper");
+            foreach (double value in new[] { 42.5, 50 })
+            {
+                store.Set(QV, value);
+                Application.DoEvents();
+                Call(log, "logTimer_Tick", null, EventArgs.Empty);
+            }
+            logToFile.Checked = false;
+
+            Mock<ICComDlg> open = new Mock<ICComDlg>();
+            open.Setup(d => d.ShowOpenFileDialog()).Returns(DialogResult.OK);
+            open.Setup(d => d.FileName).Returns((string)Get(log, "strTrendLogFileName"));
+            trend.GetType().GetField("objComDlg", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(trend, open.Object);
+            Call(Get(trend, "objToolbar"), "LoadFile");
+
+            ChartSeries curve = ((ChartControl)Get(trend, "chartControl1")).Series.Single();
+            Assert.Equal(QV, curve.Name);
+            Assert.Equal(new[] { 42.5, 50 }, curve.Points.Select(p => p.YValues[0]));
+            Assert.Equal("m3/h", curve.YAxis.Title);
+        }
+    }
+}
