@@ -13,8 +13,7 @@ namespace DTM500.Tests
     {
         internal static void Use()
         {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            DTM500Config.UpdateConfigFilePath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DTM500Config.xml"));
+            DTM500.Host.Program.Install(AppDomain.CurrentDomain.BaseDirectory);
         }
     }
 }

@@ -7,6 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
+using System.Xml;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 
@@ -71,14 +72,26 @@ namespace DTM500.Host
         /// points the DTM at its config, seeds the private items and starts the start-always view.</summary>
         internal static FdtManager Start(string folder)
         {
-            Environment.CurrentDirectory = folder;
-            DTM500Config.UpdateConfigFilePath(Path.Combine(folder, "DTM500Config.xml"));
+            Install(folder);
             AppletItemManager store = new AppletItemManager(new DeviceDescription(Path.Combine(folder, "Device.xml")));
             Seed(store);
             FdtManager frame = new FdtManager(store);
             if (!frame.StartAlwaysView())
                 Console.Error.WriteLine("DTM500Host: the start-always view " + FdtManager.ALWAYS_VIEW + " did not start");
             return frame;
+        }
+
+        /// <summary>Points the DTM at its config in the folder, with the folder as the installation root (as an
+        /// installer writes it: the DTM joins file names to it, so it is absolute and ends with a separator).</summary>
+        internal static void Install(string folder)
+        {
+            Environment.CurrentDirectory = folder;
+            string config = Path.Combine(folder, "DTM500Config.xml");
+            XmlDocument document = new XmlDocument();
+            document.Load(config);
+            document.DocumentElement["InstalledPath"].InnerText = folder.TrimEnd(Path.DirectorySeparatorChar) + Path.DirectorySeparatorChar;
+            document.Save(config);
+            DTM500Config.UpdateConfigFilePath(config);
         }
 
         /// <summary>The private items the frame and the runtime set before any view starts.</summary>
@@ -94,6 +107,8 @@ namespace DTM500.Host
             store.Set("&&private&&PreparetoRelease", false);
             store.Set("&&private&&PreparetoReleaseComm", false);
             store.Set("&&private&&CommunicationActive", false);
+            store.Set("&&private&&ImportActive", false);
+            store.Set("&&private&&UseDefaultSettings", false);
             store.Set("&&private&&OEM_ACCESS", false);
             store.Set("&&private&&SERVICE_ACCESS", false);
             store.Set("&&private_FDT&&FDT_InvokeId", string.Empty);
