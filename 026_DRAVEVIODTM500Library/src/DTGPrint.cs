@@ -8,8 +8,6 @@ namespace DRAVEVIO.DTM500.Library
     using System.IO;
     using System.Xml;
     using System.Windows.Forms;
-    using DRAVEVIO.DTM500.Resource;
-    using DRAVEVIO.DTM500.Dlg;
 
     /// <summary>
     /// Exported interface
