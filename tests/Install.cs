@@ -1,6 +1,10 @@
 using System;
 using System.IO;
 using DRAVEVIO.DTM500.Library;
+using Xunit;
+
+// The views share static state (the dialog services, AlwaysView's helpers): one test at a time.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace DTM500.Tests
 {
@@ -9,8 +13,7 @@ namespace DTM500.Tests
     {
         internal static void Use()
         {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
-            DTM500Config.UpdateConfigFilePath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DTM500Config.xml"));
+            DTM500.Host.Program.Install(AppDomain.CurrentDomain.BaseDirectory);
         }
     }
 }
