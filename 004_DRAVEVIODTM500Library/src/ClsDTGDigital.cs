@@ -3,10 +3,6 @@
 using System;
 using System.Collections.Generic;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.Library.GM;
-using DRAVEVIO.GenericView.Syntax;
-using DRAVEVIO.DTM500.Library.TLib;
-using DRAVEVIO.DTM500.Library.Tools.BGW.Callers;
 using System.Globalization;
 
 #endregion

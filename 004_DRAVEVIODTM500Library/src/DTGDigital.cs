@@ -1,4 +1,3 @@
-using DRAVEVIO.DTM500.DTGControl.IntermediateApp;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -7,7 +7,7 @@ namespace DRAVEVIO.DTM500.Library
     {
         OK = 0,
         Error = 1,
-        eOKBreakDispatchMessage = 2,
+        eOKBreakDispatchMessage = OK,
         eErrorBreakDispatchMessage = 3,
         EVRES_UNHANDLED = 4,
         NotImplemented = 5,

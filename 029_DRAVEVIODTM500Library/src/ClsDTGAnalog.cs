@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
-using DRAVEVIO.DTM500.Forms;
 
 namespace DRAVEVIO.DTM500.Library {
     /// <summary>

@@ -5,9 +5,6 @@ using System.Diagnostics;
 using System.Collections.Generic;
 using System.Globalization;
 using System.Windows.Forms;
-using DTGInterfaces;
-using DTGDebugger;
-using DTGHelper;
 
 #endregion
 
