@@ -22,6 +22,7 @@ namespace DRAVEVIO.DTM500.Library
 		Empty = None,
 		ReadWrite = None,
 		param = None,
+		Standard = None,
 		DISCONNECTED = 5,
 	}
 }

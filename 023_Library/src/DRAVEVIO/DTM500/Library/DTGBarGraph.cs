@@ -1312,7 +1312,7 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     return;
                 }
-                dtgLTUcycleValue.SetPrecision= intPrecision; 
+                dtgLTUcycleValue.SetPrecision = value;
             }
         }
         /// <summary>
