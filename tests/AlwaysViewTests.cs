@@ -16,11 +16,12 @@ namespace DTM500.Tests
         private readonly Dictionary<string, int> handles = new Dictionary<string, int>();
         private readonly Dictionary<int, double> values = new Dictionary<int, double>();
         private readonly Mock<IApplet> applet = new Mock<IApplet>();
-        private readonly AlwaysView view = new AlwaysView();
+        private readonly AlwaysView view;
 
         public AlwaysViewTests()
         {
             Install.Use();
+            view = new AlwaysView();
             Mock<IAppletItemManager> aim = new Mock<IAppletItemManager>();
             aim.Setup(a => a.fncRegisterViewAtAppletItem(It.IsAny<string>(), It.IsAny<bool>(), It.IsAny<int>(), ref It.Ref<int>.IsAny, It.IsAny<int>(), It.IsAny<short>()))
                 .Returns(new RegisterCall((string n, bool s, int v, ref int h, int u, short i) => { h = Handle(n); return GeneralCodes.OK; }));

@@ -1,5 +1,5 @@
 using System;
-using System.IO;
+
 using DRAVEVIO.DTM500.Library;
 using Xunit;
 
