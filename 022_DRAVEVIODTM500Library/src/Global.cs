@@ -1532,8 +1532,8 @@ namespace DRAVEVIO.DTM500.Library
       CHAR = 22,
       TYPE_HF = 23,
       FLOAT4CHAR = 24,
-      DataTypeStatus = 25,
-      DataTypeContext = 26,
-      DataTypeDiscreteValue = 27,
+      DataTypeStatus = DataTypeId_UInt,
+      DataTypeContext = DataTypeId_UInt,
+      DataTypeDiscreteValue = DataTypeId_Octets,
    }
 }

@@ -1,6 +1,6 @@
 // Stand-in for the device description (DD) that the generic DTM runtime interprets, which cannot be had here.
 // It reads Device.xml: the objects the screens use (type, unit, limits, enumeration, start value), the
-// enumerations, the sequences, the records and the general entries, and answers the IDDManager questions the code asks.
+// enumerations, the sequences, the records, the menus and the general entries, and answers the IDDManager questions the code asks.
 // Members nobody calls throw NotSupportedException.
 using System;
 using System.Collections.Generic;
@@ -37,7 +37,8 @@ namespace DTM500.Host
         public readonly List<string> Records = new List<string>();
         private readonly Dictionary<string, Dictionary<int, string>> enums = new Dictionary<string, Dictionary<int, string>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, string> general = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        // Entry handle - 1 -> (kind, name); kinds are OBJECT, ENUMERATION, SEQUENCE and RECORD.
+        private readonly Dictionary<string, XElement> menus = new Dictionary<string, XElement>(StringComparer.OrdinalIgnoreCase);
+        // Entry handle - 1 -> (kind, name); kinds are OBJECT, ENUMERATION, SEQUENCE, RECORD and MENUITEM.
         private readonly List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>();
 
         public DeviceDescription(string file)
@@ -84,6 +85,11 @@ namespace DTM500.Host
                 string name = (string)e.Attribute("Name");
                 Records.Add(name);
                 entries.Add(new KeyValuePair<string, string>("RECORD", name));
+            }
+            foreach (XElement e in root.Elements("Menu"))
+            {
+                menus[(string)e.Attribute("Name")] = e;
+                entries.Add(new KeyValuePair<string, string>("MENUITEM", (string)e.Attribute("Name")));
             }
         }
 
@@ -256,11 +262,15 @@ namespace DTM500.Host
 
         public GeneralCodes GetMenuItemData(string sMenuName, out string sIdentifier, out string sCaption, out string sStatusText, out string sFunctionName, out Flags enmFlags, out string sSections)
         {
-            // The description holds no menus.
+            // A menu lists its entries (menus or texts) in Sections and may name the view that shows it.
+            XElement m;
+            bool known = menus.TryGetValue(sMenuName ?? string.Empty, out m);
             sIdentifier = sMenuName;
-            sCaption = sStatusText = sFunctionName = sSections = string.Empty;
+            sCaption = sStatusText = string.Empty;
+            sFunctionName = known ? (string)m.Attribute("Function") ?? string.Empty : string.Empty;
+            sSections = known ? (string)m.Attribute("Sections") ?? string.Empty : string.Empty;
             enmFlags = Flags.Flags_None;
-            return GeneralCodes.InvalidNameAddress;
+            return known ? GeneralCodes.OK : GeneralCodes.InvalidNameAddress;
         }
 
         public GeneralCodes GetObserveObjects(out List<ObserveObjects> lstObserveObjects)

@@ -260,13 +260,13 @@ namespace BRINOTOR.Src.Diagnosis
                     return ViewResult.Error;
                 }
                 // A failed registration marks the result as Error but setup still continues.
-                if (_objDtgItems.Register(DataTypeId.DataTypeStatus, "&&private&&Connect") == null)
+                if (_objDtgItems.Register(DataTypeId.DataTypeStatus, "&&private&&Connect", false, DTGSVItemType.Public) == null)
                 {
                     Diagnosis.objDebugger.DTGDebugMessage(Name, Severity.DTM_DEBUGLEVEL_ERROR, "PRIV_APPLETITEM_CONNECT registration failed");
                     blnRetVal = blnRetVal && false;
                 }
                 _objAlwaysView.UpdateNamurConfig += new EventHandler<LoadArchiveArgs>(_objAlwaysView_UpdateNamurConfig); 
-                _objDtgItems.Register(DataTypeId.DataTypeContext, "ALARM_BELL_ENABLE");
+                _objDtgItems.Register(DataTypeId.DataTypeContext, "ALARM_BELL_ENABLE", false, DTGSVItemType.Public);
                 // While this flag is set, dtgchkAlarmBell_CheckedChanged does not write back the
                 // value being loaded from the device.
                 blnAlarmValueUpdated = true;
@@ -274,7 +274,7 @@ namespace BRINOTOR.Src.Diagnosis
                 dtgchkAlarmBell.Checked = Convert.ToBoolean(objTempValue, _objAlwaysView.CurrentFrameCulture);
                 blnAlarmValueUpdated = false;
 
-                if (_objDtgItems.Register(DataTypeId.DataTypeDiscreteValue, Constants.SVD_DIAGNOSIS_CONFIG_R) == null)
+                if (_objDtgItems.Register(DataTypeId.DataTypeDiscreteValue, Constants.SVD_DIAGNOSIS_CONFIG_R, false, DTGSVItemType.Public) == null)
                 {
                     Diagnosis.objDebugger.DTGDebugMessage(Name, Severity.DTM_DEBUGLEVEL_ERROR, Constants.SVD_DIAGNOSIS_CONFIG_R + "registration failed");
                     blnRetVal = blnRetVal && false;
@@ -755,7 +755,7 @@ namespace BRINOTOR.Src.Diagnosis
             this.dtgchkAlarmBell.ImageList = null;
             this.dtgchkAlarmBell.Location = new System.Drawing.Point(15, 484);
             this.dtgchkAlarmBell.Name = "dtgchkAlarmBell";
-            this.dtgchkAlarmBell.ObjectNameCheck = "alarmBellEnable";
+            this.dtgchkAlarmBell.ObjectNameCheck = "ALARM_BELL_ENABLE";
             this.dtgchkAlarmBell.RegisterStatus = false;
             this.dtgchkAlarmBell.SetIcon = DRAVEVIO.DTM500.Library.ChkParameterIcon.ReadWrite;
             this.dtgchkAlarmBell.ShowIcon = true;

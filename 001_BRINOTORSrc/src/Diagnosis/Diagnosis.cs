@@ -4,7 +4,6 @@ namespace BRINOTOR.Src.Diagnosis
     using System.Collections;
     using System.Collections.Generic;
     using System.ComponentModel;
-    using System.Data;
     using System.Drawing;
     using System.Diagnostics;
     using System.Globalization;
@@ -18,8 +17,6 @@ namespace BRINOTOR.Src.Diagnosis
     using GARSATRO.Src;
     using Telerik.WinControls;
     using Telerik.WinControls.UI;
-    using DRAVEVIO.DTM500.Library.DataTypeTags;
-    using DRAVEVIO.DTM500.Library.DataSourceProvider;
     using Color = System.Drawing.Color;
 
     public sealed class Diagnosis : UserControl, IResource, IView, IContextHelp, IDtmActiveXControl
@@ -243,6 +240,7 @@ namespace BRINOTOR.Src.Diagnosis
 
                 this.strInvokeID = invokeId;
                 DTMHelper._objAlwaysView = objAlwaysView;
+                DTMHelper.AppletItemManager = this.objAppletItemManager;
                 // This copies whatever objSvItems holds at this point. SetAppletItemManagRef also
                 // stores its own instance in DTMHelper.objSvItems.
                 DTMHelper.objSvItems = this.objSvItems;
@@ -1644,47 +1642,47 @@ namespace BRINOTOR.Src.Diagnosis
 
                 // Each item that fails to register is logged and turns the result into
                 // ERR_UNKNOWN. The remaining items are still registered.
-                if (this.objSvItems.Register(DataTypeId.UInt8, "&&private&&Connect", false) == null)
+                if (this.objSvItems.Register(DataTypeId.UInt8, "&&private&&Connect", false, DTGSVItemType.Public) == null)
                 {
                     objDebugger.DTGDebugMessage(this.Name, Severity.ERROR, "PRIV_APPLETITEM_CONNECT registration failed");
                     blnInit = blnInit ? false : false;
                 }
-                if (this.objSvItems.Register(DataTypeId.Boolean, "&&private&&PreparetoReleaseComm", false) == null)
+                if (this.objSvItems.Register(DataTypeId.Boolean, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.Public) == null)
                 {
                     objDebugger.DTGDebugMessage(this.Name, Severity.ERROR, "PRIV_APPLETITEM_PREPARE_TO_RELEASE_COMM registration failed");
                     blnInit = blnInit ? false : false;
                 }
-                if (this.objSvItems.Register(DataTypeId.Boolean, "&&private&&PreparetoRelease", false) == null)
+                if (this.objSvItems.Register(DataTypeId.Boolean, "&&private&&PreparetoRelease", false, DTGSVItemType.Public) == null)
                 {
                     objDebugger.DTGDebugMessage(this.Name, Severity.ERROR, "PRIV_APPLETITEM_PREPARE_TO_RELEASE registration failed");
                     blnInit = blnInit ? false : false;
                 }
-                if (this.objSvItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false) == null)
+                if (this.objSvItems.Register(DataTypeId.Boolean, "&&private_Fdt&&Locked", false, DTGSVItemType.Public) == null)
                 {
                     objDebugger.DTGDebugMessage(this.Name, Severity.ERROR, "Failed to Register&&private_Fdt&&Locked");
                     blnInit = blnInit ? false : false;
                 }
-                 if (this.objSvItems.Register(DataTypeId.Boolean, "PhysicalBlockFEB_transmType", false) == null)
+                 if (this.objSvItems.Register(DataTypeId.Boolean, "PhysicalBlockFEB_transmType", false, DTGSVItemType.Public) == null)
                 {
                     objDebugger.DTGDebugMessage(this.Name, Severity.ERROR, "Failed to RegisterPhysicalBlockFEB_transmType");
                     blnInit = blnInit ? false : false;
                 }
-                 if (this.objSvItems.Register(DataTypeId.Boolean, "PrimaryCalcs_HASH_BatchFlowEnabledState", false) == null)
+                 if (this.objSvItems.Register(DataTypeId.Boolean, "PrimaryCalcs_HASH_BatchFlowEnabledState", false, DTGSVItemType.Public) == null)
                 {
                     objDebugger.DTGDebugMessage(this.Name, Severity.ERROR, "Failed to RegisterPrimaryCalcs_HASH_BatchFlowEnabledState");
                     blnInit = blnInit ? false : false;
                 }
-                 if (this.objSvItems.Register(DataTypeId.UInt8, "PrimaryCalcs_EPTF_TFElectrodeAvailable", false) == null)
+                 if (this.objSvItems.Register(DataTypeId.UInt8, "PrimaryCalcs_EPTF_TFElectrodeAvailable", false, DTGSVItemType.Public) == null)
                 {
                     objDebugger.DTGDebugMessage(this.Name, Severity.ERROR, "Failed to RegisterPrimaryCalcs_EPTF_TFElectrodeAvailable");
                     blnInit = blnInit ? false : false;
                 }
-                 if (this.objSvItems.Register(DataTypeId.Boolean, "PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false) == null)
+                 if (this.objSvItems.Register(DataTypeId.Boolean, "PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false, DTGSVItemType.Public) == null)
                 {
                     objDebugger.DTGDebugMessage(this.Name, Severity.ERROR, "Failed to RegisterPrimaryCalcs_HASH_ExpertDiagnosisEnabledState");
                     blnInit = blnInit ? false : false;
                 }
-                 if (this.objSvItems.Register(DataTypeId.UInt8, "PrimaryCalcs_HASH_SILEnabledState", false) == null)
+                 if (this.objSvItems.Register(DataTypeId.UInt8, "PrimaryCalcs_HASH_SILEnabledState", false, DTGSVItemType.Public) == null)
                 {
                     objDebugger.DTGDebugMessage(this.Name, Severity.ERROR, "Failed to RegisterPrimaryCalcs_HASH_SILEnabledState");
                     blnInit = blnInit ? false : false;

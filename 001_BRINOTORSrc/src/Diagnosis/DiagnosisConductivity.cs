@@ -260,9 +260,9 @@ namespace BRINOTOR.Src.Diagnosis
         {
             try
             {
-                txtE1gnd.UnRegister();
-                txtE2gnd.UnRegister();
-                Conductivity.UnRegister();
+                ((IRegUnregister)txtE1gnd).UnRegister();
+                ((IRegUnregister)txtE2gnd).UnRegister();
+                ((IRegUnregister)Conductivity).UnRegister();
 
             }
             catch (Exception)
@@ -280,12 +280,12 @@ namespace BRINOTOR.Src.Diagnosis
         {
             try
             {
-                txtE1gnd.UnRegister();
-                txtE1gnd.Register(_objAppItemManager, this);
-                txtE2gnd.UnRegister();
-                txtE2gnd.Register(_objAppItemManager, this);
-                Conductivity.UnRegister();
-                Conductivity.Register(_objAppItemManager,this);
+                ((IRegUnregister)txtE1gnd).UnRegister();
+                ((IRegUnregister)txtE1gnd).Register(_objAppItemManager, this);
+                ((IRegUnregister)txtE2gnd).UnRegister();
+                ((IRegUnregister)txtE2gnd).Register(_objAppItemManager, this);
+                ((IRegUnregister)Conductivity).UnRegister();
+                ((IRegUnregister)Conductivity).Register(_objAppItemManager,this);
             }
             catch (Exception)
             {

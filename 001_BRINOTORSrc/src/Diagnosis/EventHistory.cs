@@ -438,7 +438,7 @@ namespace BRINOTOR.Src.Diagnosis
             this.printableListView1.Size = new Size(597, 294);
             this.printableListView1.TabIndex = 0;
             this.printableListView1.UseCompatibleStateImageBehavior = false;
-            this.printableListView1.View = View.Details;
+            this.printableListView1.View = System.Windows.Forms.View.Details;
             // 
             // clmTime
             // 
