@@ -34,7 +34,7 @@ namespace DTM500.Tests
             Assert.True(view.IsConnected);
             Assert.True(view.IsCommunicationSet());
             Assert.Equal(1033, view.GetCountryCode);
-            Assert.Equal(SV4USER.PLANNINGENGINEER, view.UserLevel);
+            Assert.Equal(SV4USER.MAINTENANCE, view.UserLevel);
         }
 
         [Fact]

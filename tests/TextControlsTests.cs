@@ -32,7 +32,7 @@ namespace DTM500.Tests
             string id, help, unit; int length = 4; DataTypeId type = DataTypeId.FLOAT; FormatId format = FormatId.DecimalFloat;
             dd.Setup(d => d.GetObjectDataTypeInfo("Qv", out id, out type, out length, out format, out help)).Returns(GeneralCodes.OK);
             // read-only unless the user level may write; every level may (eVARIABLE_FLAG_READ_ONLY | ..._OPERATOR_PLUS)
-            Flags flags = (Flags)0x09; double offset, factor; string[] reread;
+            Flags flags = (Flags)(EntryCommon.ReadWrite | EntryCommon.FDTLocked); double offset, factor; string[] reread;
             dd.Setup(d => d.GetObjectDataRest("Qv", out flags, out offset, out factor, out help, out reread, out unit)).Returns(GeneralCodes.OK);
             host.Setup(h => h.DDManagInst).Returns(dd.Object);
             host.Setup(h => h.fncRegisterView(It.IsAny<IView>())).Returns((IView v) => { views.Add(v); v.SetAppletItemManagRef(views.Count, host.Object); return GeneralCodes.OK; });

@@ -183,7 +183,8 @@ namespace DTM500.Host
         {
             ItemDef d;
             bool known = Items.TryGetValue(sObjectName ?? string.Empty, out d);
-            enmFlags = known ? Flags.Flags_Read | Flags.Flags_Write : Flags.Flags_None;
+            // Every object may be changed from the maintenance level up, as the controls read the flag word.
+            enmFlags = known ? Flags.Flags_Operator | Flags.Flags_Maintenance : Flags.Flags_None;
             dblConvertOffset = 0;
             dblConvertFactor = 1;
             sHelpIndex = string.Empty;

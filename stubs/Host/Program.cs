@@ -99,7 +99,7 @@ namespace DTM500.Host
         {
             store.Set("&&private&&CountryCode", 1033.0);
             store.Applet.Connect();
-            store.Set("&&private&&UserLevel", (double)SV4USER.PLANNINGENGINEER);
+            store.Set("&&private&&UserLevel", (double)SV4USER.MAINTENANCE);
             store.Set("&&private_Fdt&&Locked", false);
             store.Set("&&private&&CurrentSource", (double)InstanceDataSet.idsFromDevice);
             store.Set("&&private&&OperationState", (double)OperationState.None);
