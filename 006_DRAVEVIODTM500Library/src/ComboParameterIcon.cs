@@ -24,5 +24,8 @@ namespace DRAVEVIO.DTM500.Library
 		param = None,
 		Standard = None,
 		DISCONNECTED = 5,
+		NotDefined = None,
+		RebootPreparation = None,
+		Information = None,
 	}
 }

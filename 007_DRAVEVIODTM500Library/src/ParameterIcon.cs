@@ -22,5 +22,12 @@ namespace DRAVEVIO.DTM500.Library
 		IconGray = 6,
 		Blind = IconGray,
 		Dravevio = IconGray,
+		USER = None,
+		FactorySetting = None,
+		Manual = None,
+		HEX = None,
+		TickMark = None,
+		RebootPreparation = None,
+		DATA_NOTEDITABLE = ReadOnly,
 	}
 }

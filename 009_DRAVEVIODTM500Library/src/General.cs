@@ -31,6 +31,13 @@ namespace DRAVEVIO.DTM500.Library
         Connected = 2,
         Disconnecting = 3,
         CONNECTED = Connected,
+        ONLINE = Connected,
+        Online = Connected,
+        OnLine = Connected,
+        ConnectStateOnline = Connected,
+        CONNECTED_DOWNLOAD_COMPLETED = Connected,
+        OfflineConnected = Connected,
+        Offline = NotConnected,
     }
 
     /// <summary>

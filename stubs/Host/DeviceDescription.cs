@@ -19,6 +19,8 @@ namespace DTM500.Host
         public double? Min, Max;
         /// <summary>A code the device checks (service code, activation code): it refuses every value written to it.</summary>
         public bool Refused;
+        /// <summary>The access rights the description gives the object (Flags names in Device.xml); read and write by default.</summary>
+        public Flags Access;
         public object Value;
     }
 
@@ -60,7 +62,8 @@ namespace DTM500.Host
                     Unit = (string)e.Attribute("Unit"),
                     Min = (double?)e.Attribute("Min"),
                     Max = (double?)e.Attribute("Max"),
-                    Refused = (bool?)e.Attribute("Refused") ?? false
+                    Refused = (bool?)e.Attribute("Refused") ?? false,
+                    Access = (Flags)Enum.Parse(typeof(Flags), ((string)e.Attribute("Flags") ?? "Flags_Read Flags_Write").Replace(' ', ','))
                 };
                 d.Value = Coerce(d.Type, (string)e.Attribute("Value"), CultureInfo.InvariantCulture);
                 Items[d.Name] = d;
@@ -177,7 +180,7 @@ namespace DTM500.Host
         {
             ItemDef d;
             bool known = Items.TryGetValue(sObjectName ?? string.Empty, out d);
-            enmFlags = known ? Flags.Flags_Read | Flags.Flags_Write : Flags.Flags_None;
+            enmFlags = known ? d.Access : Flags.Flags_None;
             dblConvertOffset = 0;
             dblConvertFactor = 1;
             sHelpIndex = string.Empty;

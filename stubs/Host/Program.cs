@@ -1,5 +1,6 @@
 // The start: stands in for the field-device frame that loads this DTM and opens one of its screens (no frame can be
-// had here). Usage: DTM500Host <screen class>, e.g. BRINOTOR.Src.Parameterize.Parameterize, or a library control.
+// had here). Usage: DTM500Host <screen class>, e.g. BRINOTOR.Src.Parameterize.Parameterize, or a library control;
+// DTM500Host EasySetup runs the Easy Setup pages as the frame's wizard (Wizard.cs).
 // It points the DTM at its shipped config, seeds the private items, starts the start-always view, and opens the
 // screen in a window: a screen with IDtmActiveXControl through Init, another view through fncRegisterView.
 using System;
@@ -24,16 +25,33 @@ namespace DTM500.Host
         [STAThread]
         public static int Main(string[] args)
         {
-            Type type = args.Length == 1 ? FindType(args[0]) : null;
-            if (type == null || !typeof(Control).IsAssignableFrom(type))
+            bool wizard = args.Length == 1 && args[0] == Wizard.NAME;
+            Type type = args.Length == 1 && !wizard ? FindType(args[0]) : null;
+            if (!wizard && (type == null || !typeof(Control).IsAssignableFrom(type)))
             {
-                Console.Error.WriteLine("usage: DTM500Host <screen class>; no control class " + string.Join(" ", args));
+                Console.Error.WriteLine("usage: DTM500Host <screen class> | " + Wizard.NAME + "; no control class " + string.Join(" ", args));
                 return 2;
             }
             Application.EnableVisualStyles();
             FdtManager frame = Start(AppDomain.CurrentDomain.BaseDirectory);
             AppletItemManager store = frame.Store;
+            Form form = wizard ? new Wizard(frame) : Window(type, frame);
+            Application.Idle += delegate { store.DeliverFirstNotifications(); };
+            using (Timer device = new Timer { Interval = 250 })
+            {
+                device.Tick += delegate { store.Applet.Tick(); };
+                device.Start();
+                Application.Run(form);
+            }
+            if (frame.AlwaysView != null)
+                ((IView)frame.AlwaysView).Destroy();
+            return 0;
+        }
 
+        /// <summary>The window of one screen: it opens the screen when it loads, releases it when it closes and closes
+        /// when the screen asks the frame to close it.</summary>
+        private static Form Window(Type type, FdtManager frame)
+        {
             Control screen = (Control)Activator.CreateInstance(type);
             Form form = new Form { Text = type.FullName, ClientSize = screen.Size };
             screen.Dock = DockStyle.Fill;
@@ -50,16 +68,7 @@ namespace DTM500.Host
                     activeX.PrepareToRelease();
             };
             frame.CloseRequested += view => form.BeginInvoke((MethodInvoker)form.Close);
-            Application.Idle += delegate { store.DeliverFirstNotifications(); };
-            using (Timer device = new Timer { Interval = 250 })
-            {
-                device.Tick += delegate { store.Applet.Tick(); };
-                device.Start();
-                Application.Run(form);
-            }
-            if (frame.AlwaysView != null)
-                ((IView)frame.AlwaysView).Destroy();
-            return 0;
+            return form;
         }
 
         private static Type FindType(string name)

@@ -5,7 +5,6 @@ using System.Runtime.InteropServices;
 using System.Threading;
 using System.Windows.Forms;
 using GARSATRO.Src;
-using GARSATRO.Src.Properties;
 using Jigfdt.Fdt100;
 using Microsoft.Win32;
 
@@ -687,7 +686,7 @@ namespace BRINOTOR.Src.EasySetup
         private void EnableDisableGUIBasedOnConnectState()
         {
             ConnectState objConnectState = (ConnectState)Convert.ToInt16
-                (_objSvItems.GetItemCurrentValue(Constants.ITEM_PRIVATE_CONNECT), _objCurrentCulture);
+                (_objSvItems.GetItemCurrentValue(DTMConstants.DTM_CONNECT_SVITEM_ST), _objCurrentCulture);
 
             bool blnIschecked = objConnectState == ConnectState.OnLine;
 

@@ -197,7 +197,7 @@ namespace BRINOTOR.Src.EasySetup
                 return null;
             }
 
-            return _objAlwaysView.LoadResImage(resourceId);
+            return (Image)_objAlwaysView.LoadResImage(resourceId);
         }
 
         /// <summary>

@@ -580,20 +580,20 @@ namespace BRINOTOR.Src.EasySetup
 
             // register database objects used by the view, all of the required items must be registered,
 
-            if (_objSvItems.Register(DataTypeId.T_BOOLEAN, "&&private&&PreparetoRelease", false) == null)
+            if (_objSvItems.Register(DataTypeId.T_BOOLEAN, "&&private&&PreparetoRelease", false, DTGSVItemType.STATEVIEW) == null)
                 {
                     _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.ERROR, "Failed to Register &&private&&PreparetoRelease");
                     blnRetStatus = false;
                 }
 
-            if (_objSvItems.Register(DataTypeId.T_BOOLEAN, "&&private&&PreparetoReleaseComm", false) == null)
+            if (_objSvItems.Register(DataTypeId.T_BOOLEAN, "&&private&&PreparetoReleaseComm", false, DTGSVItemType.STATEVIEW) == null)
                 {
                     _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.ERROR, "Failed to Register &&private&&PreparetoReleaseComm");
                     blnRetStatus = false;
                 }
 			   // Changes for MAG-7120 Start
 				
-			  if (_objSvItems.Register(DataTypeId.T_UNSIGNED16, "Coordinator_digitalOut1Mode", false) == null)
+			  if (_objSvItems.Register(DataTypeId.T_UNSIGNED16, "Coordinator_digitalOut1Mode", false, DTGSVItemType.STATEVIEW) == null)
                 {
                     _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.ERROR, "Failed to Register Coordinator_digitalOut1Mode");
                     blnRetStatus = false;

@@ -7,7 +7,6 @@ using GARSATRO.Src;
 using DRAVEVIO.DTM500.Library;
 using System.Security;
 using System.Runtime.InteropServices;
-using DRAVEVIO.DTM500.Library.BaseDTM;
 using Microsoft.Win32;
 
 namespace BRINOTOR.Src.EasySetup
@@ -258,7 +257,7 @@ namespace BRINOTOR.Src.EasySetup
 		/// </summary>
 		private void DigitalOutputMode1Changed()
 		{
-			uint intMode = DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
+			uint intMode = (uint)DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
 			grpPulsesPerUnit.Enabled = false;
 			// Only mode value 2 enables the group. Every other value, including a failed read,
 			// leaves it disabled.
@@ -273,7 +272,7 @@ namespace BRINOTOR.Src.EasySetup
 		/// </summary>
 		private void PulseOutputValueChanged()
 		{
-			uint intMapping = DTMHelper.GetUIntObjectValue("Coordinator_outputMappingPulseDO1", false);
+			uint intMapping = (uint)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingPulseDO1", false);
 			txtPulsesPerUnit.Enabled = true;
 			txtPulsesPerUnitMax.Enabled = true;
 			txtPulsesPerUnitMin.Enabled = true;
@@ -496,7 +495,10 @@ namespace BRINOTOR.Src.EasySetup
 		void IResource.NextClickedinEasySetup(ref int nextControlIndex, ref bool IsLastControl, ref bool isError)
 		{
 			// The wizard continues with the screen at index 7. This is never the last screen, and
-			// isError is left as the caller passed it.
+			// isError is left as the caller passed it. A changed pulse factor is committed and
+			// downloaded through this page's sequence first.
+			if (dtgCtrlItemHandler1.ControlDataModifiedStatus() == DataState.Changed && dtgCtrlItemHandler1.CommitDataChanges())
+				DownloadPulsesPerUnit();
 			nextControlIndex = 7;
 			IsLastControl = false;
 			// Clears the shared enumtxt flag that NotifyChanged reads to choose which label

@@ -555,7 +555,7 @@ namespace BRINOTOR.Src.EasySetup
 
             //Get connect state.
             ConnectState eConnectstate;
-            eConnectstate = (ConnectState)Convert.ToInt16(_objSvItems.GetItemCurrentValue(SVItemConstants.CONNECT), _objCurrentCulture);
+            eConnectstate = (ConnectState)Convert.ToInt16(_objSvItems.GetItemCurrentValue(DTMConstants.DTM_CONNECT_SVITEM_ST), _objCurrentCulture);
             if (eConnectstate == ConnectState.ONLINE)
             {
                 Enabled = true;

@@ -218,12 +218,12 @@ namespace BRINOTOR.Src.EasySetup
 
         System.Drawing.Icon IResource.GetIconFromResource(string resourceId)
         {
-            return _objAlwaysView == null ? null : _objAlwaysView.LoadResIcon(resourceId);
+            return _objAlwaysView == null ? null : (System.Drawing.Icon)_objAlwaysView.LoadResIcon(resourceId);
         }
 
         System.Drawing.Image IResource.GetImageFromResource(string resourceId)
         {
-            return _objAlwaysView == null ? null : _objAlwaysView.LoadResImage(resourceId);
+            return _objAlwaysView == null ? null : (System.Drawing.Image)_objAlwaysView.LoadResImage(resourceId);
         }
 
         void IResource.IsLaunchedFromEasySetUp()

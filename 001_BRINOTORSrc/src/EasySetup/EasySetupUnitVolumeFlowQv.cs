@@ -376,7 +376,7 @@ namespace BRINOTOR.Src.EasySetup
             if (_objAlwaysView == null)
                 return null;
 
-            return _objAlwaysView.LoadResIcon(resourceId);
+            return (Icon)_objAlwaysView.LoadResIcon(resourceId);
         }
 
         Image IResource.GetImageFromResource(string resourceId)
@@ -384,7 +384,7 @@ namespace BRINOTOR.Src.EasySetup
             if (_objAlwaysView == null)
                 return null;
 
-            return _objAlwaysView.LoadResImage(resourceId);
+            return (Image)_objAlwaysView.LoadResImage(resourceId);
         }
 
         void IResource.IsLaunchedFromEasySetUp()

@@ -379,7 +379,10 @@ namespace BRINOTOR.Src.EasySetup
         /// <param name="isError">Error</param>
         void IResource.NextClickedinEasySetup(ref int nextControlIndex, ref bool IsLastControl, ref bool isError)
         {
-            // isError is left as passed in. Only the next index and the last-control flag are set.
+            // isError is left as passed in. A changed unit is committed and downloaded through this
+            // page's sequence first.
+            if (dtgCtrlItemHandler1.ControlDataModifiedStatus() == DataState.Changed && dtgCtrlItemHandler1.CommitDataChanges())
+                DownloadUnitVolumeTotalizer();
             nextControlIndex = 5;
             IsLastControl = false;
         }
@@ -421,7 +424,7 @@ namespace BRINOTOR.Src.EasySetup
             try
             {
                 //Check the State
-                if (lStateInfo.Equals((int)ParameterStateInfo.Reset))
+                if (lStateInfo.Equals((int)StateInfo.None))
                     return ViewResult.OK;
                 //Check whether itemsCollection is null or not
                 if (_objSvItems == null)

@@ -10,7 +10,6 @@ namespace BRINOTOR.Src.EasySetup
     using GARSATRO.Src;
     using Jigfdt.Fdt100;
     using Microsoft.Win32;
-    using DRAVEVIO_MAG_IF_DP.Src.CommonServices;
     /// <summary>
     /// EasySetupUpperFrequency class.
     /// </summary>
@@ -754,7 +753,7 @@ namespace BRINOTOR.Src.EasySetup
         /// </summary>
         private void EnableDisableGUIBasedOnConnectState()
         {
-            ConnectState connectState = (ConnectState)Convert.ToInt16(_objSvItems.GetItemCurrentValue(DTMPrivateNames.PRIVATE_CONNECT), this._objCurrentCulture);
+            ConnectState connectState = (ConnectState)Convert.ToInt16(_objSvItems.GetItemCurrentValue(DTMConstants.DTM_CONNECT_SVITEM_ST), this._objCurrentCulture);
 
             if (connectState == ConnectState.Offline)
             {

@@ -7,7 +7,6 @@ namespace BRINOTOR.Src.EasySetup
     using System.ComponentModel;
     using System.Runtime.InteropServices;
     using DRAVEVIO.DTM500.Library;
-    using BRINOTOR.Src.EasySetup.Helpers;
     using GARSATRO.Src;
     using Jigfdt.Fdt100;
 

@@ -1,0 +1,131 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+using DTM500.Host;
+using Xunit;
+
+namespace DTM500.Tests
+{
+    /// <summary>The Easy Setup pages in the frame's wizard, from the start, against the stand-in device.</summary>
+    public class EasySetupTests : IDisposable
+    {
+        private readonly FdtManager frame = Program.Start(AppDomain.CurrentDomain.BaseDirectory);
+        private readonly Wizard wizard;
+
+        public EasySetupTests()
+        {
+            wizard = new Wizard(frame);
+            wizard.Show();
+            Application.DoEvents();
+        }
+
+        public void Dispose()
+        {
+            wizard.Close();
+            wizard.Dispose();
+        }
+
+        private T Find<T>(string name) where T : Control
+        {
+            return (T)wizard.Page.Controls.Find(name, true).Single();
+        }
+
+        private void Next(int page)
+        {
+            wizard.Next();
+            Application.DoEvents();
+            Assert.Equal(page, wizard.Index);
+        }
+
+        private void Pick(string combo, string choice)
+        {
+            DTGLblCmbUnit box = Find<DTGLblCmbUnit>(combo);
+            box.SelectedIndex = box.Items.Cast<string>().ToList().IndexOf(choice);
+        }
+
+        /// <summary>Types into the field's box at its end as the keyboard does (one WM_CHAR per key); the focus stays
+        /// in the field (the wizard's buttons take none).</summary>
+        private void Type(string field, string keys)
+        {
+            TextBox box = Find<DTGLabelTextUnit>(field).Controls.OfType<TextBox>().First();
+            wizard.Activate();
+            box.Focus();
+            box.Select(box.TextLength, 0);
+            MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char key in keys)
+                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+            Application.DoEvents();
+        }
+
+        private void DeviceRuns()
+        {
+            for (int tick = 0; tick < 4; tick++)
+                frame.Store.Applet.Tick();
+            Application.DoEvents();
+        }
+
+        private object Device(string item)
+        {
+            return frame.Store.Applet.Device[item];
+        }
+
+        [Theory]
+        [InlineData("Off", 9)]
+        [InlineData("Logic", 9)]
+        [InlineData("Pulse", 6)]
+        [InlineData("Frequency", 8)]
+        public void TheDo1FunctionLeadsToThePageOfTheChosenMode(string mode, int page)
+        {
+            Next(2);
+            Next(3);
+            Next(4);
+            Next(5);
+            Pick("cboDO1Function", mode);
+
+            Next(page);
+        }
+
+        [Fact]
+        public void ValuesChangedOnThePagesReachTheDeviceThroughTheirSequencesAndTheLastPageEndsTheWizard()
+        {
+            Next(2);
+            Pick("cboUnitQv", "l/s");
+            Next(3);
+            DeviceRuns();
+            Assert.Equal(24.0, Device("FrontendCalcs_VolFlowValuesUnits"));
+            Next(4);
+            Pick("cboUnitVolumeTotalizer", "l");
+            Next(5);
+            DeviceRuns();
+            Assert.Equal(41.0, Device("Totalizer_totQvUnitCode"));
+            Pick("cboDO1Function", "Pulse");
+            Next(6);
+            Type("txtPulsesPerUnit", "5");
+            Next(7);
+            DeviceRuns();
+            Assert.Equal(15.0, Device("DigitalOutput_DO1_PulseFactor"));
+            Assert.Equal(0.0, Device("Coordinator_digitalOut1Mode"));
+
+            for (int page = 9; page <= 13; page++)
+                Next(page);
+            wizard.Next();
+            DeviceRuns();
+            Assert.Equal(2.0, Device("Coordinator_digitalOut1Mode"));
+            Assert.True(wizard.Downloaded);
+        }
+
+        [Fact]
+        public void AnEmptyFactorKeepsTheVolumeFlowUnitPageAndNothingIsDownloaded()
+        {
+            Next(2);
+            Pick("cboUnitQv", "Prog. Unit");
+            Type("txtProgUnitFactorQv", "\b\b\b\b\b");
+
+            Next(2);
+            Assert.Equal((double)Sequence.SEQUENCE_STATE_READY, frame.Store.Find("&&Sequence_State&&EASYSETUP_QV_UNIT").Current);
+            Assert.Equal(19.0, Device("FrontendCalcs_VolFlowValuesUnits"));
+        }
+    }
+}
