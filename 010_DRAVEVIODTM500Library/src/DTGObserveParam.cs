@@ -504,10 +504,12 @@ namespace DRAVEVIO.DTM500.Library
         {
            
             // Old graphs are removed first, so each call replaces the monitor contents instead of
-            // adding to them. The analog counter is reset so dial pairing starts fresh.
+            // adding to them. The analog counter is reset so dial pairing starts fresh, and the first
+            // graph goes back to the top of the monitor.
             UnregisterControls();
             intPreviousY = 0;
             intAnalogCount = 0;
+            intYDimension = 3;
             DTGDebuggerHelper.GetInstance.DTGTraceMessage("Observe", Severity.Information, "Drawgraph method");
             //Enumerate through collection and pass DTGObserveParam object to create graph
             foreach (Control obj in pnlObserveParams.Controls)

@@ -15,3 +15,4 @@ using System.Runtime.InteropServices;
 [assembly: ComVisible(false)]
 [assembly: CLSCompliant(true)]
 [assembly: TypeLibVersion(3, 0)]
+[assembly: System.Runtime.CompilerServices.InternalsVisibleTo("Controls")]

@@ -11,8 +11,9 @@ using System.Xml;
 using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 
-// The tests go through the start as it is.
+// The tests and the library's example go through the start as it is.
 [assembly: InternalsVisibleTo("DTM500.Tests")]
+[assembly: InternalsVisibleTo("Controls")]
 
 namespace DTM500.Host
 {
