@@ -24,5 +24,7 @@ namespace DRAVEVIO.DTM500.Library
 		param = None,
 		Standard = None,
 		DISCONNECTED = 5,
+		Writable = None, Normal = None, Ok = None, Default = None, DtValue = None, Status = None, ListText4 = None,
+		Parameterized = None, parameterSpecificValue = None, Advise = None, RWA = None,
 	}
 }

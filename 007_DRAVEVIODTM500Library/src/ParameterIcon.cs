@@ -22,5 +22,6 @@ namespace DRAVEVIO.DTM500.Library
 		IconGray = 6,
 		Blind = IconGray,
 		Dravevio = IconGray,
+		Writable = None, Normal = None, Ok = None, No = None, WARNING = None, parameterSpecificValue = None, Advise = None, RWA = None,
 	}
 }

@@ -315,6 +315,7 @@ namespace DRAVEVIO.DTM500.Library
         DTM_DEBUGLEVEL_ERROR = Error,
         DataInvalid = Error,
         Sev_Error = Error,
+        SEVERITY_ERROR = Error,
         ERRORS = Error,
         WARNING = Warning,
         Warn = Warning,

@@ -244,36 +244,36 @@ namespace BRINOTOR.Src.Parameterize
                 // The same temp variable is passed by ref to every registration. A failure is
                 // logged and the remaining items are still registered, so one missing item doesn't
                 // stop the others from notifying.
-                if (_objAppItemManager.fncRegisterViewAtAppletItem("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false, lViewHandle, ref temp, 0, 0) != VALUE.vdtOK)
+                if (_objAppItemManager.fncRegisterViewAtAppletItem("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false, lViewHandle, ref temp, 0, 0) != GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.dsDebugSeverityCritical, "Failed to Register SVD Object PrimaryCalcs_HASH_ExpertDiagnosisEnabledState");
                     bStatus = false;
                 }
-                if (_objAppItemManager.fncRegisterViewAtAppletItem("PrimaryCalcs_EPTF_TFElectrodeAvailable", false, lViewHandle, ref temp, 0, 0) != VALUE.vdtOK)
+                if (_objAppItemManager.fncRegisterViewAtAppletItem("PrimaryCalcs_EPTF_TFElectrodeAvailable", false, lViewHandle, ref temp, 0, 0) != GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.dsDebugSeverityCritical, "Failed to Register SVD Object PrimaryCalcs_EPTF_TFElectrodeAvailable");
                     bStatus = false;
                 }
 
-                if (_objAppItemManager.fncRegisterViewAtAppletItem("PrimaryCalcs_DensiMassEnabledState", false, lViewHandle, ref temp, 0, 0) != VALUE.vdtOK)
+                if (_objAppItemManager.fncRegisterViewAtAppletItem("PrimaryCalcs_DensiMassEnabledState", false, lViewHandle, ref temp, 0, 0) != GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.dsDebugSeverityCritical, "Failed to Register SVD ObjectPrimaryCalcs_DensiMassEnabledState");
                     bStatus = false;
                 }
 
-                if (_objAppItemManager.fncRegisterViewAtAppletItem("PhysicalBlock_optioncardSlot1", false, lViewHandle, ref temp, 0, 0) != VALUE.vdtOK)
+                if (_objAppItemManager.fncRegisterViewAtAppletItem("PhysicalBlock_optioncardSlot1", false, lViewHandle, ref temp, 0, 0) != GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.dsDebugSeverityCritical, "Failed to Register SVD ObjectPhysicalBlock_optioncardSlot1");
                     bStatus = false;
                 }
 
-                if (_objAppItemManager.fncRegisterViewAtAppletItem("PhysicalBlock_optioncardSlot2", false, lViewHandle, ref temp, 0, 0) != VALUE.vdtOK)
+                if (_objAppItemManager.fncRegisterViewAtAppletItem("PhysicalBlock_optioncardSlot2", false, lViewHandle, ref temp, 0, 0) != GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.dsDebugSeverityCritical, "Failed to Register SVD ObjectPhysicalBlock_optioncardSlot2");
                     bStatus = false;
                 }
 
-                if (_objAppItemManager.fncRegisterViewAtAppletItem("dummyobjectforregistration", false, lViewHandle, ref temp, 0, 0) != VALUE.vdtOK)
+                if (_objAppItemManager.fncRegisterViewAtAppletItem("dummyobjectforregistration", false, lViewHandle, ref temp, 0, 0) != GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.dsDebugSeverityCritical, "Failed to Register SVD Object dummyobjectforregistration");
                     bStatus = false;

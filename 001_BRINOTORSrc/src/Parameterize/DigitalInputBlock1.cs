@@ -128,14 +128,14 @@ namespace BRINOTOR.Src.Parameterize
 
 				Boolean blnTransmitterSetupReg=true;
 
-				// Registration for ANALOGINPUTS must return DtmError.Ok. Any other code is logged
+				// Registration for ANALOGINPUTS must return GeneralCodes.OK. Any other code is logged
 				// and the method returns Fatal instead of throwing.
 				if (_objAppItemManager.fncRegisterViewAtAppletItem(
 					"ANALOGINPUTS",
 					Convert.ToBoolean(0),
 					lViewHandle,
 					ref iAnalogInputRegistrationNumber,
-					0, 0x00) != (uint)DtmError.Ok)
+					0, 0x00) != (uint)GeneralCodes.OK)
 				{
 					_objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error, "Failed to Register SVD Object ANALOGINPUTS");
 					blnTransmitterSetupReg= false;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Runtime.InteropServices;
 
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.ResourceServer;
 
 
 #region Declaration of Namespace

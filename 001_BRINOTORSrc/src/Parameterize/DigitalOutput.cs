@@ -3,6 +3,7 @@ namespace BRINOTOR.Src.Parameterize
     using DRAVEVIO.DTM500.Library;
     using System;
     using System.Collections.Generic;
+    using System.Linq;
     using System.ComponentModel;
     using System.Windows.Forms;
     using System.Reflection;
@@ -466,6 +467,183 @@ namespace BRINOTOR.Src.Parameterize
         }
 
         #endregion /* IView Members */
+
+        #region Change handlers
+
+        /// <summary>
+        /// Mode values of the digital outputs, as the other screens read them: 0 off, 1 logic,
+        /// 2 pulse, 3 frequency. The alarm configuration belongs to the logic action 0, the alarm.
+        /// </summary>
+        const uint MODE_LOGIC = 1, MODE_PULSE = 2, MODE_FREQUENCY = 3, LOGIC_ACTION_ALARM = 0;
+
+        /// <summary>
+        /// Lays the combo widths out: the alarm configuration rows in two columns, every other
+        /// combo at COMBO_WIDTH.
+        /// </summary>
+        private void InitSize()
+        {
+            foreach (DTGLblCmbUnit combo in new[] { cboDO1Mode, cboDO1PulseOutputFlow, cboDO1PulseOutputValue, cboDO1FrequencyOutputValue,
+                cboDO1ActiveMode, cboDO1OutputValueLogic, cboDO2Mode, cboDO2OutputFlow, cboDO2ActiveMode, cboDO2OutputValueLogic,
+                cboDO3Mode, cboDO3ActiveMode, cboDO3LogicOutputAction })
+                combo.ComboWidth = COMBO_WIDTH;
+            foreach (GroupBox alarms in new[] { grpAlarmConfig1, grpAlarmConfig2, grpAlarmConfig3, groupBox1 })
+                foreach (DTGLblCmbUnit combo in alarms.Controls.OfType<DTGLblCmbUnit>())
+                    combo.ComboWidth = combo.Left < alarms.Width / 2 ? COMBO_WIDTH_LEFTSIDE : COMBO_WIDTH_RIGHTSIDE;
+        }
+
+        /// <summary>
+        /// Changes the group captions to the language of the always view.
+        /// </summary>
+        internal void RefreshUI(GARSATRO.Src.IAlwaysView objAlwaysView)
+        {
+            if (objAlwaysView == null)
+                return;
+            grpDigitalOutput1.Text = objAlwaysView.LoadResString("DIGITALOUTPUT1");
+            grpDigitalOutput2.Text = objAlwaysView.LoadResString("DIGITALOUTPUT2");
+            grpSetupPulseOutput.Text = objAlwaysView.LoadResString("SETUPPULSEOUTPUT");
+            grpSetupFrequencyOutput.Text = objAlwaysView.LoadResString("SETUPFREQUENCYOUTPUT");
+            grpSetupLogicalOutput1.Text = grpSetupLogicalOutput2.Text = grpSetupLogicalOutput3.Text = objAlwaysView.LoadResString("SETUPLOGICOUTPUT");
+            grpAlarmConfig1.Text = grpAlarmConfig2.Text = grpAlarmConfig3.Text = objAlwaysView.LoadResString("ALARMCONFIG");
+            OptionCardSlotChanged();
+        }
+
+        /// <summary>
+        /// DO 41/42: shows the setup group of the mode, and the direction for pulse and frequency.
+        /// </summary>
+        private void DigitalOutputMode1Changed(uint mode)
+        {
+            grpSetupPulseOutput.Visible = mode == MODE_PULSE;
+            grpSetupFrequencyOutput.Visible = mode == MODE_FREQUENCY;
+            grpSetupLogicalOutput1.Visible = mode == MODE_LOGIC;
+            cboDO1PulseOutputFlow.Visible = mode == MODE_PULSE || mode == MODE_FREQUENCY;
+            Do1LogicOutputActionChanged((uint)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingLogicDO1", false));
+        }
+
+        /// <summary>
+        /// The alarm configuration of an output shows while it is a logic output with the alarm action.
+        /// </summary>
+        private void Do1LogicOutputActionChanged(uint action)
+        {
+            grpAlarmConfig1.Visible = DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false) == MODE_LOGIC && action == LOGIC_ACTION_ALARM;
+        }
+
+        private void DigitalOutputMode2Changed(uint mode)
+        {
+            grpSetupLogicalOutput2.Visible = mode == MODE_LOGIC;
+            Do2LogicOutputActionChanged((uint)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingLogicDO2", false));
+        }
+
+        private void Do2LogicOutputActionChanged(uint action)
+        {
+            grpAlarmConfig2.Visible = DTMHelper.GetUIntObjectValue("DigitalOutput_DO2_Mode", false) == MODE_LOGIC && action == LOGIC_ACTION_ALARM;
+        }
+
+        private void DigitalOutputMode3Changed(uint mode)
+        {
+            grpSetupLogicalOutput3.Visible = mode == MODE_LOGIC;
+            Do3LogicOutputActionChanged((uint)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingLogicDO3", false));
+        }
+
+        private void Do3LogicOutputActionChanged(uint action)
+        {
+            grpAlarmConfig3.Visible = DTMHelper.GetUIntObjectValue("DigitalOutput_DO3_Mode", false) == MODE_LOGIC && action == LOGIC_ACTION_ALARM;
+        }
+
+        /// <summary>
+        /// Output value choices that need DensiMass: frequency keeps its first 5 of 11, pulse its
+        /// first 3 of 6 while it is off; the logic choices follow in LogicOutputLimits.
+        /// </summary>
+        private void DensiMassOnOffChanged(uint densiMass)
+        {
+            DTMHelper.UpdateOctetsSVDObject("&&ObjectLimit&&Coordinator_outputMappingFreqDO1",
+                densiMass == 0 ? new[] { 1, 1, 1, 1, 1, 0, 0, 0, 0, 0, 0 } : new[] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 });
+            DTMHelper.UpdateOctetsSVDObject("&&ObjectLimit&&Coordinator_outputMappingPulseDO1",
+                densiMass == 0 ? new[] { 1, 1, 1, 0, 0, 0 } : new[] { 1, 1, 1, 1, 1, 1 });
+            LogicOutputLimits(densiMass, (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_BatchFlowEnabledState", false));
+        }
+
+        private void BatchFlowOnOffChanged(uint batch)
+        {
+            LogicOutputLimits((uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_DensiMassEnabledState", false), batch);
+        }
+
+        /// <summary>
+        /// Logic actions of all three outputs: position 4 needs batch flow, position 5 DensiMass.
+        /// </summary>
+        private static void LogicOutputLimits(uint densiMass, uint batch)
+        {
+            int[] logic = { 1, 1, 1, 1, batch == 0 ? 0 : 1, densiMass == 0 ? 0 : 1 };
+            DTMHelper.UpdateOctetsSVDObject("&&ObjectLimit&&Coordinator_outputMappingLogicDO1", logic);
+            DTMHelper.UpdateOctetsSVDObject("&&ObjectLimit&&Coordinator_outputMappingLogicDO2", logic);
+            DTMHelper.UpdateOctetsSVDObject("&&ObjectLimit&&Coordinator_outputMappingLogicDO3", logic);
+        }
+
+        /// <summary>
+        /// DO Vx/Vy is the digital output option card (code 3) in either slot; the smaller
+        /// transmitters (types 4 to 6) take no option card.
+        /// </summary>
+        private void OptionCardSlotChanged()
+        {
+            uint slot1 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
+            uint slot2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
+            uint transmType = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType", false);
+            grpDigitalOutput3.Visible = (slot1 == 3 || slot2 == 3) && (transmType < 4 || transmType > 6);
+            if (_objAlwaysView != null && (slot1 == 3 || slot2 == 3))
+                grpDigitalOutput3.Text = _objAlwaysView.LoadResString(slot2 == 3 ? "DIGITALOUTPUT3OPCARD2" : "DIGITALOUTPUT3");
+        }
+
+        private void TransmitterTypeChanged()
+        {
+            OptionCardSlotChanged();
+        }
+
+        /// <summary>
+        /// Pulses per unit count per totalizer unit: the mass unit for mappings 1 and 8, the volume
+        /// unit for 2, 9 and 10; mapping 0 has no pulses.
+        /// </summary>
+        private void PulseOutputValueChanged()
+        {
+            uint mapping = (uint)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingPulseDO1", false);
+            txtPulsesPerUnit.Enabled = txtPulsesPerUnitMin.Enabled = txtPulsesPerUnitMax.Enabled = mapping != 0;
+            string unit = string.Empty;
+            if (mapping == 1 || mapping == 8)
+                unit = TotalizerUnit("TTOTALIZERUNITIDXMASS", "Totalizer_totQmUnitCode");
+            else if (mapping == 2 || mapping == 9 || mapping == 10)
+                unit = TotalizerUnit("TTOTALIZERUNITIDXVOLUME", "Totalizer_totQvUnitCode");
+            else if (mapping != 0)
+                return;
+            lblUnitForPulses.Text = lblUnitForMin.Text = lblUnitForMax.Text = unit;
+        }
+
+        private string TotalizerUnit(string enumeration, string unitCode)
+        {
+            string entries = DTGHelper.FncEnumFromDdm2String(enumeration, _objAppItemManager.DDManagInst);
+            string text = DTGHelper.FncStringValFromEnmString(ref entries, DTMHelper.GetUIntObjectValue(unitCode, false));
+            if (string.IsNullOrEmpty(text))
+                return string.Empty;
+            return "/" + (_objAlwaysView == null ? text : _objAlwaysView.LoadResString(text));
+        }
+
+        private void FrequencyOutputValueChanged()
+        {
+            // Off (0) has no frequency to scale.
+            txtUpperFrequency.Enabled = DTMHelper.GetUIntObjectValue("Coordinator_outputMappingFreqDO1", false) != 0;
+        }
+
+        /// <summary>
+        /// The TFE alarm rows show only where the device has the TF electrode (value 1).
+        /// </summary>
+        private void TfeEnabled()
+        {
+            bool tfe = DTMHelper.GetUIntObjectValue("PrimaryCalcs_EPTF_TFElectrodeAvailable", false) == 1;
+            cmbDOTFE1.Visible = cmbTFE2.Visible = cmbTFE3.Visible = tfe;
+        }
+
+        private void txtPulsesPerUnitMin_Load(object sender, EventArgs e)
+        {
+        }
+
+        #endregion
 
         #region Component Designer generated code
         private GroupBox grpDigitalOutput1;

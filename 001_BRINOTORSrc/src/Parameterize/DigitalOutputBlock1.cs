@@ -159,7 +159,7 @@ namespace BRINOTOR.Src.Parameterize
                 _objAppItemManager = clsAppletItemManager;
                 // This name must match the case label in NotifyChanged, or registered notices are
                 // dropped without a sign.
-                if (DRAVEVIO.DTM500.Library.FDTResult.FDT_HRESULT_OK != _objAppItemManager.fncRegisterViewAtAppletItem("DIGITALOUTPUTS", false, lViewHandle, ref lAppletHandle, 0, 0))
+                if (DRAVEVIO.DTM500.Library.GeneralCodes.OK != _objAppItemManager.fncRegisterViewAtAppletItem("DIGITALOUTPUTS", false, lViewHandle, ref lAppletHandle, 0, 0))
                 {
                     _objDebugger.DTGDebugMessage(DigitalOutputBlock1.COMPONENT_NAME, DRAVEVIO.DTM500.Library.Severity.SEVERITY_ERROR, "Failed to Register SVD Object DIGITALOUTPUTS");
                     boVisibleFlag = false;
@@ -189,7 +189,7 @@ namespace BRINOTOR.Src.Parameterize
             // Returns null when no always-view is set, so callers must accept a missing text.
             if (objAlwaysView == null)
                 return null;
-            return objAlwaysView.GetTextFromResource(ResourceId);
+            return ((DRAVEVIO.DTM500.Library.IResource)objAlwaysView).GetTextFromResource(ResourceId);
         }
 
         bool DRAVEVIO.DTM500.Library.IResource.IsLaunchedfromMDI

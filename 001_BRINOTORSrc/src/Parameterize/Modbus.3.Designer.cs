@@ -1,7 +1,5 @@
 using DRAVEVIO.DTM500.Library;
-using CommunicationService;
 using Jigfdt;
-using Jigfdt.fdt100;
 using System.CodeDom.Compiler;
 using System.ComponentModel;
 using System.Drawing;

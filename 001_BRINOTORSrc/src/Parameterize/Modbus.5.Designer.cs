@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.MAG_IF_DP.SAV;
 
 namespace BRINOTOR.Src.Parameterize
 {

@@ -1,9 +1,6 @@
 namespace BRINOTOR.Src.Parameterize
 {
     using DRAVEVIO.DTM500.Library;
-    using DRAVEVIO.DTM500.Library.CtrlItemHandler;
-    using BRINOTOR.Src.Error;
-    using BRINOTOR.Src.Strings;
     using System.ComponentModel;
     using System.Drawing;
     using System.Runtime.CompilerServices;

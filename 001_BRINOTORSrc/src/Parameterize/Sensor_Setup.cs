@@ -6,9 +6,7 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.Library.CommBaseClasses;
 using GARSATRO.Src;
-using DRAVEVIO.DTM500.Library.Comm;
 
 namespace BRINOTOR.Src.Parameterize
 {

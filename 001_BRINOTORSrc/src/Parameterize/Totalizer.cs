@@ -198,7 +198,7 @@ namespace BRINOTOR.Src.Parameterize
                 // A failed registration is logged and the remaining ones still run. Any single
                 // failure makes the whole call return Error.
                 if (_objAppItemManager.fncRegisterViewAtAppletItem("PrimaryCalcs_DensiMassEnabledState",
-                    requestShadow, lViewHandle, ref handle, 0, 0) != (int)ResultConstants.OK)
+                    requestShadow, lViewHandle, ref handle, 0, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error,
                                                  "Failed to Register SVD ObjectPrimaryCalcs_DensiMassEnabledState");
@@ -206,7 +206,7 @@ namespace BRINOTOR.Src.Parameterize
                 }
 
                 if (_objAppItemManager.fncRegisterViewAtAppletItem("PrimaryCalcs_BatchFlowEnabledState",
-                    requestShadow, lViewHandle, ref handle, 0, 0) != (int)ResultConstants.OK)
+                    requestShadow, lViewHandle, ref handle, 0, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error,
                                                  "Failed to Register SVD ObjectPrimaryCalcs_BatchFlowEnabledState");
@@ -214,7 +214,7 @@ namespace BRINOTOR.Src.Parameterize
                 }
 
                 if (_objAppItemManager.fncRegisterViewAtAppletItem("Totalizer_totBatchLagCorrMode",
-                    requestShadow, lViewHandle, ref handle, 0, 0) != (int)ResultConstants.OK)
+                    requestShadow, lViewHandle, ref handle, 0, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error,
                                                  "Failed to Register SVD ObjectTotalizer_totBatchLagCorrMode");
@@ -222,7 +222,7 @@ namespace BRINOTOR.Src.Parameterize
                 }
 
                 if (_objAppItemManager.fncRegisterViewAtAppletItem("Totalizer_totBatchMode", requestShadow, lViewHandle,
-                                                                   ref handle, 0, 0) != (int)ResultConstants.OK)
+                                                                   ref handle, 0, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error,
                                                  "Failed to Register SVD ObjectTotalizer_totBatchMode");
@@ -230,7 +230,7 @@ namespace BRINOTOR.Src.Parameterize
                 }
 
                 if (_objAppItemManager.fncRegisterViewAtAppletItem("CustomUnit_MassTotalizer", requestShadow,
-                                                                   lViewHandle, ref handle, 0, 0) != (int)ResultConstants.OK)
+                                                                   lViewHandle, ref handle, 0, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error,
                                                  "Failed to Register SVD ObjectCustomUnit_MassTotalizer");
@@ -238,7 +238,7 @@ namespace BRINOTOR.Src.Parameterize
                 }
 
                 if (_objAppItemManager.fncRegisterViewAtAppletItem("CustomUnit_VolumeTotalizer", requestShadow,
-                                                                   lViewHandle, ref handle, 0, 0) != (int)ResultConstants.OK)
+                                                                   lViewHandle, ref handle, 0, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error,
                                                  "Failed to Register SVD ObjectCustomUnit_VolumeTotalizer");
@@ -248,7 +248,7 @@ namespace BRINOTOR.Src.Parameterize
                 // This is the only registration with a nonzero fifth argument. Its failure also
                 // turns the result into Error.
                 if (_objAppItemManager.fncRegisterViewAtAppletItem("dummyobjectforregistration", requestShadow,
-                    lViewHandle, ref handle, 100, 0) != (int)ResultConstants.OK)
+                    lViewHandle, ref handle, 100, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error,
                                                  "Failed to Register SVD Object dummyobjectforregistration");
@@ -517,7 +517,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETALLTOTALIZER"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetAllTotalizer");
@@ -530,7 +530,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETALLMASSTOTALIZER"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetAllMassTotalizer");
@@ -543,7 +543,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETALLVOLTOTALIZER"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetAllVolumeTotalizer");
@@ -556,7 +556,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetNetMassFlowFwdTotalizer");
@@ -569,7 +569,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetNetMassFlowReverseTotalizer");
@@ -582,7 +582,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetNetVolumeFlowFwdTotalizer");
@@ -595,7 +595,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetNetVolumeFlowReverseTotalizer");
@@ -608,7 +608,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetNetVolumeFlowFWDatTREFTotalizer");
@@ -621,7 +621,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                _objAlwaysView.ForceSequence("ResetNetVolumeFlowReverseatTREFTotalizer");
@@ -817,7 +817,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETALLTOTALIZER"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetAllTotalizer");
@@ -830,7 +830,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetMassFlowReverseTotalizer");
@@ -843,7 +843,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetVolumeFlowForwardTotalizer");
@@ -856,7 +856,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetVolumeFlowReverseTotalizer");
@@ -891,7 +891,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETALLMASSTOTALIZER"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetAllMassTotalizer");
@@ -908,7 +908,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETALLVOLTOTALIZER"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetAllVolumeTotalizer");
@@ -925,7 +925,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetMassFlowForwardTotalizer");
@@ -938,7 +938,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetMassFlowReverseTotalizer");
@@ -951,7 +951,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetVolumeFlowForwardTotalizer");
@@ -964,7 +964,7 @@ namespace BRINOTOR.Src.Parameterize
                                                   MessageBoxButtons.YesNo, MessageBoxIcon.Question,
                                                   MessageBoxDefaultButton.Button1, 0,
                                                   _objAlwaysView.LoadResString("RESETTOTALIZERMESSAGE"),
-                                                  "");
+                                                  "", 0);
             if (_enmDlgResult == DialogResult.Yes)
             {
                 _objAlwaysView.ForceSequence("ResetVolumeFlowReverseTotalizer");
