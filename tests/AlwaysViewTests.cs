@@ -18,6 +18,8 @@ namespace DTM500.Tests
         private readonly Mock<IApplet> applet = new Mock<IApplet>();
         private readonly AlwaysView view = new AlwaysView();
 
+        static AlwaysViewTests() { Install.Use(); } // before the fields create the library's singletons
+
         public AlwaysViewTests()
         {
             Install.Use();

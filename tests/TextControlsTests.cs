@@ -25,6 +25,8 @@ namespace DTM500.Tests
         private readonly List<IView> views = new List<IView>();
         private string value = "12.5";
 
+        static TextControlsTests() { Install.Use(); } // before the fields create the library's singletons
+
         public TextControlsTests()
         {
             Install.Use();

@@ -47,8 +47,9 @@ namespace DRAVEVIO.DTM500.Library
         SV4_ENGINEER = PLANNINGENGINEER,
         SV4_3_MODIFY_ACCESS = PLANNINGENGINEER,
         SV4_USER_GDOC = PLANNINGENGINEER,
-        OEM = 4,
-        SV4_SERVICE = OEM,
-        USERSERVICE = OEM,
+        // The text and check box views name level 3 (with the OEM access) OEM, where the combo names it SV4_3_MODIFY_ACCESS.
+        OEM = PLANNINGENGINEER,
+        SV4_SERVICE = 4,
+        USERSERVICE = SV4_SERVICE,
     }
 }

@@ -64,11 +64,24 @@ namespace DTM500.Host
                 ItemDef def;
                 Description.Items.TryGetValue(name, out def);
                 item = new Item { Handle = items.Count + 1, Name = name, Def = def };
-                item.Current = item.Shadow = def == null ? null : def.Value;
+                item.Current = item.Shadow = def == null ? Limits(name) : def.Value;
                 items.Add(item);
                 byName[name] = item;
             }
             return item;
+        }
+
+        /// <summary>The limit set the runtime keeps for an enumerated object (&&ObjectLimit&&object): one flag per entry,
+        /// every entry allowed until a view narrows it; null for any other item.</summary>
+        private object Limits(string name)
+        {
+            const string LIMIT = "&&ObjectLimit&&";
+            string id;
+            Dictionary<int, string> entries;
+            if (!name.StartsWith(LIMIT, StringComparison.OrdinalIgnoreCase)
+                || Description.GetEnumerationData(name.Substring(LIMIT.Length), out id, out entries) != GeneralCodes.OK)
+                return null;
+            return Enumerable.Repeat(1, entries.Count).ToArray();
         }
 
         private Item Find(int handle)

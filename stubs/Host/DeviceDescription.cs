@@ -19,6 +19,8 @@ namespace DTM500.Host
         public double? Min, Max;
         /// <summary>A code the device checks (service code, activation code): it refuses every value written to it.</summary>
         public bool Refused;
+        /// <summary>A parameter the operator levels may change (Writable in Device.xml); the others the screens only show.</summary>
+        public bool Writable;
         public object Value;
     }
 
@@ -60,7 +62,8 @@ namespace DTM500.Host
                     Unit = (string)e.Attribute("Unit"),
                     Min = (double?)e.Attribute("Min"),
                     Max = (double?)e.Attribute("Max"),
-                    Refused = (bool?)e.Attribute("Refused") ?? false
+                    Refused = (bool?)e.Attribute("Refused") ?? false,
+                    Writable = (bool?)e.Attribute("Writable") ?? false
                 };
                 d.Value = Coerce(d.Type, (string)e.Attribute("Value"), CultureInfo.InvariantCulture);
                 Items[d.Name] = d;
@@ -177,7 +180,11 @@ namespace DTM500.Host
         {
             ItemDef d;
             bool known = Items.TryGetValue(sObjectName ?? string.Empty, out d);
-            enmFlags = known ? Flags.Flags_Read | Flags.Flags_Write : Flags.Flags_None;
+            // A writable parameter carries the access bits the controls read: a text field's read-only flag with
+            // read-write for the operator levels up (Print), a choice's read-write during operation (Operator) open to
+            // every user level (Maintenance).
+            enmFlags = !known ? Flags.Flags_None : Flags.Flags_Read | Flags.Flags_Write
+                | (d.Writable ? Flags.Flags_Print | Flags.Flags_Maintenance | Flags.Flags_Operator : Flags.Flags_None);
             dblConvertOffset = 0;
             dblConvertFactor = 1;
             sHelpIndex = string.Empty;

@@ -1,14 +1,18 @@
 // The start: stands in for the field-device frame that loads this DTM and opens one of its screens (no frame can be
 // had here). Usage: DTM500Host <screen class>, e.g. BRINOTOR.Src.Parameterize.Parameterize, or a library control.
 // It points the DTM at its shipped config, seeds the private items, starts the start-always view, and opens the
-// screen in a window: a screen with IDtmActiveXControl through Init, another view through fncRegisterView.
+// screen in a window: a screen with IDtmActiveXControl through Init, a control through Register, a panel as the
+// screen that holds it sets it up (OpenPanel).
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml;
+using BRINOTOR.Src;
 using DRAVEVIO.DTM500.Library;
+using GARSATRO.Src;
 using Jigfdt.Fdt100;
 
 // The tests go through the start as it is.
@@ -115,15 +119,39 @@ namespace DTM500.Host
             store.Set("&&private_FDT&&FDT_Operation", string.Empty);
         }
 
-        private static bool Open(Control screen, FdtManager frame)
+        internal static bool Open(Control screen, FdtManager frame)
         {
             IDtmActiveXControl activeX = screen as IDtmActiveXControl;
             IView view = screen as IView;
             IRegUnregister control = screen as IRegUnregister;
             bool opened = activeX != null ? activeX.Init(Guid.NewGuid().ToString(), string.Empty, frame)
                 : control != null ? control.Register(frame.Store, frame.AlwaysView as IResource) == GeneralCodes.OK
-                : view == null || frame.Store.fncRegisterView(view) == GeneralCodes.OK;
+                : OpenPanel(screen, view, frame);
             frame.Store.DeliverFirstNotifications();
+            return opened;
+        }
+
+        /// <summary>A panel without Init of its own is set up by the screen that holds it (as Parameterize does): the
+        /// screen names the runtime and the start-always view to the screens' helper, hands the panel the view
+        /// (SetAlwaysView) before it registers, registers it, and its item handler registers the panel's bound controls;
+        /// the page shown takes the view's texts (RefreshUI). The start plays that screen.</summary>
+        private static bool OpenPanel(Control panel, IView view, FdtManager frame)
+        {
+            const BindingFlags MEMBER = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic;
+            IAlwaysView alwaysView = frame.AlwaysView as IAlwaysView;
+            DTMHelper.AppletItemManager = frame.Store;
+            DTMHelper.ObjAlwaysView = alwaysView;
+            DTMHelper.ObjDlg = Dlg.GetInstance;
+            PropertyInfo setAlwaysView = panel.GetType().GetProperty("SetAlwaysView", MEMBER);
+            if (setAlwaysView != null)
+                setAlwaysView.SetValue(panel, alwaysView);
+            DTGCtrlItemHandler handler = new DTGCtrlItemHandler();
+            panel.Controls.Add(handler);
+            handler.Register(frame.Store, frame.AlwaysView as IResource);
+            bool opened = view == null || frame.Store.fncRegisterView(view) == GeneralCodes.OK;
+            MethodInfo refreshUI = panel.GetType().GetMethod("RefreshUI", MEMBER, null, new[] { typeof(IAlwaysView) }, null);
+            if (refreshUI != null)
+                refreshUI.Invoke(panel, new object[] { alwaysView });
             return opened;
         }
     }
