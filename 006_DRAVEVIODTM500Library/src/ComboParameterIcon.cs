@@ -27,5 +27,7 @@ namespace DRAVEVIO.DTM500.Library
 		NotDefined = None,
 		RebootPreparation = None,
 		Information = None,
+		Writable = None, Normal = None, Ok = None, Default = None, DtValue = None, Status = None, ListText4 = None,
+		Parameterized = None, parameterSpecificValue = None, Advise = None, RWA = None,
 	}
 }

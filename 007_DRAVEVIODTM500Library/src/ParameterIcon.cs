@@ -29,5 +29,6 @@ namespace DRAVEVIO.DTM500.Library
 		TickMark = None,
 		RebootPreparation = None,
 		DATA_NOTEDITABLE = ReadOnly,
+		Writable = None, Normal = None, Ok = None, No = None, WARNING = None, parameterSpecificValue = None, Advise = None, RWA = None,
 	}
 }
