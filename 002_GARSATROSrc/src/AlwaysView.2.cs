@@ -227,6 +227,7 @@ namespace GARSATRO.Src
         String,
         Octets,
         Integer = UInt,
+        MAP_TAG_DATATYPE_INT = UInt,
     } ;
 
 

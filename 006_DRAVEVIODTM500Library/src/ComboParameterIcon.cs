@@ -23,6 +23,9 @@ namespace DRAVEVIO.DTM500.Library
 		ReadWrite = None,
 		param = None,
 		Standard = None,
+		Default = None,
+		ICON_VIEW_ONLINE = None,
+		LockIcon = None,
 		DISCONNECTED = 5,
 	}
 }

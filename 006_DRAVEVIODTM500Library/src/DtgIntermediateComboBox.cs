@@ -1408,7 +1408,7 @@ namespace DRAVEVIO.DTM500.Library
             lblTextRO.Name = "lblTextRO";
             lblTextRO.AutoSize = false;
 
-            lblTextRO.Size = new Size(cboCtrl.Width, 13);
+            lblTextRO.Size = new Size(cboCtrl.Width, 14);
             // An empty combo text falls back to strTemp, the text last given through Text while a
             // read-only label existed.
             if (string.IsNullOrEmpty(cboCtrl.Text))

@@ -1564,7 +1564,7 @@ namespace DRAVEVIO.DTM500.Library
                 lblTextRO.TextAlign = ContentAlignment.MiddleCenter;
             else
                 lblTextRO.TextAlign = ContentAlignment.MiddleLeft;
-            lblTextRO.Size = new Size(this.txtCtrl.Width, 13);
+            lblTextRO.Size = new Size(this.txtCtrl.Width, 14);
 
             // This follows the same display rule as the Text setter: formatted when
             // space-constrained, masked when a password character is set, otherwise the raw text.

@@ -31,6 +31,7 @@ namespace DRAVEVIO.DTM500.Library
         Connected = 2,
         Disconnecting = 3,
         CONNECTED = Connected,
+        connect = Connected,
     }
 
     /// <summary>

@@ -313,6 +313,7 @@ namespace DRAVEVIO.DTM500.Library
         EError = Error,
         ERR = Error,
         DTM_DEBUGLEVEL_ERROR = Error,
+        DTM_ERROR = Error,
         DataInvalid = Error,
         Sev_Error = Error,
         ERRORS = Error,

@@ -7,7 +7,7 @@
 // the notification that asked for it; it shows adjust active and moves no values (the description holds no relations
 // to adjust by). The records of the description answer with codes 0: their items stay idle. The device refuses every
 // value written to a code it checks (Refused in Device.xml): no key is made for them. Members nobody calls throw
-// NotSupportedException.
+// NotSupportedException. The choices of an enumerated object (&&ObjectLimit&&<name>) start all allowed.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -40,6 +40,14 @@ namespace DTM500.Host
                 store.Set(STATE + name, (double)Sequence.SEQUENCE_STATE_READY);
                 store.Set(CONTROL + name, (double)Sequence.SEQUENCE_ACTION_DO_NOTHING);
                 store.Set(PROGRESS + name, 0.0);
+            }
+            // Every choice of an enumerated object is allowed until a view limits them.
+            foreach (ItemDef d in store.Description.Items.Values.Where(d => d.Enumeration != null))
+            {
+                string id;
+                Dictionary<int, string> entries;
+                store.Description.GetEnumerationData(d.Name, out id, out entries);
+                store.Set("&&ObjectLimit&&" + d.Name, Enumerable.Repeat(1, entries.Count).ToArray());
             }
             foreach (string name in store.Description.Records)
             {

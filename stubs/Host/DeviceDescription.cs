@@ -1,6 +1,6 @@
 // Stand-in for the device description (DD) that the generic DTM runtime interprets, which cannot be had here.
 // It reads Device.xml: the objects the screens use (type, unit, limits, enumeration, start value), the
-// enumerations, the sequences, the records and the general entries, and answers the IDDManager questions the code asks.
+// enumerations, the sequences, the records, the menus and the general entries, and answers the IDDManager questions the code asks.
 // Members nobody calls throw NotSupportedException.
 using System;
 using System.Collections.Generic;
@@ -19,6 +19,8 @@ namespace DTM500.Host
         public double? Min, Max;
         /// <summary>A code the device checks (service code, activation code): it refuses every value written to it.</summary>
         public bool Refused;
+        /// <summary>The access rights the description gives the object (Flags names in Device.xml); read and write by default.</summary>
+        public Flags Access;
         public object Value;
     }
 
@@ -37,7 +39,9 @@ namespace DTM500.Host
         public readonly List<string> Records = new List<string>();
         private readonly Dictionary<string, Dictionary<int, string>> enums = new Dictionary<string, Dictionary<int, string>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, string> general = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        // Entry handle - 1 -> (kind, name); kinds are OBJECT, ENUMERATION, SEQUENCE and RECORD.
+        // Menu -> its sections (menu items or pages), comma-separated.
+        private readonly Dictionary<string, string> menus = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        // Entry handle - 1 -> (kind, name); kinds are OBJECT, ENUMERATION, SEQUENCE, RECORD and MENUITEM.
         private readonly List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>();
 
         public DeviceDescription(string file)
@@ -60,7 +64,8 @@ namespace DTM500.Host
                     Unit = (string)e.Attribute("Unit"),
                     Min = (double?)e.Attribute("Min"),
                     Max = (double?)e.Attribute("Max"),
-                    Refused = (bool?)e.Attribute("Refused") ?? false
+                    Refused = (bool?)e.Attribute("Refused") ?? false,
+                    Access = (Flags)Enum.Parse(typeof(Flags), ((string)e.Attribute("Flags") ?? "Flags_Read Flags_Write").Replace(' ', ','))
                 };
                 d.Value = Coerce(d.Type, (string)e.Attribute("Value"), CultureInfo.InvariantCulture);
                 Items[d.Name] = d;
@@ -84,6 +89,11 @@ namespace DTM500.Host
                 string name = (string)e.Attribute("Name");
                 Records.Add(name);
                 entries.Add(new KeyValuePair<string, string>("RECORD", name));
+            }
+            foreach (XElement e in root.Elements("Menu"))
+            {
+                menus[(string)e.Attribute("Name")] = (string)e.Attribute("Sections") ?? string.Empty;
+                entries.Add(new KeyValuePair<string, string>("MENUITEM", (string)e.Attribute("Name")));
             }
         }
 
@@ -177,7 +187,7 @@ namespace DTM500.Host
         {
             ItemDef d;
             bool known = Items.TryGetValue(sObjectName ?? string.Empty, out d);
-            enmFlags = known ? Flags.Flags_Read | Flags.Flags_Write : Flags.Flags_None;
+            enmFlags = known ? d.Access : Flags.Flags_None;
             dblConvertOffset = 0;
             dblConvertFactor = 1;
             sHelpIndex = string.Empty;
@@ -256,11 +266,12 @@ namespace DTM500.Host
 
         public GeneralCodes GetMenuItemData(string sMenuName, out string sIdentifier, out string sCaption, out string sStatusText, out string sFunctionName, out Flags enmFlags, out string sSections)
         {
-            // The description holds no menus.
+            bool known = menus.TryGetValue(sMenuName ?? string.Empty, out sSections);
             sIdentifier = sMenuName;
-            sCaption = sStatusText = sFunctionName = sSections = string.Empty;
+            sCaption = sStatusText = sFunctionName = string.Empty;
+            sSections = sSections ?? string.Empty;
             enmFlags = Flags.Flags_None;
-            return GeneralCodes.InvalidNameAddress;
+            return known ? GeneralCodes.OK : GeneralCodes.InvalidNameAddress;
         }
 
         public GeneralCodes GetObserveObjects(out List<ObserveObjects> lstObserveObjects)

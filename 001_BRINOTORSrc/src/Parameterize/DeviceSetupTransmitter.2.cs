@@ -10,7 +10,7 @@ namespace BRINOTOR.Src.Parameterize
             // Nothing is written unless the user picks OK; Cancel or closing the dialog leaves the
             // device untouched.
             if (_objDlg.DTGMessageBox(objAlwaysView.LoadResString("FACTORYRESET_MESSAGE"), MessageBoxButtons.OKCancel,
-            MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, 0, objAlwaysView.LoadResString("FACTORYRESET")) == DialogResult.OK)
+            MessageBoxIcon.Question, MessageBoxDefaultButton.Button1, 0, objAlwaysView.LoadResString("FACTORYRESET"), string.Empty, 0) == DialogResult.OK)
             {
                 // The reset request is written before the sequence is forced, so it is already set
                 // when RESETFACTORYDEFAULT starts.

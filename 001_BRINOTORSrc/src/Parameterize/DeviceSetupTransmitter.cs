@@ -138,7 +138,7 @@ namespace BRINOTOR.Src.Parameterize
                                 // Reading the adjust set values back is started only after
                                 // unregistering, so it runs once per finished zero adjust; a
                                 // failed start is traced and the buttons are still re-enabled.
-                                if (objAlwaysView.StartSequence("Upload_AdjustSetValues") != enumRetcode.RET_SUCCESS)
+                                if (objAlwaysView.StartSequence("Upload_AdjustSetValues") != GeneralCodes.OK)
                                 {
                                     _objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Severity_High, "Not Able to Read Adjust Set Values");
                                 }

@@ -4,10 +4,7 @@ using System.Collections;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.DTM500.Library.DetailPanelReader;
 using System.Diagnostics;
-using DRAVEVIO.DTM500.Library.CustomUnits;
-using DRAVEVIO.DTM500.Library.ControlItemHandle;
 using GARSATRO.Src;
 namespace BRINOTOR.Src.Parameterize
 {
@@ -209,28 +206,28 @@ namespace BRINOTOR.Src.Parameterize
                 // failure is enough to make the whole call return an error.
                 bool blnReturn = true;
 
-                if ((int)_objAppItemManager.fncRegisterViewAtAppletItem("FrontendCalcs_DualScaleQMAXSelectionVolume", false, lViewHandle, ref lAppletItemHandle, 0, 0) != (int)AddAppletItemResult.DTM_NO_ERROR)
+                if ((int)_objAppItemManager.fncRegisterViewAtAppletItem("FrontendCalcs_DualScaleQMAXSelectionVolume", false, lViewHandle, ref lAppletItemHandle, 0, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.ERR, "Failed to Register SVD ObjectFrontendCalcs_DualScaleQMAXSelectionVolume");
                     blnReturn = false;
                 }
-                if ((int)_objAppItemManager.fncRegisterViewAtAppletItem("FrontendCalcs_DualScaleQMAXSelectionMass", false, lViewHandle, ref lAppletItemHandle, 0, 0) != (int)AddAppletItemResult.DTM_NO_ERROR)
+                if ((int)_objAppItemManager.fncRegisterViewAtAppletItem("FrontendCalcs_DualScaleQMAXSelectionMass", false, lViewHandle, ref lAppletItemHandle, 0, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.ERR, "Failed to Register SVD ObjectFrontendCalcs_DualScaleQMAXSelectionMass");
                     blnReturn = false;
                 }
 
-                if ((int)_objAppItemManager.fncRegisterViewAtAppletItem("FrontendCalcs_DualScaleConfig", false, lViewHandle, ref lAppletItemHandle, 0, 0) != (int)AddAppletItemResult.DTM_NO_ERROR)
+                if ((int)_objAppItemManager.fncRegisterViewAtAppletItem("FrontendCalcs_DualScaleConfig", false, lViewHandle, ref lAppletItemHandle, 0, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.ERR, "Failed to Register SVD ObjectFrontendCalcs_DualScaleConfig");
                     blnReturn = false;
                 }
-                if ((int)_objAppItemManager.fncRegisterViewAtAppletItem("PrimaryCalcs_DensiMassEnabledState", false, lViewHandle, ref lAppletItemHandle, 0, 0) != (int)AddAppletItemResult.DTM_NO_ERROR)
+                if ((int)_objAppItemManager.fncRegisterViewAtAppletItem("PrimaryCalcs_DensiMassEnabledState", false, lViewHandle, ref lAppletItemHandle, 0, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.ERR, "Failed to Register SVD ObjectPrimaryCalcs_DensiMassEnabledState");
                     blnReturn = false;
                 }
-                if ((int)_objAppItemManager.fncRegisterViewAtAppletItem("dummyobjectforregistration", false, lViewHandle, ref lAppletItemHandle, 0, 0) != (int)AddAppletItemResult.DTM_NO_ERROR)
+                if ((int)_objAppItemManager.fncRegisterViewAtAppletItem("dummyobjectforregistration", false, lViewHandle, ref lAppletItemHandle, 0, 0) != (int)GeneralCodes.OK)
                 {
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.ERR, "Failed to Register SVD Object dummyobjectforregistration");
                     blnReturn = false;

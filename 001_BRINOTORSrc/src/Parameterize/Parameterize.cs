@@ -22,6 +22,7 @@ namespace BRINOTOR.Src.Parameterize
 
     using Helper = GARSATRO.Src.Helper;
     using MessageBox = System.Windows.Forms.MessageBox;
+    using ConnectionState = DRAVEVIO.DTM500.Library.ConnectionState;
 
     #endregion
 
@@ -2594,7 +2595,7 @@ namespace BRINOTOR.Src.Parameterize
             // 
             // ixteBex1
             // 
-            this.ixteBex1.AutoSize = true;
+            this.ixteBex1.AutoSize = false;
             this.ixteBex1.BackColor = System.Drawing.Color.White;
             this.ixteBex1.CheckDataBase = false;
             this.ixteBex1.CheckDevice = false;
