@@ -417,7 +417,7 @@ namespace BRINOTOR.Src.Parameterize
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Severity_High,
                     "Failed to Register SVD Object PhysicalBlockFEB_transmType");
                     // A failed registration is logged and the rest still go ahead;
-                    // SVDRegisteringStatus records the failure but decides nothing.
+                    // SVDRegisteringStatus records the failure and decides the result.
                     SVDRegisteringStatus = false;
                 }
 
@@ -538,8 +538,8 @@ namespace BRINOTOR.Src.Parameterize
                     "Failed to Register SVD Object dummyobjectforregistration");
                     SVDRegisteringStatus = false;
                 }
-                // The method returns Error after the registrations whether they succeeded or not.
-                return ViewResult.Error;
+                // The method returns Error when any registration failed.
+                return SVDRegisteringStatus ? ViewResult.Ok : ViewResult.Error;
             }
             catch (NullReferenceException ne)
             {
