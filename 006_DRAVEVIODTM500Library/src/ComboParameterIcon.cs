@@ -23,9 +23,10 @@ namespace DRAVEVIO.DTM500.Library
 		ReadWrite = None,
 		param = None,
 		Standard = None,
-		Default = None,
 		ICON_VIEW_ONLINE = None,
 		LockIcon = None,
 		DISCONNECTED = 5,
+		Writable = None, Normal = None, Ok = None, Default = None, DtValue = None, Status = None, ListText4 = None,
+		Parameterized = None, parameterSpecificValue = None, Advise = None, RWA = None,
 	}
 }

@@ -316,6 +316,7 @@ namespace DRAVEVIO.DTM500.Library
         DTM_ERROR = Error,
         DataInvalid = Error,
         Sev_Error = Error,
+        SEVERITY_ERROR = Error,
         ERRORS = Error,
         WARNING = Warning,
         Warn = Warning,
