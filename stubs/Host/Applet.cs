@@ -127,7 +127,7 @@ namespace DTM500.Host
             if (!done)
                 store.Set(PROGRESS + name, 0.0);
             else if (!adjust)
-                foreach (string item in s.Items)
+                foreach (string item in s.Items.ToList())
                     Transfer(store.Find(item), s.Direction == DirectionTypeId.DirectionTypeId_Write);
             store.Set(STATE + name, (double)Sequence.SEQUENCE_STATE_READY);
             store.Set(CONTROL + name, (double)Sequence.SEQUENCE_ACTION_DO_NOTHING);

@@ -1,0 +1,129 @@
+using System;
+using System.Drawing;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using BRINOTOR.Src.Parameterize;
+using DRAVEVIO.DTM500.Library;
+using DTM500.Host;
+using Jigfdt.Fdt100;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace DTM500.Tests
+{
+    /// <summary>Parameterize opened as the start opens it, against the stand-in device; the user clicks tree nodes and buttons.</summary>
+    public sealed class ParameterizeTests : IDisposable
+    {
+        private const string LANGUAGE = "HMI_language";
+        private readonly FdtManager frame = Program.Start(AppDomain.CurrentDomain.BaseDirectory);
+        private readonly Parameterize screen = new Parameterize { Dock = DockStyle.Fill };
+        private readonly Form form = new Form { ClientSize = new Size(1100, 700) };
+
+        public ParameterizeTests()
+        {
+            form.Controls.Add(screen);
+            form.Show();
+            Assert.True(((IDtmActiveXControl)screen).Init(Guid.NewGuid().ToString(), string.Empty, frame));
+            Idle();
+        }
+
+        public void Dispose()
+        {
+            form.Dispose();
+        }
+
+        private void Idle()
+        {
+            frame.Store.DeliverFirstNotifications();
+            Application.DoEvents();
+        }
+
+        private T Find<T>(string name) where T : Control
+        {
+            return (T)screen.Controls.Find(name, true)[0];
+        }
+
+        /// <summary>A click on the tree node with that text.</summary>
+        private void Click(string node)
+        {
+            RadTreeView tree = Find<RadTreeView>("radTreeView1");
+            Rectangle r = tree.Nodes[0].Nodes.Cast<TreeNode>().SelectMany(n => new[] { n }.Concat(n.Nodes.Cast<TreeNode>())).First(n => n.Text == node).Bounds;
+            typeof(Control).GetMethod("OnMouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(tree, new object[] { new MouseEventArgs(MouseButtons.Left, 1, r.X + 2, r.Y + 2, 0) });
+            Idle();
+        }
+
+        private Button Button(string name)
+        {
+            return (Button)Find<DTGButtonControl>("dtgButtonControl1").Controls.Find(name, true)[0];
+        }
+
+        private DTGLblCmbUnit ChooseGerman()
+        {
+            Click("DISPLAY_SETTINGS");
+            DTGLblCmbUnit language = Find<DTGLblCmbUnit>("cboLanguage");
+            language.SelectedIndex = language.FindStringExact("German");
+            Idle();
+            return language;
+        }
+
+        [Fact]
+        public void EachPanelChosenInTheTreeShowsTheDeviceValues()
+        {
+            Click("DEVICE_INFO_TRANSMITTER");
+            Assert.True(Find<DeviceInfoTransmitter>("ctrDeviceInfo2").Visible);
+            Assert.Equal("T-0001", Find<DTGLabelTextUnit>("txtTransmitterID1").Text);
+
+            Click("DEVICE_SETUP_SENSOR");
+            Assert.True(Find<Devicesetup>("ctrDevicesetup1").Visible);
+            Assert.False(Find<DeviceInfoTransmitter>("ctrDeviceInfo2").Visible);
+            Assert.Equal("Forward", Find<DTGLblCmbUnit>("cboFlowDirection").Text);
+
+            Click("DISPLAY_SETTINGS");
+            Assert.True(Find<Display>("ctrDisplay1").Visible);
+            Assert.Equal("English", Find<DTGLblCmbUnit>("cboLanguage").Text);
+        }
+
+        [Fact]
+        public void AChangedValueAppliedIsDownloadedToTheDevice()
+        {
+            ChooseGerman();
+            Assert.Equal(0.0, frame.Store.Applet.Device[LANGUAGE]);
+
+            Button("button3").PerformClick();
+            Assert.True(frame.Store.Applet.IsRunning("Parameterize_Download"));
+            for (int tick = 0; tick < 4; tick++)
+                frame.Store.Applet.Tick();
+
+            Assert.Equal(1.0, frame.Store.Applet.Device[LANGUAGE]);
+        }
+
+        [Fact]
+        public void CancelDiscardsTheChangeAndClosesTheWindow()
+        {
+            IView closed = null;
+            frame.CloseRequested += view => closed = view;
+            ChooseGerman();
+            Assert.Equal(1.0, frame.Store.Find(LANGUAGE).Current);
+
+            Button("button2").PerformClick();
+
+            Assert.Equal(0.0, frame.Store.Find(LANGUAGE).Current);
+            Assert.Same(screen, closed);
+            Assert.False(frame.Store.Applet.IsRunning("Parameterize_Download"));
+        }
+
+        [Fact]
+        public void WhileTheFdtLockIsSetNothingCanBeAppliedOrChanged()
+        {
+            Click("DISPLAY_SETTINGS");
+            frame.Store.Set("&&private_Fdt&&Locked", true);
+            Idle();
+
+            Assert.False(Button("button1").Visible);
+            Assert.False(Button("button3").Visible);
+            Assert.False(Find<DTGLblCmbUnit>("cboLanguage").Enabled);
+        }
+    }
+}
