@@ -228,6 +228,7 @@ namespace GARSATRO.Src
         Octets,
         Integer = UInt,
         MAP_TAG_DATATYPE_INT = UInt,
+        OneOfMany = UInt,
     } ;
 
 

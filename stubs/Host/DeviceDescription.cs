@@ -39,8 +39,7 @@ namespace DTM500.Host
         public readonly List<string> Records = new List<string>();
         private readonly Dictionary<string, Dictionary<int, string>> enums = new Dictionary<string, Dictionary<int, string>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, string> general = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
-        // Menu -> its sections (menu items or pages), comma-separated.
-        private readonly Dictionary<string, string> menus = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+        private readonly Dictionary<string, XElement> menus = new Dictionary<string, XElement>(StringComparer.OrdinalIgnoreCase);
         // Entry handle - 1 -> (kind, name); kinds are OBJECT, ENUMERATION, SEQUENCE, RECORD and MENUITEM.
         private readonly List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>();
 
@@ -92,7 +91,7 @@ namespace DTM500.Host
             }
             foreach (XElement e in root.Elements("Menu"))
             {
-                menus[(string)e.Attribute("Name")] = (string)e.Attribute("Sections") ?? string.Empty;
+                menus[(string)e.Attribute("Name")] = e;
                 entries.Add(new KeyValuePair<string, string>("MENUITEM", (string)e.Attribute("Name")));
             }
         }
@@ -266,10 +265,13 @@ namespace DTM500.Host
 
         public GeneralCodes GetMenuItemData(string sMenuName, out string sIdentifier, out string sCaption, out string sStatusText, out string sFunctionName, out Flags enmFlags, out string sSections)
         {
-            bool known = menus.TryGetValue(sMenuName ?? string.Empty, out sSections);
+            // A menu lists its entries (menus or texts) in Sections and may name the view that shows it.
+            XElement m;
+            bool known = menus.TryGetValue(sMenuName ?? string.Empty, out m);
             sIdentifier = sMenuName;
-            sCaption = sStatusText = sFunctionName = string.Empty;
-            sSections = sSections ?? string.Empty;
+            sCaption = sStatusText = string.Empty;
+            sFunctionName = known ? (string)m.Attribute("Function") ?? string.Empty : string.Empty;
+            sSections = known ? (string)m.Attribute("Sections") ?? string.Empty : string.Empty;
             enmFlags = Flags.Flags_None;
             return known ? GeneralCodes.OK : GeneralCodes.InvalidNameAddress;
         }
