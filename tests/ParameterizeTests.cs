@@ -63,7 +63,7 @@ namespace DTM500.Tests
         {
             Click("DISPLAY_SETTINGS");
             DTGLblCmbUnit language = Find<DTGLblCmbUnit>("cboLanguage");
-            language.SelectedIndex = language.FindStringExact("German");
+            language.SelectedIndex = language.FindStringExact("Deutsch");
             Idle();
             return language;
         }
@@ -89,14 +89,14 @@ namespace DTM500.Tests
         public void AChangedValueAppliedIsDownloadedToTheDevice()
         {
             ChooseGerman();
-            Assert.Equal(0.0, frame.Store.Applet.Device[LANGUAGE]);
+            Assert.Equal(1.0, frame.Store.Applet.Device[LANGUAGE]);
 
             Button("button3").PerformClick();
             Assert.True(frame.Store.Applet.IsRunning("Parameterize_Download"));
             for (int tick = 0; tick < 4; tick++)
                 frame.Store.Applet.Tick();
 
-            Assert.Equal(1.0, frame.Store.Applet.Device[LANGUAGE]);
+            Assert.Equal(0.0, frame.Store.Applet.Device[LANGUAGE]);
         }
 
         [Fact]
@@ -105,11 +105,11 @@ namespace DTM500.Tests
             IView closed = null;
             frame.CloseRequested += view => closed = view;
             ChooseGerman();
-            Assert.Equal(1.0, frame.Store.Find(LANGUAGE).Current);
+            Assert.Equal(0.0, frame.Store.Find(LANGUAGE).Current);
 
             Button("button2").PerformClick();
 
-            Assert.Equal(0.0, frame.Store.Find(LANGUAGE).Current);
+            Assert.Equal(1.0, frame.Store.Find(LANGUAGE).Current);
             Assert.Same(screen, closed);
             Assert.False(frame.Store.Applet.IsRunning("Parameterize_Download"));
         }

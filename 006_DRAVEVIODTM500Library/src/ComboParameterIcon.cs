@@ -28,5 +28,8 @@ namespace DRAVEVIO.DTM500.Library
 		DISCONNECTED = 5,
 		Writable = None, Normal = None, Ok = None, Default = None, DtValue = None, Status = None, ListText4 = None,
 		Parameterized = None, parameterSpecificValue = None, Advise = None, RWA = None,
+		NotDefined = None,
+		RebootPreparation = None,
+		Information = None,
 	}
 }

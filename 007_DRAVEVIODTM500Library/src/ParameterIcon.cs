@@ -26,5 +26,12 @@ namespace DRAVEVIO.DTM500.Library
 		Blind = IconGray,
 		Dravevio = IconGray,
 		Writable = None, Normal = None, Ok = None, No = None, WARNING = None, parameterSpecificValue = None, Advise = None, RWA = None,
+		USER = None,
+		FactorySetting = None,
+		Manual = None,
+		HEX = None,
+		TickMark = None,
+		RebootPreparation = None,
+		DATA_NOTEDITABLE = ReadOnly,
 	}
 }

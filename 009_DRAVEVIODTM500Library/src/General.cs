@@ -32,6 +32,13 @@ namespace DRAVEVIO.DTM500.Library
         Disconnecting = 3,
         CONNECTED = Connected,
         connect = Connected,
+        ONLINE = Connected,
+        Online = Connected,
+        OnLine = Connected,
+        ConnectStateOnline = Connected,
+        CONNECTED_DOWNLOAD_COMPLETED = Connected,
+        OfflineConnected = Connected,
+        Offline = NotConnected,
     }
 
     /// <summary>

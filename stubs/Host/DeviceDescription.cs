@@ -64,7 +64,7 @@ namespace DTM500.Host
                     Min = (double?)e.Attribute("Min"),
                     Max = (double?)e.Attribute("Max"),
                     Refused = (bool?)e.Attribute("Refused") ?? false,
-                    Access = (Flags)Enum.Parse(typeof(Flags), ((string)e.Attribute("Flags") ?? "Flags_Read Flags_Write").Replace(' ', ','))
+                    Access = (Flags)Enum.Parse(typeof(Flags), ((string)e.Attribute("Flags") ?? "Flags_Operator Flags_Maintenance").Replace(' ', ','))
                 };
                 d.Value = Coerce(d.Type, (string)e.Attribute("Value"), CultureInfo.InvariantCulture);
                 Items[d.Name] = d;
