@@ -23,6 +23,8 @@ namespace DRAVEVIO.DTM500.Library
 		ReadWrite = None,
 		param = None,
 		Standard = None,
+		ICON_VIEW_ONLINE = None,
+		LockIcon = None,
 		DISCONNECTED = 5,
 		NotDefined = None,
 		RebootPreparation = None,
