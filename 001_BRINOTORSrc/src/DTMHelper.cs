@@ -1142,7 +1142,7 @@ namespace BRINOTOR.Src
             }
         }
 
-        internal static int GetUIntObjectValue(string objectName, bool shadow)
+        internal static int GetUIntObjectValue(string objectName, bool shadow = false)
         {
             // Failure returns -1 as the value. This cannot be told apart from a stored -1, so
             // callers only see it in the log.

@@ -227,6 +227,7 @@ namespace GARSATRO.Src
         String,
         Octets,
         Integer = UInt,
+        Unsigned8 = UInt,
     } ;
 
 

@@ -21,6 +21,7 @@ namespace DRAVEVIO.DTM500.Library
 		NORMAL_CONFIRM = None,
 		Empty = None,
 		ReadWrite = None,
+		Set = None,
 		param = None,
 		Standard = None,
 		DISCONNECTED = 5,

@@ -18,6 +18,8 @@ namespace DRAVEVIO.DTM500.Library
 		CONNECTED = None,
 		Default = None,
 		ReadWrite = None,
+		Set = None,
+		Editable = None,
 		ReadOnly = 5,
 		IconGray = 6,
 		Blind = IconGray,

@@ -68,7 +68,7 @@ namespace DRAVEVIO.DTM500.Library {
         /// <param name="shadow"></param>
         /// <param name="itemType"></param>
         /// <returns></returns>
-        public DTGSVItem Register(DataTypeId dataType, string itemName, bool shadow, DTGSVItemType itemType) {
+        public DTGSVItem Register(DataTypeId dataType, string itemName, bool shadow, DTGSVItemType itemType = DTGSVItemType.OBJECT) {
             // These three names are always registered as VARIABLE_STRING, whatever dataType the
             // caller passes. The untyped readers therefore reach them through fncGetString, and
             // the string accessors accept them. The grouped overload without interval checks only

@@ -11,6 +11,7 @@ namespace DRAVEVIO.DTM500.Library
         Disconnected_Disturbed = 4,
         // Other spellings the callers use for the same members.
         NotConnected = Disconnected,
+        SoftwareConnectionVerified = Connected,
     }
 
     /// <summary>Where the values a screen shows come from (data set or device, locked or not).</summary>
@@ -27,6 +28,7 @@ namespace DRAVEVIO.DTM500.Library
         DataSetLocked_DeviceLocked,
         // Other spellings the callers use for the same members.
         DataBase = DataSet,
+        DeviceAccess = Device,
     }
 
     /// <summary>The state of the instance data set.</summary>
@@ -38,6 +40,7 @@ namespace DRAVEVIO.DTM500.Library
         // Other spellings the callers use for the same members.
         idsNone = InitialDataSet,
         Unknown = InitialDataSet,
+        Local = InitialDataSet,
         idsFromDevice = 3,
         idsFromDb = 4,
     }
@@ -53,6 +56,7 @@ namespace DRAVEVIO.DTM500.Library
         DiagnosisDEActivated,
         // Other spellings the callers use for the same members.
         Normal = OutputSignaValid,
+        Info = OutputSignaValid,
         diagnosticsNotAvailable = DiagnosisDEActivated,
     }
 

@@ -1358,7 +1358,7 @@ namespace DRAVEVIO.DTM500.Library
       ValidDataUnModified = VALID_DATA_NOT_MODIFIED,
       Invalid = INVALID_DATA_MODIFIED,
       INVALID_DEVICE_DATA = INVALID_DATA_MODIFIED,
-      CannotCommit = INVALID_DATA_MODIFIED,
+      CannotCommit = 8,
       InValidDataUnModified = INVALID_DATA_MODIFIED,
       DTCDATA = INVALID_DATA_MODIFIED,
       Modified = VALID_DATA_MODIFIED,

@@ -5,9 +5,10 @@
 // copies the device's values into the data set, a write sequence copies the data set to the device, and the state
 // goes back to idle (0). The adjust a view asks for after a read (StartAdjust) starts on the next tick, not inside
 // the notification that asked for it; it shows adjust active and moves no values (the description holds no relations
-// to adjust by). The records of the description answer with codes 0: their items stay idle. The device refuses every
-// value written to a code it checks (Refused in Device.xml): no key is made for them. Members nobody calls throw
-// NotSupportedException.
+// to adjust by). A sequence with a Progress object shows its progress in that device object while it runs (an
+// adjust's progress timer). The records of the description answer with codes 0: their items stay idle. The device
+// refuses every value written to a code it checks (Refused in Device.xml): no key is made for them. Members nobody
+// calls throw NotSupportedException.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -105,6 +106,9 @@ namespace DTM500.Host
                     continue;
                 running[name] = progress += 25;
                 store.Set(PROGRESS + name, (double)progress);
+                string shown = store.Description.Sequences[name].Progress;
+                if (shown != null)
+                    Device[shown] = (double)progress;
                 if (progress >= 100)
                     Stop(name, true);
             }

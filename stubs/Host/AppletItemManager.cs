@@ -64,11 +64,22 @@ namespace DTM500.Host
                 ItemDef def;
                 Description.Items.TryGetValue(name, out def);
                 item = new Item { Handle = items.Count + 1, Name = name, Def = def };
-                item.Current = item.Shadow = def == null ? null : def.Value;
+                item.Current = item.Shadow = def == null ? Limits(name) : def.Value;
                 items.Add(item);
                 byName[name] = item;
             }
             return item;
+        }
+
+        /// <summary>The limit set of an enumerated object (&&ObjectLimit&&<object>) as the description gives it: every entry
+        /// allowed, one per entry; null for any other item.</summary>
+        private int[] Limits(string name)
+        {
+            const string LIMIT = "&&ObjectLimit&&";
+            string enumeration;
+            Dictionary<int, string> entries;
+            return name.StartsWith(LIMIT, StringComparison.OrdinalIgnoreCase) && Description.GetEnumerationData(name.Substring(LIMIT.Length), out enumeration, out entries) == GeneralCodes.OK
+                ? Enumerable.Repeat(1, entries.Count).ToArray() : null;
         }
 
         private Item Find(int handle)
@@ -108,8 +119,9 @@ namespace DTM500.Host
 
         private int State(Item item, bool shadow)
         {
-            Item connect;
-            int state = byName.TryGetValue("&&private&&Connect", out connect) && Equals(connect.Current, 2.0) ? (int)StateInfo.Connected : 0;
+            // Connected (0x10) marks the notifications a connect sends, which the screens pass over as repeats; a change
+            // of a value does not carry it.
+            int state = 0;
             if ((shadow ? item.Shadow : item.Current) == null)
                 state |= (int)StateInfo.NoDataAvailable;
             if (item.Def != null && !Same(item.Current, item.Shadow))

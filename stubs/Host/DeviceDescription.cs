@@ -20,6 +20,8 @@ namespace DTM500.Host
         /// <summary>A code the device checks (service code, activation code): it refuses every value written to it.</summary>
         public bool Refused;
         public object Value;
+        /// <summary>The object's flag word (who may write it, see GetObjectDataRest); Read and Write when the description names none.</summary>
+        public Flags Flags;
     }
 
     /// <summary>One sequence of the description: the objects it reads from or writes to the device.</summary>
@@ -28,6 +30,8 @@ namespace DTM500.Host
         public string Name;
         public DirectionTypeId Direction;
         public List<string> Items;
+        /// <summary>The device object that shows the sequence's progress while it runs (an adjust's progress timer), or null.</summary>
+        public string Progress;
     }
 
     public sealed class DeviceDescription : IDDManager
@@ -60,7 +64,8 @@ namespace DTM500.Host
                     Unit = (string)e.Attribute("Unit"),
                     Min = (double?)e.Attribute("Min"),
                     Max = (double?)e.Attribute("Max"),
-                    Refused = (bool?)e.Attribute("Refused") ?? false
+                    Refused = (bool?)e.Attribute("Refused") ?? false,
+                    Flags = (Flags?)(int?)e.Attribute("Flags") ?? Flags.Flags_Read | Flags.Flags_Write
                 };
                 d.Value = Coerce(d.Type, (string)e.Attribute("Value"), CultureInfo.InvariantCulture);
                 Items[d.Name] = d;
@@ -74,7 +79,8 @@ namespace DTM500.Host
                 {
                     Name = (string)e.Attribute("Name"),
                     Direction = (string)e.Attribute("Direction") == "Write" ? DirectionTypeId.DirectionTypeId_Write : DirectionTypeId.DirectionTypeId_Read,
-                    Items = items == null ? Items.Keys.ToList() : items.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList()
+                    Items = items == null ? Items.Keys.ToList() : items.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList(),
+                    Progress = (string)e.Attribute("Progress")
                 };
                 Sequences[s.Name] = s;
                 entries.Add(new KeyValuePair<string, string>("SEQUENCE", s.Name));
@@ -177,7 +183,7 @@ namespace DTM500.Host
         {
             ItemDef d;
             bool known = Items.TryGetValue(sObjectName ?? string.Empty, out d);
-            enmFlags = known ? Flags.Flags_Read | Flags.Flags_Write : Flags.Flags_None;
+            enmFlags = known ? d.Flags : Flags.Flags_None;
             dblConvertOffset = 0;
             dblConvertFactor = 1;
             sHelpIndex = string.Empty;

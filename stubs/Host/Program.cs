@@ -5,6 +5,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using System.Xml;
@@ -115,11 +116,17 @@ namespace DTM500.Host
             store.Set("&&private_FDT&&FDT_Operation", string.Empty);
         }
 
-        private static bool Open(Control screen, FdtManager frame)
+        internal static bool Open(Control screen, FdtManager frame)
         {
             IDtmActiveXControl activeX = screen as IDtmActiveXControl;
             IView view = screen as IView;
             IRegUnregister control = screen as IRegUnregister;
+            // A panel that a screen embeds gets the start-always view from that screen (SetAlwaysView) before it registers.
+            MemberInfo setAlwaysView = screen.GetType().GetMember("SetAlwaysView", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).FirstOrDefault();
+            if (setAlwaysView is MethodInfo)
+                ((MethodInfo)setAlwaysView).Invoke(screen, new object[] { frame.AlwaysView });
+            else if (setAlwaysView is PropertyInfo)
+                ((PropertyInfo)setAlwaysView).SetValue(screen, frame.AlwaysView);
             bool opened = activeX != null ? activeX.Init(Guid.NewGuid().ToString(), string.Empty, frame)
                 : control != null ? control.Register(frame.Store, frame.AlwaysView as IResource) == GeneralCodes.OK
                 : view == null || frame.Store.fncRegisterView(view) == GeneralCodes.OK;

@@ -75,6 +75,8 @@ namespace BRINOTOR.Src.Extras
             // Leaving the view forces STOPFULLCALIBRATION, whichever outputs were started. This
             // line is not inside a try block.
             _objAlwaysView.ForceSequence("STOPFULLCALIBRATION");
+            foreach (IRegUnregister adjustValue in AdjustValues)
+                adjustValue.UnRegister();
             return ViewResult.Success;
         }
 
@@ -183,6 +185,7 @@ namespace BRINOTOR.Src.Extras
                 // Each registration overwrites this handle, and none of the handles are kept.
                 int lAppletItemHandle = -1;
                 _objAppItemManager = clsAppletItemManager;
+                objDlg = Dlg.GetInstance;
                 bool registeredObjects = true;
 
                 // DTMHelper holds these as shared references. PutItemValue and GetUIntObjectValue
@@ -192,7 +195,10 @@ namespace BRINOTOR.Src.Extras
                 DTMHelper.ObjAlwaysView = _objAlwaysView;
                 DTMHelper.AppletItemManager = _objAppItemManager;
 
-               
+                // The adjust fields show and write the measured currents the Adjust buttons send.
+                foreach (IRegUnregister adjustValue in AdjustValues)
+                    if (adjustValue.Register(clsAppletItemManager, _objAlwaysView as IResource) != GeneralCodes.OK)
+                        registeredObjects = false;
 
                 // A nonzero return means the registration failed. Every registration is still
                 // attempted, and one failure makes the whole call return Failure.
@@ -584,6 +590,11 @@ namespace BRINOTOR.Src.Extras
         #endregion
 
         #region GUI Logic
+
+        private IRegUnregister[] AdjustValues
+        {
+            get { return new IRegUnregister[] { txtAdjust4mACO1, txtAdjust20mACO1, txtAdjust4mACO2, txtAdjust20mACO2, txtAdjust4mACO3, txtAdjust20mACO3 }; }
+        }
 
         /// <summary>
         /// OptionCardSlotChanged method

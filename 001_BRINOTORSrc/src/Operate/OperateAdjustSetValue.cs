@@ -66,7 +66,7 @@ namespace BRINOTOR.Src.Operate {
                             // later progress changes no longer arrive here until
                             // ProgressBarReadCompleted registers again.
                             _objAppManager.fncUnRegisterViewAtAppletItem(_intViewHandle, lAppletItemHandle, true);
-                            if(_objAlwaysView.StartSequence("Upload_AdjustSetValues") != Results.NoError)
+                            if(_objAlwaysView.StartSequence("Upload_AdjustSetValues") != GeneralCodes.NoError)
                                 _objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.SEV_ERROR,"Not Able to Read Adjust Set Values");
                             // This re-enables the buttons that btnAutoAdjust_Click disabled; it is
                             // the only place that does so.
@@ -96,6 +96,7 @@ namespace BRINOTOR.Src.Operate {
                 DtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 _objAppManager = clsAppletItemManager;
                 _objDlg = Dlg.GetInstance;
+                ((IRegUnregister)txtSystemZeroCorrection).Register(clsAppletItemManager, _objAlwaysView as IResource);
                 //Registering Event
                 _objAlwaysView.AdjustSetValueCompleted += _objAlwaysView_AdjustSetValueCompleted;
                 _objAlwaysView.ProgressBarReadCompleted += _objAlwaysView_ProgressBarReadCompleted;
@@ -140,6 +141,7 @@ namespace BRINOTOR.Src.Operate {
                     return;
                 }
                 if (DtgItems != null) {
+                    ((IRegUnregister)txtSystemZeroCorrection).UnRegister();
                     DtgItems.AppletItemManager.fncUnRegisterView(this);
                     // The handlers are detached only while DtgItems is set, and always before it
                     // is disposed.
@@ -162,7 +164,7 @@ namespace BRINOTOR.Src.Operate {
         private void btnAutoAdjust_Click(object sender, EventArgs e) {
             // The controls stay enabled if the sequence could not be forced, so the user can
             // retry.
-            if(_objAlwaysView.ForceSequence("StartUserAdjust") != Results.NoError)
+            if(_objAlwaysView.ForceSequence("StartUserAdjust") != GeneralCodes.NoError)
                 return;
             btnAutoAdjust.Enabled = false;
             btnWritesystemZero.Enabled = false;
@@ -180,7 +182,7 @@ namespace BRINOTOR.Src.Operate {
             int val = -1;
             // Registering under this view handle routes changes of the progress item to
             // NotifyChanged.
-            gc = _objAppManager.fncRegisterViewAtAppletItem("FrontendCalcs_QmSystemZeroAdjustResults_progressTimer", true, _intViewHandle, ref val, 0, (short) VariableTypes.UINT32);
+            gc = _objAppManager.fncRegisterViewAtAppletItem("FrontendCalcs_QmSystemZeroAdjustResults_progressTimer", true, _intViewHandle, ref val, 0, (short) DataTypeId.UNSIGNED);
             if(gc != GeneralCodes.OK)
                 _objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.SEV_ERROR, "Failed to register FrontendCalcs_QmSystemZeroAdjustResults_progressTimer");
         }

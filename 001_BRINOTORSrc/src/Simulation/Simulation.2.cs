@@ -579,13 +579,13 @@ namespace BRINOTOR.Src.Simulation
                     blnRetValue = false;
                 }
 
-                if (_objSvItems.Register(DataTypeId.None, STR_DTM_FDT_LOCKED, false) == null)
+                if (_objSvItems.Register(DataTypeId.Boolean, STR_DTM_FDT_LOCKED, false) == null)
                 {
                     _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.Error, "Failed to Register GlobalConstants.PRIV_APPLETITEM_FDT_LOCKED");
                     blnRetValue = false;
                 }
 
-                if (_objSvItems.Register(DataTypeId.None, STR_DTM_CONNECT, false) == null)
+                if (_objSvItems.Register(DataTypeId.UNSIGNED_INTEGER, STR_DTM_CONNECT, false) == null)
                 {
                     _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.Error, "Failed to Register GlobalConstants.PRIV_APPLETITEM_CONNECT");
                     blnRetValue = false;

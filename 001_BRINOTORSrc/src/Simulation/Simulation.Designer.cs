@@ -6,7 +6,7 @@ namespace BRINOTOR.Src.Simulation
     using System.Windows.Forms;
     using DRAVEVIO.DTM500.Library;
     using GARSATRO.Src;
-    using GARSATRO.Src.AlwaysView;
+    using static GARSATRO.Src.AlwaysView;
 
     using Jigfdt.Fdt100;
 

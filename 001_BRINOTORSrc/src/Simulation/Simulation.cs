@@ -255,9 +255,8 @@ namespace BRINOTOR.Src.Simulation
             ixteBex1.EnableNavigationButton = false;
             ixteBex1.VisibleButtonDevice = false;
             ixteBex1.VisibleButtonDataBase = false;
-            // Nodes[0] throws if the tree has no nodes, so this check assumes at least one root
-            // node exists.
-            if (radTreeView1.Nodes[0] != null)
+            // Nodes[0] throws if the tree has no nodes, so the count is checked first.
+            if (radTreeView1.Nodes.Count > 0)
             {
                 // Navigation is enabled only when the root node has children.
                 if (radTreeView1.Nodes[0].Nodes.Count > 0)
@@ -283,7 +282,7 @@ namespace BRINOTOR.Src.Simulation
                 // them uncommitted.
                 case DataState.Invalid:
                     if (_objDlg.DTGMessageBox(_objAlwaysView.LoadResString("DTM_MBOX_INVALID_DATA"), MessageBoxButtons.YesNo, MessageBoxIcon.Question,
-                                                MessageBoxDefaultButton.Button1, 0, _objAlwaysView.LoadResString("DTM_INVALID_DATA")) == DialogResult.Yes)
+                                                MessageBoxDefaultButton.Button1, 0, _objAlwaysView.LoadResString("DTM_INVALID_DATA"), "", 0) == DialogResult.Yes)
                     {
                         if (dtgCtrlItemHandler1 != null)
                         {
