@@ -229,6 +229,7 @@ namespace GARSATRO.Src
         Integer = UInt,
         MAP_TAG_DATATYPE_INT = UInt,
         OneOfMany = UInt,
+        Unsigned8 = UInt,
     } ;
 
 

@@ -19,6 +19,8 @@ namespace DRAVEVIO.DTM500.Library
 		Default = None,
 		ReadWrite = None,
 		ICON_VIEW_ONLINE = None,
+		Set = None,
+		Editable = None,
 		ReadOnly = 5,
 		LockIcon = ReadOnly,
 		LockE = ReadOnly,

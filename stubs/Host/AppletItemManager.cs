@@ -121,8 +121,9 @@ namespace DTM500.Host
 
         private int State(Item item, bool shadow)
         {
-            Item connect;
-            int state = byName.TryGetValue("&&private&&Connect", out connect) && Equals(connect.Current, 2.0) ? (int)StateInfo.Connected : 0;
+            // Connected (0x10) marks the notifications a connect sends, which the screens pass over as repeats; a change
+            // of a value does not carry it.
+            int state = 0;
             if ((shadow ? item.Shadow : item.Current) == null)
                 state |= (int)StateInfo.NoDataAvailable;
             if (item.Def != null && !Same(item.Current, item.Shadow))

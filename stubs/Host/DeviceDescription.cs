@@ -19,7 +19,8 @@ namespace DTM500.Host
         public double? Min, Max;
         /// <summary>A code the device checks (service code, activation code): it refuses every value written to it.</summary>
         public bool Refused;
-        /// <summary>The access rights the description gives the object (Flags names in Device.xml); read and write by default.</summary>
+        /// <summary>The object's flag word (Flags names or a number in Device.xml; who may write it, see GetObjectDataRest);
+        /// changeable from the maintenance level up when the description names none.</summary>
         public Flags Access;
         public object Value;
     }
@@ -30,6 +31,8 @@ namespace DTM500.Host
         public string Name;
         public DirectionTypeId Direction;
         public List<string> Items;
+        /// <summary>The device object that shows the sequence's progress while it runs (an adjust's progress timer), or null.</summary>
+        public string Progress;
     }
 
     public sealed class DeviceDescription : IDDManager
@@ -78,7 +81,8 @@ namespace DTM500.Host
                 {
                     Name = (string)e.Attribute("Name"),
                     Direction = (string)e.Attribute("Direction") == "Write" ? DirectionTypeId.DirectionTypeId_Write : DirectionTypeId.DirectionTypeId_Read,
-                    Items = items == null ? Items.Keys.ToList() : items.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList()
+                    Items = items == null ? Items.Keys.ToList() : items.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).ToList(),
+                    Progress = (string)e.Attribute("Progress")
                 };
                 Sequences[s.Name] = s;
                 entries.Add(new KeyValuePair<string, string>("SEQUENCE", s.Name));

@@ -134,6 +134,12 @@ namespace DTM500.Host
             IDtmActiveXControl activeX = screen as IDtmActiveXControl;
             IView view = screen as IView;
             IRegUnregister control = screen as IRegUnregister;
+            // A panel that a screen embeds gets the start-always view from that screen (SetAlwaysView) before it registers.
+            MemberInfo setAlwaysView = screen.GetType().GetMember("SetAlwaysView", BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).FirstOrDefault();
+            if (setAlwaysView is MethodInfo)
+                ((MethodInfo)setAlwaysView).Invoke(screen, new object[] { frame.AlwaysView });
+            else if (setAlwaysView is PropertyInfo)
+                ((PropertyInfo)setAlwaysView).SetValue(screen, frame.AlwaysView);
             bool opened = activeX != null ? activeX.Init(Guid.NewGuid().ToString(), string.Empty, frame)
                 : control != null ? control.Register(frame.Store, frame.AlwaysView as IResource) == GeneralCodes.OK
                 : OpenPanel(screen, view, frame);
