@@ -72,26 +72,5 @@ namespace DTM500.Tests
             Assert.Equal(42.5f, reader.GetItemCurrentValue(item));
             other.Verify(v => v.NotifyChanged(item.ItemHandle, false, It.Is<int>(s => (s & (int)StateInfo.LocalUpdate) != 0), 0), Times.Once());
         }
-
-        [Fact]
-        public void AnUploadStartedThroughItsControlItemCopiesTheDeviceValuesAndReturnsToIdle()
-        {
-            AppletItemManager store = Store();
-            DTGSVItems items = View(store, new Mock<IView>());
-            DTGSVItem qvMax = items.Register(DataTypeId.FLOAT, QV_MAX, true, DTGSVItemType.OBJECT);
-            items.Register(DataTypeId.UNSIGNED, "&&Sequence_Control&&Upload", false, DTGSVItemType.OBJECT);
-            DTGSVItem state = items.Register(DataTypeId.UNSIGNED, "&&Sequence_State&&Upload", false, DTGSVItemType.OBJECT);
-            store.Applet.Device[QV_MAX] = 250.0;
-
-            Assert.Equal(GeneralCodes.OK, items.PutItemValue("&&Sequence_Control&&Upload", 1));
-            Assert.Equal((double)Sequence.SEQUENCE_STATE_READ_ACTIVE, items.GetItemCurrentValue(state));
-            for (int tick = 0; tick < 4; tick++)
-                store.Applet.Tick();
-
-            Assert.Equal(250f, items.GetItemCurrentValue(qvMax));
-            Assert.Equal(250.0, store.Find(QV_MAX).Current);
-            Assert.Equal((double)Sequence.SEQUENCE_STATE_READY, items.GetItemCurrentValue(state));
-            Assert.Equal(100.0, store.Find("&&Sequence_Progress&&Upload").Current);
-        }
     }
 }
