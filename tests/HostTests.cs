@@ -72,5 +72,22 @@ namespace DTM500.Tests
             Assert.Equal(42.5f, reader.GetItemCurrentValue(item));
             other.Verify(v => v.NotifyChanged(item.ItemHandle, false, It.Is<int>(s => (s & (int)StateInfo.LocalUpdate) != 0), 0), Times.Once());
         }
+
+        [Fact]
+        public void TheFrameFollowsTheProgressOfADownloadThroughShowProgressInFrame()
+        {
+            FdtManager frame = Program.Start(AppDomain.CurrentDomain.BaseDirectory);
+            System.Collections.Generic.List<int> shown = new System.Collections.Generic.List<int>();
+            frame.Store.fncRegisterView(new ShowProgressInFrame(() => ViewResult.OK, shown.Add));
+            frame.Store.DeliverFirstNotifications();
+            shown.Clear();
+
+            ((IUploadDownloadHandlingByDriver)frame.AlwaysView).Do(OnlineParameterizeRequest.ParameterDownload, ok => { }, null);
+            for (int tick = 0; tick < 6; tick++)
+                frame.Store.Applet.Tick();
+
+            Assert.Contains(50, shown);
+            Assert.Equal(100, shown[shown.Count - 1]);
+        }
     }
 }

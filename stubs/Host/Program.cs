@@ -54,15 +54,20 @@ namespace DTM500.Host
         }
 
         /// <summary>The window of one screen: it opens the screen when it loads, releases it when it closes and closes
-        /// when the screen asks the frame to close it.</summary>
+        /// when the screen asks the frame to close it; below the screen it shows the progress of the DTM's sequences.</summary>
         private static Form Window(Type type, FdtManager frame)
         {
             Control screen = (Control)Activator.CreateInstance(type);
-            Form form = new Form { Text = type.FullName, ClientSize = screen.Size };
+            // The frame's own progress display: the library's ShowProgressInFrame follows every sequence's progress.
+            ProgressBar progress = new ProgressBar { Dock = DockStyle.Bottom, Height = 8 };
+            Form form = new Form { Text = type.FullName, ClientSize = new System.Drawing.Size(screen.Width, screen.Height + progress.Height) };
             screen.Dock = DockStyle.Fill;
             form.Controls.Add(screen);
+            form.Controls.Add(progress);
             form.Load += delegate
             {
+                frame.Store.fncRegisterView(new ShowProgressInFrame(() => ViewResult.OK,
+                    value => progress.Value = Math.Max(progress.Minimum, Math.Min(progress.Maximum, value))));
                 if (!Open(screen, frame))
                     Console.Error.WriteLine("DTM500Host: " + type.FullName + " did not open");
             };
