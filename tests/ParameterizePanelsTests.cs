@@ -81,6 +81,24 @@ namespace DTM500.Tests
         }
 
         [Fact]
+        public void InGermanFromTheFramesMenuAnAlarmCurrentTypedWithADecimalCommaIsDownloadedFromTheMenu()
+        {
+            DTGLabelTextUnit low = Find<DTGLabelTextUnit>(Open(new CurrentOutput()), "txtLowAlarmCurrentOuput1");
+            string shown = null;
+            ToolStripMenuItem menu = Program.Commands(frame, null, text => shown = text);
+            Func<ToolStripMenuItem, string, ToolStripItem> command = (m, text) => m.DropDownItems.Cast<ToolStripItem>().Single(i => i.Text == text);
+
+            command((ToolStripMenuItem)command(menu, "Language"), "de-DE (1031)").PerformClick();
+            Type(low, "3,55");
+            command(menu, "Download").PerformClick();
+            Assert.Equal("Download ...", shown);
+            for (int tick = 0; tick < 4; tick++)
+                frame.Store.Applet.Tick();
+            Assert.Equal(3.55, Device("CurrentOutput_currOut1_LowAlarmCurrent"));
+            Assert.Equal("Download done", shown);
+        }
+
+        [Fact]
         public void AnAlarmCurrentOutsideItsRangeIsRefused()
         {
             Control panel = Open(new CurrentOutput());

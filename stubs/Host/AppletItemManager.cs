@@ -89,10 +89,23 @@ namespace DTM500.Host
             return handle > 0 && handle <= items.Count ? items[handle - 1] : null;
         }
 
-        /// <summary>A change made by the frame or the runtime (not by a view): the data set takes the value.</summary>
-        public void Set(string name, object value)
+        /// <summary>A change made by the frame or the runtime (not by a view): the data set takes the value; the views are
+        /// told with the state given (a frame's command names what changed, e.g. UserLevelChanged).</summary>
+        public void Set(string name, object value, StateInfo state = StateInfo.None)
         {
-            Change(Find(name), value, 0);
+            Change(Find(name), value, (int)state);
+        }
+
+        /// <summary>The culture of the frame's language (&&private&&CountryCode): values given and taken as text are
+        /// written and read in it, as the views convert them.</summary>
+        private CultureInfo Culture
+        {
+            get
+            {
+                Item code;
+                return byName.TryGetValue("&&private&&CountryCode", out code) && code.Current != null
+                    ? new CultureInfo(Convert.ToInt32(code.Current, CultureInfo.InvariantCulture)) : CultureInfo.CurrentCulture;
+            }
         }
 
         /// <summary>The device sent the item's value: data set and shadow take it.</summary>
@@ -270,7 +283,7 @@ namespace DTM500.Host
             object o = Value(item, side);
             if (item == null || o == null)
                 return item == null ? GeneralCodes.ERROR : GeneralCodes.AIT_E_NO_DATA_AVAILABLE;
-            value = Description.Text(item.Def, o) ?? (o is int[] ? string.Join(" ", (int[])o) : Convert.ToString(o, CultureInfo.CurrentCulture));
+            value = Description.Text(item.Def, o) ?? (o is int[] ? string.Join(" ", (int[])o) : Convert.ToString(o, Culture));
             return GeneralCodes.OK;
         }
 
@@ -386,7 +399,7 @@ namespace DTM500.Host
             // An enumerated object also takes the text of one of its entries.
             Item item = Find(h);
             object key = item == null ? null : Description.Key(item.Def, v);
-            return key != null ? Put(h, key) : Put(h, v, CultureInfo.CurrentCulture);
+            return key != null ? Put(h, key) : Put(h, v, Culture);
         }
 
         public GeneralCodes fncSaveParameterToDataBase(int h)

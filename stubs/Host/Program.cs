@@ -3,8 +3,10 @@
 // DTM500Host EasySetup runs the Easy Setup pages as the frame's wizard (Wizard.cs).
 // It points the DTM at its shipped config, seeds the private items, starts the start-always view, and opens the
 // screen in a window: a screen with IDtmActiveXControl through Init, a control through Register, a panel as the
-// screen that holds it sets it up (OpenPanel).
+// screen that holds it sets it up (OpenPanel). The window's menu runs the frame's commands (Commands); after it closes
+// the runtime ticks on until the sequences then running have ended.
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -47,6 +49,13 @@ namespace DTM500.Host
                 device.Tick += delegate { store.Applet.Tick(); };
                 device.Start();
                 Application.Run(form);
+                // The runtime goes on until the sequences running when the window closed (Simulation's closing download) end.
+                string[] running = store.Description.Sequences.Keys.Where(store.Applet.IsRunning).ToArray();
+                while (running.Any(store.Applet.IsRunning))
+                {
+                    System.Threading.Thread.Sleep(device.Interval);
+                    store.Applet.Tick();
+                }
             }
             if (frame.AlwaysView != null)
                 ((IView)frame.AlwaysView).Destroy();
@@ -54,20 +63,29 @@ namespace DTM500.Host
         }
 
         /// <summary>The window of one screen: it opens the screen when it loads, releases it when it closes and closes
-        /// when the screen asks the frame to close it; below the screen it shows the progress of the DTM's sequences.</summary>
+        /// when the screen asks the frame to close it; above the screen it offers the frame's commands, below it a
+        /// status line shows the progress of the DTM's sequences and the result of the last command.</summary>
         private static Form Window(Type type, FdtManager frame)
         {
             Control screen = (Control)Activator.CreateInstance(type);
             // The frame's own progress display: the library's ShowProgressInFrame follows every sequence's progress.
-            ProgressBar progress = new ProgressBar { Dock = DockStyle.Bottom, Height = 8 };
-            Form form = new Form { Text = type.FullName, ClientSize = new System.Drawing.Size(screen.Width, screen.Height + progress.Height) };
+            ToolStripProgressBar progress = new ToolStripProgressBar();
+            ToolStripStatusLabel result = new ToolStripStatusLabel();
+            StatusStrip status = new StatusStrip { SizingGrip = false };
+            status.Items.AddRange(new ToolStripItem[] { progress, result });
+            ShowProgressInFrame shown = new ShowProgressInFrame(() => ViewResult.OK,
+                value => progress.Value = Math.Max(progress.Minimum, Math.Min(progress.Maximum, value)));
+            MenuStrip menu = new MenuStrip();
+            menu.Items.Add(Commands(frame, shown, text => result.Text = text));
+            Form form = new Form { Text = type.FullName, MainMenuStrip = menu };
+            form.ClientSize = new System.Drawing.Size(screen.Width, screen.Height + menu.Height + status.Height);
             screen.Dock = DockStyle.Fill;
             form.Controls.Add(screen);
-            form.Controls.Add(progress);
+            form.Controls.Add(menu);
+            form.Controls.Add(status);
             form.Load += delegate
             {
-                frame.Store.fncRegisterView(new ShowProgressInFrame(() => ViewResult.OK,
-                    value => progress.Value = Math.Max(progress.Minimum, Math.Min(progress.Maximum, value))));
+                frame.Store.fncRegisterView(shown);
                 if (!Open(screen, frame))
                     Console.Error.WriteLine("DTM500Host: " + type.FullName + " did not open");
             };
@@ -79,6 +97,51 @@ namespace DTM500.Host
             };
             frame.CloseRequested += view => form.BeginInvoke((MethodInvoker)form.Close);
             return form;
+        }
+
+        /// <summary>The frame's commands: Upload, Download and Cancel go to the start-always view (Do), which reports
+        /// the end through the callback to show; Connect, Disconnect, Lock, the user level and the language set their
+        /// items as the frame does (a new user level told as UserLevelChanged, a new language as a DataChange), and the
+        /// screens follow through their own NotifyChanged. A setting is checked while its item holds it.</summary>
+        internal static ToolStripMenuItem Commands(FdtManager frame, IFrameProgress progress, Action<string> show)
+        {
+            const string CONNECT = "&&private&&Connect", LOCKED = "&&private_Fdt&&Locked", LEVEL = "&&private&&UserLevel", LANGUAGE = "&&private&&CountryCode";
+            AppletItemManager store = frame.Store;
+            ToolStripMenuItem menu = new ToolStripMenuItem("Frame");
+            foreach (string text in new[] { "Upload", "Download", "Cancel" })
+            {
+                OnlineParameterizeRequest request = (OnlineParameterizeRequest)Enum.Parse(typeof(OnlineParameterizeRequest), text);
+                menu.DropDownItems.Add(text, null, delegate
+                {
+                    show(text + " ...");
+                    GeneralCodes code = ((IUploadDownloadHandlingByDriver)frame.AlwaysView).Do(request, ok => show(text + (ok ? " done" : " failed")), progress);
+                    if (code != GeneralCodes.OK)
+                        show(text + ": " + code);
+                });
+            }
+            menu.DropDownItems.Add(new ToolStripSeparator());
+            Setting(menu, "Connect", store, CONNECT, (double)ConnectionState.Connected, () => store.Applet.Connect());
+            Setting(menu, "Disconnect", store, CONNECT, (double)ConnectionState.Disconnected, () => store.Applet.Disconnect());
+            Setting(menu, "Lock", store, LOCKED, true, () => store.Set(LOCKED, !true.Equals(store.Find(LOCKED).Current)));
+            ToolStripMenuItem level = new ToolStripMenuItem("User level"), language = new ToolStripMenuItem("Language");
+            menu.DropDownItems.AddRange(new ToolStripItem[] { level, language });
+            string[] levels = { "Observer", "Operator", "Maintenance", "Planning engineer" };
+            for (int user = (int)SV4USER.OBSERVER; user <= (int)SV4USER.PLANNINGENGINEER; user++)
+            {
+                double value = user;
+                Setting(level, levels[user], store, LEVEL, value, () => store.Set(LEVEL, value, StateInfo.UserLevelChanged));
+            }
+            foreach (double code in new[] { 1033.0, 1031.0 })
+                Setting(language, new CultureInfo((int)code).Name + " (" + code + ")", store, LANGUAGE, code, () => store.Set(LANGUAGE, code, StateInfo.DataChange));
+            return menu;
+        }
+
+        private static void Setting(ToolStripMenuItem menu, string text, AppletItemManager store, string item, object value, Action set)
+        {
+            ToolStripMenuItem command = new ToolStripMenuItem(text);
+            command.Click += delegate { set(); };
+            menu.DropDownOpening += delegate { command.Checked = AppletItemManager.Same(store.Find(item).Current, value); };
+            menu.DropDownItems.Add(command);
         }
 
         private static Type FindType(string name)
