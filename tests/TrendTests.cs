@@ -124,5 +124,39 @@ namespace DTM500.Tests
             Assert.Equal(new[] { 42.5, 50 }, curve.Points.Select(p => p.YValues[0]));
             Assert.Equal("m3/h", curve.YAxis.Title);
         }
+
+        [Fact]
+        public void AMinimumTypedAboveTheMaximumIsRefusedOnLeavingAndTheAxisKeepsItsRange()
+        {
+            DTGTrend trend = Open();
+            ShowCurve(trend);
+            Mock<IDlg> dlg = new Mock<IDlg>();
+            trend.GetType().GetField("objDlg", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(trend, dlg.Object);
+            DTGLabelTextUnit min = (DTGLabelTextUnit)Get(Get(trend, "trendValues1"), "MinValue");
+            ChartAxis axis = ((ChartControl)Get(trend, "chartControl1")).Series[0].YAxis;
+
+            min.Focus();
+            foreach (string typed in new[] { "2", "20", "200", "2000" })
+                min.Text = typed;
+            Assert.Equal(0, axis.Range.Min);
+            ((Control)Get(Get(trend, "trendValues1"), "MaxValue")).Focus();
+
+            dlg.Verify(d => d.DTGMessageBox("DTGTREND_MINMAX_RANGE", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1,
+                MessageBoxOptions.DefaultDesktopOnly, "DTGTREND_MINMAX", "", 0), Times.Once());
+            Assert.Equal("0", min.DigitalText);
+            Assert.Equal(new[] { 0.0, 1000 }, new[] { axis.Range.Min, axis.Range.Max });
+        }
+
+        [Fact]
+        public void AtAPollingTimeOf15SecondsTheTimeAxisFollowsTheLastMinute()
+        {
+            DTGTrend trend = Open();
+            ShowCurve(trend);
+            ((NumericUpDown)Get(trend, "numericUpDown1")).Value = 15;
+
+            ChartDateTimeRange range = ((ChartControl)Get(trend, "chartControl1")).PrimaryXAxis.DateTimeRange;
+            Assert.Equal(60, (range.End - range.Start).TotalSeconds);
+            Assert.InRange(DateTime.Now - range.End, TimeSpan.Zero, TimeSpan.FromSeconds(5));
+        }
     }
 }

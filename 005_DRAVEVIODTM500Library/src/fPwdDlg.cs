@@ -102,48 +102,37 @@ namespace DRAVEVIO.DTM500.Library
 		{
 			enmPwdRetAction = RetAction.PwdFalse;
 			blnCancel = true;
-			this.Hide();
+			DialogResult = DialogResult.Cancel;
 
 		}
 		/// <summary>
-		/// Hiding ends the current modal pass of ShowDialog, so the checks and their message boxes
-		/// run while the dialog is hidden. Unless blnCancel marks the sequence as finished,
-		/// ShowDialog opens the dialog again from inside this handler, so every retry nests one
-		/// more modal pass.
+		/// The checks and their message boxes run while the dialog is open. A DialogResult ends
+		/// ShowDialog once blnCancel marks the sequence as finished; until then the dialog stays
+		/// open for the next try. (Mono, unlike Hide, then enables the other windows again.)
 		/// </summary>
 		private void cmdOK_Click(System.Object _sender, System.EventArgs _e1)
 		{
 			switch (enmPwdAction)
 			{
 				case PwdAction.PwdEnter:
-					this.Hide();
 					PwdVerify();
-					if (!blnCancel)
-						ShowDialog();
 					break;
 				case PwdAction.PwdSet:
-					this.Hide();
 					PwdMatch();
-					if (!blnCancel)
-						ShowDialog();
 					break;
 				case PwdAction.PwdChange:
-					this.Hide();
 					PwdVerify();
-					if (!blnCancel)
-						ShowDialog();
 					// PwdVerify sets blnCancel on success to stop its own retry. It is cleared
-					// here, or PwdMatch could not reopen the dialog after a mismatched or badly
-					// sized new password.
+					// here, or a mismatched or badly sized new password would end the dialog.
 					if (enmPwdRetAction == RetAction.PwdOk)
 					{
 						blnCancel = false;
 						PwdMatch();
-						if (!blnCancel)
-							ShowDialog();
 					}
 					break;
 			}
+			if (blnCancel)
+				DialogResult = DialogResult.OK;
 
 		}
 		private void Form_Load(System.Object _sender, System.EventArgs _e1)
@@ -151,8 +140,8 @@ namespace DRAVEVIO.DTM500.Library
 			cmdOK.Text = Publics.Toolkit_LoadResString(DTGDlg_CMD_OK);
 			cmdCancel.Text = Publics.Toolkit_LoadResString(DTGDlg_CMD_CANCEL);
 
-			// Load runs once per form instance, not on each reopen, so the attempt count keeps
-			// adding up across retries.
+			// Load runs once per form instance, so the attempt count keeps adding up across
+			// retries.
 			intVerificationCount = 0;
 			blnCancel = false;
 
@@ -432,7 +421,7 @@ namespace DRAVEVIO.DTM500.Library
 		}
 		/// <summary>
 		/// The two entries are checked for equality first, then against the minimum and maximum
-		/// length. Each failure leaves blnCancel false, so the dialog reopens.
+		/// length. Each failure leaves blnCancel false, so the dialog stays open.
 		/// </summary>
 		private void PwdMatch()
 		{
@@ -469,11 +458,12 @@ namespace DRAVEVIO.DTM500.Library
 
 		/// <summary>
 		/// Closing with the window's close box counts as Cancel, so the result is PwdFalse and no
-		/// retry follows.
+		/// retry follows. Mono reports the DialogResult that ends a finished sequence as a user
+		/// closing too; blnCancel tells it apart, so its result stands.
 		/// </summary>
 		private void fPwdDlg_FormClosing(object sender, FormClosingEventArgs e)
 		{
-			if( e.CloseReason == CloseReason.UserClosing )
+			if( e.CloseReason == CloseReason.UserClosing && !blnCancel )
 				cmdCancel_Click( sender, e );
 		}
 		protected override void Dispose(bool disposing)

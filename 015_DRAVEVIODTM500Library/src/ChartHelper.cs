@@ -54,7 +54,7 @@ namespace DRAVEVIO.DTM500.Library
                 objTrend.chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(cursorDay.AddSeconds(-15), cursorDay, 5,
                                                                                             ChartDateTimeIntervalType.Seconds);
             }
-            else if (lInSeconds > 15 && lInSeconds < 60)
+            else if (lInSeconds >= 15 && lInSeconds < 60)
             {
                 objTrend.chartControl1.PrimaryXAxis.DateTimeFormat = "HH:mm:ss";
                 objTrend.chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(cursorDay.AddSeconds(-60), cursorDay, 12,
@@ -137,7 +137,7 @@ namespace DRAVEVIO.DTM500.Library
                                                                                                     ChartDateTimeIntervalType.Seconds);
                         objTrend.cmbXAxisFormat.SelectedIndex = 1;
                     }
-                    else if (timeDiffInSec > 15 && timeDiffInSec < 60)
+                    else if (timeDiffInSec >= 15 && timeDiffInSec < 60)
                     {
                         objTrend.chartControl1.PrimaryXAxis.DateTimeFormat = "HH:mm:ss";
                         objTrend.chartControl1.PrimaryXAxis.DateTimeRange = new ChartDateTimeRange(dtMinimumTime.AddSeconds(-60), dtMinimumTime, 5,

@@ -49,8 +49,8 @@ namespace DRAVEVIO.DTM500.Library
             MinValue.TextWidth = 60;
             MaxValue.TextWidth = 60;
 
-            // TextChanged pushes axis limits live as the text changes. The Leave handlers wired in
-            // the designer report min and max once, when focus leaves.
+            // TextChanged pushes the axis limits the items set. What the user types is reported once,
+            // when focus leaves, by the Leave handlers wired in the designer, which check it.
             MaxValue.TextChanged += new System.EventHandler(this.MaxValue_TextChanged);
             MinValue.TextChanged += new System.EventHandler(this.MinValue_TextChanged);
       }
@@ -403,7 +403,7 @@ namespace DRAVEVIO.DTM500.Library
         #region Internally Accessible Properties
         private void MinValue_TextChanged(object sender, EventArgs e)
         {
-            if (UpdateAxisMinValue != null)
+            if (UpdateAxisMinValue != null && !MinValue.ContainsFocus)
             {
                 ValueArgs valueArgs = new ValueArgs(MinValue.DigitalText);
                 UpdateAxisMinValue(this, valueArgs);
@@ -412,7 +412,7 @@ namespace DRAVEVIO.DTM500.Library
 
         private void MaxValue_TextChanged(object sender, EventArgs e)
         {
-            if (UpdateAxisMaxValue != null)
+            if (UpdateAxisMaxValue != null && !MaxValue.ContainsFocus)
             {
                 ValueArgs valueArgs = new ValueArgs(MaxValue.DigitalText);
                 UpdateAxisMaxValue(this, valueArgs);

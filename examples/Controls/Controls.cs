@@ -1,7 +1,7 @@
 // The library's example: one window with its trend, XY plot, observe panel (whose rows draw a bar graph, an analog
 // gauge and a digital display), status bar and a print, against the host's stand-in frame, runtime and device.
-// A timer plays the device: it sends a changing flow value. The password, time and FDT message dialogs open from
-// buttons. Usage: Controls [seconds]; with seconds it closes itself after that long.
+// A timer plays the device: it sends a changing flow value. The password, time and FDT message dialogs, a response-code
+// filter and the OEM login open from buttons. Usage: Controls [seconds]; with seconds it closes itself after that long.
 using System;
 using System.Drawing;
 using System.IO;
@@ -68,6 +68,9 @@ namespace DTM500.Examples
             AddButton(buttons, "Time", delegate { using (ChangeTime time = new ChangeTime(trend)) time.ShowDialog(form); });
             AddButton(buttons, "FDT message", delegate { Dlg.GetInstance.DTGMessageBox("A message of the DTM, shown by the frame.", MessageBoxButtons.OKCancel,
                 MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0); });
+            AddButton(buttons, "Filter", delegate { Filter(form, store); });
+            // The OEM login stays in force: it answers No to every name and password but the maker's; no key is made here.
+            AddButton(buttons, "OEM login", delegate { MessageBox.Show(form, "OEM login: " + ((IDlg)Dlg.GetInstance).DTGInputDlgForOEM()); });
             form.Shown += delegate
             {
                 store.DeliverFirstNotifications();
@@ -104,6 +107,19 @@ namespace DTM500.Examples
             Button button = new Button { Text = text, AutoSize = true };
             button.Click += click;
             buttons.Controls.Add(button);
+        }
+
+        /// <summary>The response-code filter of a sequence: a read of Identify_Upload's record TAG that the device answers
+        /// with response code 32 is repeated. The first time the filter is added and saved to the filter file (Controls.flt
+        /// in the frame's folder); the next Initialize reads it back from there, so adding it again finds it there.</summary>
+        private static void Filter(Form form, AppletItemManager store)
+        {
+            CM filter = new CM();
+            GeneralCodes ready = filter.Initialize(store, "Identify_Upload", "Controls", false);
+            GeneralCodes added = filter.AddFilter2Record("TAG", "32", RecordStateCode.ReadRequestError, EnmErrorActionCode.EnmRepeat, true);
+            filter.Instance_Destroy();
+            MessageBox.Show(form, ready != GeneralCodes.Ok ? "Initialize: " + (int)ready
+                : (added == GeneralCodes.Ok ? "Saved to " : "Read back from ") + Path.Combine(Path.GetTempPath(), "Controls.flt"));
         }
 
         /// <summary>Prints the example's print.xml as a screen's print button does: through the print view, which opens
