@@ -46,7 +46,7 @@ namespace DTM500.Tests
         }
 
         /// <summary>Types into the field's box at its end as the keyboard does (one WM_CHAR per key); the focus stays
-        /// in the field (the wizard's buttons take none).</summary>
+        /// in the field until something else takes it.</summary>
         private void Type(string field, string keys)
         {
             TextBox box = Find<DTGLabelTextUnit>(field).Controls.OfType<TextBox>().First();
@@ -59,9 +59,20 @@ namespace DTM500.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Clicks a button of the wizard as the mouse does (button down, button up).</summary>
+        private void Click(string textId)
+        {
+            string text = ((IResource)frame.AlwaysView).GetTextFromResource(textId);
+            Button button = wizard.Controls.Cast<Control>().SelectMany(c => c.Controls.OfType<Button>()).Single(b => b.Text == text);
+            MethodInfo wndProc = typeof(Button).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (int message in new[] { 0x0201, 0x0202 })
+                wndProc.Invoke(button, new object[] { Message.Create(button.Handle, message, (IntPtr)1, (IntPtr)0x00050005) });
+            Application.DoEvents();
+        }
+
         private void DeviceRuns()
         {
-            for (int tick = 0; tick < 4; tick++)
+            for (int tick = 0; tick < 12; tick++)
                 frame.Store.Applet.Tick();
             Application.DoEvents();
         }
@@ -114,6 +125,25 @@ namespace DTM500.Tests
             DeviceRuns();
             Assert.Equal(2.0, Device("Coordinator_digitalOut1Mode"));
             Assert.True(wizard.Downloaded);
+        }
+
+        [Fact]
+        public void ADampingTypedAndNextClickedAtOnceAndAManualSystemZeroReachTheDeviceOnFinish()
+        {
+            for (int page = 2; page <= 5; page++)
+                Next(page);
+            Next(9);
+            Type("txtDamping", "5");
+            Click("EASYSETUP_NEXT");
+            Assert.Equal(10, wizard.Index);
+            for (int page = 11; page <= 13; page++)
+                Next(page);
+            Type("txtSystemZeroCorrection", ".5");
+
+            Click("EASYSETUP_FINISH");
+            DeviceRuns();
+            Assert.Equal(15.0, Device("FrontendCalcs_DampingMass"));
+            Assert.Equal(0.5, Device("PrimaryCalcs_FC_UserSystemZeroVelocity"));
         }
 
         [Fact]

@@ -31,6 +31,21 @@ namespace DTM500.Tests
         }
 
         [Fact]
+        public void TheHeaderBarShowsTheDevicesTypeTagAndDescriptionItIdentifies()
+        {
+            FdtManager frame = Program.Start(AppDomain.CurrentDomain.BaseDirectory);
+            using (IxteBex bar = new IxteBex())
+            {
+                Assert.Equal(GeneralCodes.OK, ((IRegUnregister)bar).Register(frame.Store, (IResource)frame.AlwaysView));
+                frame.Store.DeliverFirstNotifications();
+
+                Assert.Equal("17", Find<Label>(bar, "lblDevVal").Text);
+                Assert.Equal("FT-100", Find<Label>(bar, "lblTagVal").Text);
+                Assert.Equal("Flow meter", Find<Label>(bar, "lblDesVal").Text);
+            }
+        }
+
+        [Fact]
         public void TheHartReadOnlyChoiceReportsOneForEnabledZeroForDisabledAndUnchecksTheOther()
         {
             using (IxteBex bar = new IxteBex())

@@ -74,6 +74,27 @@ namespace DTM500.Tests
         }
 
         [Fact]
+        public void SequencesForcedTogetherRunOneAtATimeInTheOrderForced()
+        {
+            FdtManager frame = Program.Start(AppDomain.CurrentDomain.BaseDirectory);
+            string[] forced = { "WRITEDIAGINTERVAL", "WRITEDIAGCOIL", "Download_AlarmLimits" };
+            foreach (string name in forced)
+                Assert.Equal(GeneralCodes.OK, ((IAlwaysView)frame.AlwaysView).ForceSequence(name));
+            System.Collections.Generic.List<string> ran = new System.Collections.Generic.List<string>();
+
+            for (int tick = 0; tick < 12; tick++)
+            {
+                string[] active = Array.FindAll(forced, name => (double)frame.Store.Find("&&Sequence_State&&" + name).Current != 0);
+                Assert.True(active.Length <= 1);
+                if (active.Length == 1 && (ran.Count == 0 || ran[ran.Count - 1] != active[0]))
+                    ran.Add(active[0]);
+                frame.Store.Applet.Tick();
+            }
+
+            Assert.Equal(forced, ran);
+        }
+
+        [Fact]
         public void TheFrameFollowsTheProgressOfADownloadThroughShowProgressInFrame()
         {
             FdtManager frame = Program.Start(AppDomain.CurrentDomain.BaseDirectory);

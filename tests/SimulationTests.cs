@@ -134,11 +134,11 @@ namespace DTM500.Tests
             Find<Button>("btnStartCalibrationCO1").PerformClick();
             Type("txtAdjust4mACO1", "4.02");
             Find<Button>("btnAdjust4mACO1").PerformClick();
-            Run(4);
+            Run(8);
             Find<RadioButton>("rbtTrim20mACO1").Checked = true;
             Type("txtAdjust20mACO1", "19.97");
             Find<Button>("btnAdjust20mACO1").PerformClick();
-            Run(4);
+            Run(8);
             Find<Button>("btnStopCalibrationCO1").PerformClick();
 
             Assert.Equal(4.02, Device("Adjust4mACO1"));
@@ -155,7 +155,7 @@ namespace DTM500.Tests
 
             auto.PerformClick();
             Assert.False(auto.Enabled);
-            Run(12);
+            Run(20);
             Assert.True(auto.Enabled);
             Assert.Equal(100, Find<FEX300EXT.BarControl>("barControlSysZeroAdj1").Value);
             Assert.Equal(0.25, frame.Store.Find("PrimaryCalcs_FC_UserSystemZeroVelocity").Current);

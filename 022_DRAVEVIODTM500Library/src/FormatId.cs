@@ -48,7 +48,7 @@ namespace DRAVEVIO.DTM500.Library
         SHORT_FORMAT_ASCII = FormatID_Dec,
         LONG_FORMAT_ASCII = FormatID_Dec,
         TIME_OF_DAY_FORMAT_ASCII = FormatID_String,
-        FormatIpAdr = FormatID_String,
+        FormatIpAdr = 9,
         ITEM_ARRAY_REFERENCE = FormatId_VB,
         COLLECTION_REFERENCE = FormatId_VB,
     }

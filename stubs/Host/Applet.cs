@@ -1,12 +1,14 @@
 // Stand-in for the applet of the generic DTM runtime (IApplet) and for the field device behind it, neither of which
 // can be had here. The device holds a value per object of the description. Writing 1 to &&Sequence_Control&&<name>
-// (or StartSequence, ForceSequence) starts a sequence of the description, writing 2 aborts it. While it runs,
+// (or StartSequence, ForceSequence) starts a sequence of the description, writing 2 aborts it. The sequences run one
+// at a time, in the order they were started, as the runtime's sequence manager runs them: one started while another
+// runs waits (its state stays idle) and begins on a tick after those before it ended. While it runs,
 // &&Sequence_State&&<name> shows it active and &&Sequence_Progress&&<name> climbs to 100; then a read sequence
 // copies the device's values into the data set, a write sequence copies the data set to the device, and the state
-// goes back to idle (0). The adjust a view asks for after a read (StartAdjust) starts on the next tick, not inside
-// the notification that asked for it; it shows adjust active and moves no values (the description holds no relations
-// to adjust by). A sequence with a Progress object shows its progress in that device object while it runs (an
-// adjust's progress timer). The records of the description answer with codes 0: their items stay idle. The device
+// goes back to idle (0). The adjust a view asks for after a read (StartAdjust) waits its turn too and begins on a
+// tick, not inside the notification that asked for it; it shows adjust active and moves no values (the description
+// holds no relations to adjust by). A sequence with a Progress object shows its progress in that device object while
+// it runs (an adjust's progress timer). The records of the description answer with codes 0: their items stay idle. The device
 // refuses every value written to a code it checks (Refused in Device.xml): no key is made for them. Members nobody
 // calls throw NotSupportedException. The choices of an enumerated object (&&ObjectLimit&&<name>) start all allowed.
 using System;
@@ -21,11 +23,12 @@ namespace DTM500.Host
     {
         private const string STATE = "&&Sequence_State&&", CONTROL = "&&Sequence_Control&&", PROGRESS = "&&Sequence_Progress&&";
         private readonly AppletItemManager store;
-        // Running sequence -> progress.
-        private readonly Dictionary<string, int> running = new Dictionary<string, int>(StringComparer.OrdinalIgnoreCase);
-        // Adjusts asked for and not started yet; adjusts running.
-        private readonly Queue<string> adjustsAsked = new Queue<string>();
-        private readonly HashSet<string> adjusting = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
+        // The sequence running (null when none), its progress, whether it is an adjust, and the sequences waiting in the
+        // order they were started, each with the state it shows when it runs.
+        private string running;
+        private int progress;
+        private bool adjusting;
+        private readonly List<KeyValuePair<string, Sequence>> waiting = new List<KeyValuePair<string, Sequence>>();
         private readonly Dictionary<string, Dictionary<string, object>> databases = new Dictionary<string, Dictionary<string, object>>();
 
         /// <summary>The values the device holds, by object name.</summary>
@@ -71,7 +74,7 @@ namespace DTM500.Host
 
         public bool IsRunning(string name)
         {
-            return running.ContainsKey(name);
+            return string.Equals(running, name, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>The data set saved under that name in the frame's data base; "" is the instance's own.</summary>
@@ -88,49 +91,67 @@ namespace DTM500.Host
             SequenceDef s;
             if (name == null || !store.Description.Sequences.TryGetValue(name, out s))
                 return GeneralCodes.SQM_E_ITEM_NOT_EXIST;
-            if (running.ContainsKey(name))
+            if (IsRunning(name) || Waits(name) >= 0)
                 return GeneralCodes.SQM_E_BUSY;
             if (active == 0)
                 active = s.Direction == DirectionTypeId.DirectionTypeId_Write ? Sequence.SEQUENCE_STATE_WRITE_ACTIVE : Sequence.SEQUENCE_STATE_READ_ACTIVE;
-            running[name] = 0;
-            store.Set(PROGRESS + name, 0.0);
-            store.Set(STATE + name, (double)active);
+            waiting.Add(new KeyValuePair<string, Sequence>(name, active));
+            // Alone and no adjust: it begins at once.
+            if (running == null && waiting.Count == 1 && active != Sequence.SEQUENCE_STATE_ADJUST_ACTIVE)
+                Begin();
             return GeneralCodes.OK;
         }
 
-        /// <summary>Moves every running sequence one step on; the start calls it from a timer.</summary>
+        private int Waits(string name)
+        {
+            return waiting.FindIndex(w => string.Equals(w.Key, name, StringComparison.OrdinalIgnoreCase));
+        }
+
+        private void Begin()
+        {
+            running = waiting[0].Key;
+            Sequence active = waiting[0].Value;
+            waiting.RemoveAt(0);
+            progress = 0;
+            adjusting = active == Sequence.SEQUENCE_STATE_ADJUST_ACTIVE;
+            store.Set(PROGRESS + running, 0.0);
+            store.Set(STATE + running, (double)active);
+        }
+
+        /// <summary>Begins the next sequence when none runs and moves the running one a step on; the start calls it from a timer.</summary>
         public void Tick()
         {
-            while (adjustsAsked.Count > 0)
-            {
-                string name = adjustsAsked.Dequeue();
-                if (Start(name, Sequence.SEQUENCE_STATE_ADJUST_ACTIVE) == GeneralCodes.OK)
-                    adjusting.Add(name);
-            }
-            foreach (string name in running.Keys.ToList())
-            {
-                int progress;
-                if (!running.TryGetValue(name, out progress))
-                    continue;
-                running[name] = progress += 25;
-                store.Set(PROGRESS + name, (double)progress);
-                string shown = store.Description.Sequences[name].Progress;
-                if (shown != null)
-                    Device[shown] = (double)progress;
-                if (progress >= 100)
-                    Stop(name, true);
-            }
+            if (running == null && waiting.Count > 0)
+                Begin();
+            if (running == null)
+                return;
+            string name = running;
+            progress += 25;
+            store.Set(PROGRESS + name, (double)progress);
+            string shown = store.Description.Sequences[name].Progress;
+            if (shown != null)
+                Device[shown] = (double)progress;
+            if (progress >= 100)
+                Stop(name, true);
         }
 
         private void Stop(string name, bool done)
         {
-            if (!running.Remove(name))
+            // A waiting sequence that is aborted never runs.
+            int waits = Waits(name);
+            if (waits >= 0)
+            {
+                waiting.RemoveAt(waits);
+                store.Set(CONTROL + name, (double)Sequence.SEQUENCE_ACTION_DO_NOTHING);
                 return;
+            }
+            if (!IsRunning(name))
+                return;
+            running = null;
             SequenceDef s = store.Description.Sequences[name];
-            bool adjust = adjusting.Remove(name);
             if (!done)
                 store.Set(PROGRESS + name, 0.0);
-            else if (!adjust)
+            else if (!adjusting)
                 foreach (string item in s.Items.ToList())
                     Transfer(store.Find(item), s.Direction == DirectionTypeId.DirectionTypeId_Write);
             store.Set(STATE + name, (double)Sequence.SEQUENCE_STATE_READY);
@@ -163,10 +184,7 @@ namespace DTM500.Host
 
         public GeneralCodes StartAdjust(string sSequence)
         {
-            if (sSequence == null || !store.Description.Sequences.ContainsKey(sSequence))
-                return GeneralCodes.SQM_E_ITEM_NOT_EXIST;
-            adjustsAsked.Enqueue(sSequence);
-            return GeneralCodes.OK;
+            return Start(sSequence, Sequence.SEQUENCE_STATE_ADJUST_ACTIVE);
         }
 
         public GeneralCodes LoadFromDevice()

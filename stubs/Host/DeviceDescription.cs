@@ -1,6 +1,7 @@
 // Stand-in for the device description (DD) that the generic DTM runtime interprets, which cannot be had here.
 // It reads Device.xml: the objects the screens use (type, unit, limits, enumeration, start value), the
-// enumerations, the sequences, the records, the menus and the general entries, and answers the IDDManager questions the code asks.
+// enumerations, the sequences, the records, the menus, the general entries and the identification fields, and
+// answers the IDDManager questions the code asks.
 // Members nobody calls throw NotSupportedException.
 using System;
 using System.Collections.Generic;
@@ -43,12 +44,14 @@ namespace DTM500.Host
         private readonly Dictionary<string, Dictionary<int, string>> enums = new Dictionary<string, Dictionary<int, string>>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, string> general = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
         private readonly Dictionary<string, XElement> menus = new Dictionary<string, XElement>(StringComparer.OrdinalIgnoreCase);
+        private readonly List<XElement> identify;
         // Entry handle - 1 -> (kind, name); kinds are OBJECT, ENUMERATION, SEQUENCE, RECORD and MENUITEM.
         private readonly List<KeyValuePair<string, string>> entries = new List<KeyValuePair<string, string>>();
 
         public DeviceDescription(string file)
         {
             XElement root = XElement.Load(file);
+            identify = root.Elements("Identify").ToList();
             foreach (XElement e in root.Elements("General"))
                 general[(string)e.Attribute("Name")] = (string)e.Attribute("Value");
             foreach (XElement e in root.Elements("Enumeration"))
@@ -288,9 +291,11 @@ namespace DTM500.Host
 
         public GeneralCodes GetIdentify(string sEntryType, out string sIdentifier, out List<IdentifySVDObjectField> lstIdentifySVDObjectField)
         {
-            sIdentifier = string.Empty;
-            lstIdentifySVDObjectField = new List<IdentifySVDObjectField>();
-            return GeneralCodes.OK;
+            // The identification fields of the entry type (Device, MeasPnt), each with the object that holds it.
+            sIdentifier = sEntryType;
+            lstIdentifySVDObjectField = identify.Where(e => (string)e.Attribute("Entry") == sEntryType)
+                .Select(e => new IdentifySVDObjectField { strName = (string)e.Attribute("Name"), strSVDObjectName = (string)e.Attribute("Object") }).ToList();
+            return lstIdentifySVDObjectField.Count > 0 ? GeneralCodes.OK : GeneralCodes.InvalidNameAddress;
         }
 
         public GeneralCodes NumberOfEntries(string sValue, out int iNumberOfEntries)

@@ -35,15 +35,15 @@ namespace DTM500.Host
         private readonly Control[] pages = new Control[Pages.Length];
         private readonly Stack<int> shown = new Stack<int>();
         private readonly Panel place = new Panel { Dock = DockStyle.Fill };
-        private readonly ToolStripButton back, next, finish;
+        private readonly Button back, next, finish;
         private bool closing;
 
         public Wizard(FdtManager frame)
         {
             this.frame = frame;
             IResource text = (IResource)frame.AlwaysView;
-            // The frame's buttons take no focus from the page (a field being edited keeps it when Next is clicked).
-            ToolStrip buttons = new ToolStrip { Dock = DockStyle.Bottom, GripStyle = ToolStripGripStyle.Hidden };
+            // The frame's buttons take the focus when clicked: a field being edited leaves (and writes its value) first.
+            FlowLayoutPanel buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, FlowDirection = FlowDirection.RightToLeft, AutoSize = true };
             finish = Add(buttons, text.GetTextFromResource("EASYSETUP_FINISH"), Finish);
             next = Add(buttons, text.GetTextFromResource("EASYSETUP_NEXT"), Next);
             back = Add(buttons, text.GetTextFromResource("EASYSETUP_BACK"), Back);
@@ -75,11 +75,11 @@ namespace DTM500.Host
         /// <summary>Null until the Easy Setup download ends; then whether it succeeded.</summary>
         public bool? Downloaded { get; private set; }
 
-        private static ToolStripButton Add(ToolStrip buttons, string text, Action click)
+        private static Button Add(FlowLayoutPanel buttons, string text, Action click)
         {
-            ToolStripButton button = new ToolStripButton(text) { Alignment = ToolStripItemAlignment.Right };
+            Button button = new Button { Text = text, AutoSize = true };
             button.Click += delegate { click(); };
-            buttons.Items.Add(button);
+            buttons.Controls.Add(button);
             return button;
         }
 
