@@ -90,7 +90,7 @@ namespace DTM500.Tests
         }
 
         [Fact]
-        public void ASimulationSwitchedOnAndAppliedReachesTheDeviceAndClosingSwitchesItOff()
+        public void ASimulationSwitchedOnAndAppliedReachesTheDeviceAndClosingWhileItIsOnSwitchesItOff()
         {
             Open(new BRINOTOR.Src.Simulation.Simulation());
             Choose("cboSimulationMode", "Qv");
@@ -105,11 +105,24 @@ namespace DTM500.Tests
 
             bool closed = false;
             frame.CloseRequested += view => closed = true;
-            Choose("cboSimulationMode", "Off");
             Button("dtgButtonControl1", 2).PerformClick();
             Run(4);
+            Assert.Equal(1, answered);
             Assert.Equal(0.0, Device("Coordinator_simulationMode"));
             Assert.True(closed);
+        }
+
+        [Fact]
+        public void ADigitalOutputsLogicSwitchedOnSetsItsSimulationValue()
+        {
+            frame.Store.Applet.Device["Coordinator_digitalOut1Mode"] = 1.0;
+            Open(new BRINOTOR.Src.Simulation.Simulation());
+            Choose("cboSimulationMode", "Digital output 41/42");
+            Run(0);
+
+            Choose("cboDO4142Logic", "ON");
+            Run(0);
+            Assert.Equal(1.0, frame.Store.Find("DigitalOutput_DO1_SimulationValue").Current);
         }
 
         [Theory]

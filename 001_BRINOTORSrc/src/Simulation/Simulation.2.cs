@@ -449,6 +449,20 @@ namespace BRINOTOR.Src.Simulation
                         }
                         break;
 
+                    case STR_DIGITALOUTPUT_SIMULATION_DO1:
+                        if (InvokeRequired)
+                            BeginInvoke((MethodInvoker)DO1SimulationLogicChanged);
+                        else
+                            DO1SimulationLogicChanged();
+                        break;
+
+                    case STR_DIGITALOUTPUT_SIMULATION_DO2:
+                        if (InvokeRequired)
+                            BeginInvoke((MethodInvoker)DO2SimulationLogicChanged);
+                        else
+                            DO2SimulationLogicChanged();
+                        break;
+
                     case STR_TRANSMITTERTYPE:
                         if (InvokeRequired)
                             BeginInvoke((MethodInvoker)TransmitterTypeChanged);
@@ -593,7 +607,7 @@ namespace BRINOTOR.Src.Simulation
 
                 // Simulation mode is registered twice, once with the last argument false and again
                 // with it true.
-                if (_objSvItems.Register(DataTypeId.None, STR_COORDINATOR_SIMULATION_MODE, false) == null)
+                if (_objSvItems.Register(DataTypeId.UNSIGNED_INTEGER, STR_COORDINATOR_SIMULATION_MODE, false) == null)
                 {
                     _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.Error, "Failed to Register simulationMode");
                     blnRetValue = false;
@@ -605,7 +619,7 @@ namespace BRINOTOR.Src.Simulation
                     blnRetValue = false;
                 }
 
-                if (_objSvItems.Register(DataTypeId.None, STR_COORDINATOR_SIMULATION_MODE, true) == null)
+                if (_objSvItems.Register(DataTypeId.UNSIGNED_INTEGER, STR_COORDINATOR_SIMULATION_MODE, true) == null)
                 {
                     _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.Error, "Failed to Register simulationMode");
                     blnRetValue = false;
