@@ -59,6 +59,20 @@ namespace DTM500.Tests
             return (Button)Find<DTGButtonControl>("dtgButtonControl1").Controls.Find(name, true)[0];
         }
 
+        /// <summary>Types into a text field as the keyboard does, then moves the focus on.</summary>
+        private void Type(string field, string keys)
+        {
+            form.Activate();
+            TextBox box = Find<DTGLabelTextUnit>(field).Controls.OfType<TextBox>().First();
+            box.Focus();
+            box.SelectAll();
+            MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
+            foreach (char key in keys)
+                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+            Find<RadTreeView>("radTreeView1").Focus();
+            Idle();
+        }
+
         private DTGLblCmbUnit ChooseGerman()
         {
             Click("DISPLAY_SETTINGS");
@@ -100,18 +114,33 @@ namespace DTM500.Tests
         }
 
         [Fact]
-        public void CancelDiscardsTheChangeAndClosesTheWindow()
+        public void CancelDiscardsTheChangesAndClosesTheWindowAndNoDeviceTextIsBlanked()
         {
             IView closed = null;
             frame.CloseRequested += view => closed = view;
             ChooseGerman();
             Assert.Equal(0.0, frame.Store.Find(LANGUAGE).Current);
+            Click("DEVICE_SETUP_SENSOR");
+            Type("txtSensorLocationTag", "Plant 2");
+            // The page switches took the totalizer's batch fields off; the analog input comes after them.
+            Click("ANALOGINPUT");
+            Type("txtAnalogInputs", "2");
+            Assert.Equal(2.0, frame.Store.Find("ANALOGINPUTS").Current);
 
             Button("button2").PerformClick();
 
             Assert.Equal(1.0, frame.Store.Find(LANGUAGE).Current);
+            Assert.Equal(1.0, frame.Store.Find("ANALOGINPUTS").Current);
+            Assert.Equal(1.0, double.Parse(Find<DTGLabelTextUnit>("txtAnalogInputs").Text));
+            Assert.Equal("Plant 1", Find<DTGLabelTextUnit>("txtSensorLocationTag").Text);
+            Assert.Equal("Plant 1", frame.Store.Find("PhysicalBlockFEB_sensorLocTag").Current);
             Assert.Same(screen, closed);
             Assert.False(frame.Store.Applet.IsRunning("Parameterize_Download"));
+
+            // The frame releases the closed window: the fields never shown keep the device's texts.
+            ((IDtmActiveXControl)screen).PrepareToRelease();
+            Assert.Equal("T-0001", frame.Store.Find("PhysicalBlockFEB_transmId").Current);
+            Assert.Equal("S-0001", frame.Store.Find("PhysicalBlockFEB_sensorId").Current);
         }
 
         [Fact]

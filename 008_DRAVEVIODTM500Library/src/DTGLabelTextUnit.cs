@@ -1609,7 +1609,8 @@ namespace DRAVEVIO.DTM500.Library
         bool IRegUnregister.CommitParameterChange()
         {
             blnDataCommited = true;
-            if (CycleTimeText != 0)
+            // With no registered view there is nothing to commit, which counts as success.
+            if (CycleTimeText != 0 || myClass == null)
             {
                 return true;
             }
@@ -1621,7 +1622,8 @@ namespace DRAVEVIO.DTM500.Library
         bool IRegUnregister.DiscardParameterChange()
         {
             blnDataDiscarded = true;
-            return myClass.Change(true);
+            // With no registered view there is nothing to discard, which counts as success.
+            return myClass == null || myClass.Change(true);
         }
 
         GeneralCodes IRegUnregister.Register(IAppletItemManager clsAppletItemManager, IResource Parent)

@@ -48,6 +48,7 @@ namespace DRAVEVIO.DTM500.Library
         private int intDataSetStatusCount = 0;
         private DataTypeId enmDataTypeText = DataTypeId.Non;
         private string strViewText = string.Empty;
+        private bool blnViewTextTaken = false;
         private string strUnitText = string.Empty;
         private string strFormatDataText = null;
         private DTGLabelTextUnit myControl = null;
@@ -220,6 +221,7 @@ namespace DRAVEVIO.DTM500.Library
                             myControl.CallSetText(strTextValue.Trim('\0'));
                         }
                         #endregion
+                        TakeFirstViewText(strTextValue.Trim('\0'));
 
                         // Store the value in the OriginalValue string also when connecting to the device, this is the only situation
                         // where the data source can be changed (from File to Device) and the applet does not get updated.
@@ -471,6 +473,7 @@ namespace DRAVEVIO.DTM500.Library
                         {
                             myControl.CallSetText(strTextValue);
                         }
+                        TakeFirstViewText(strTextValue);
 
                         // Store the value in the OriginalValue string also when connecting to the device, this is the only situation
                         // where the data source can be changed (from File to Device) and the applet does not get updated.
@@ -833,6 +836,19 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
         #endregion
+
+        /// <summary>
+        /// The item's first value arrives after registration has returned; it is the text a
+        /// discard restores until a commit takes the edited one.
+        /// </summary>
+        private void TakeFirstViewText(string strTextValue)
+        {
+            if (!blnViewTextTaken)
+            {
+                strViewText = strTextValue;
+                blnViewTextTaken = true;
+            }
+        }
 
         #region SetAppletItemManagRef
         /// <summary>
