@@ -144,6 +144,22 @@ namespace DTM500.Tests
         }
 
         [Fact]
+        public void PrintOpensThePageSelectionAndItsPageShowsTheDevicesValues()
+        {
+            Find<IxteBex>("ixteBex1").PrintToolStripMenuItem.PerformClick();
+            Form pages = Application.OpenForms.Cast<Form>().Single(f => f.GetType().Name == "SelectPages");
+            Assert.Equal(new[] { "Identification" }, pages.Controls.OfType<CheckedListBox>().Single().CheckedItems.Cast<string>());
+
+            // The page its print button shows (in a modal window).
+            DTGPrint print = (DTGPrint)pages.GetType().GetField("objPrint", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(pages);
+            string page = print.TranformXml("Identification", null, null);
+            pages.Dispose();
+
+            Assert.Contains("T-0001", page);
+            Assert.Contains("Plant 1", page);
+        }
+
+        [Fact]
         public void WhileTheFdtLockIsSetNothingCanBeAppliedOrChanged()
         {
             Click("DISPLAY_SETTINGS");

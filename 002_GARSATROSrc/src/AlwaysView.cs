@@ -1065,6 +1065,7 @@ namespace GARSATRO.Src
                 _objRecordManager = new DTGRecordManager(_objDtgItems);
                 _objSequenceManager = new DTGSequenceManager(_objDtgItems);
 
+                RegUnRegTransmitterType(true);
                 _blnTranstypeRegistered = true;
 
                 MethodHelper.RegisterMenus(_objMenuManager, _objDtgItems);
