@@ -77,6 +77,12 @@ namespace DTM500.Host
             return string.Equals(running, name, StringComparison.OrdinalIgnoreCase);
         }
 
+        /// <summary>Runs, or waits for its turn.</summary>
+        public bool IsPending(string name)
+        {
+            return IsRunning(name) || Waits(name) >= 0;
+        }
+
         /// <summary>The data set saved under that name in the frame's data base; "" is the instance's own.</summary>
         public Dictionary<string, object> Database(string name)
         {
@@ -91,7 +97,7 @@ namespace DTM500.Host
             SequenceDef s;
             if (name == null || !store.Description.Sequences.TryGetValue(name, out s))
                 return GeneralCodes.SQM_E_ITEM_NOT_EXIST;
-            if (IsRunning(name) || Waits(name) >= 0)
+            if (IsPending(name))
                 return GeneralCodes.SQM_E_BUSY;
             if (active == 0)
                 active = s.Direction == DirectionTypeId.DirectionTypeId_Write ? Sequence.SEQUENCE_STATE_WRITE_ACTIVE : Sequence.SEQUENCE_STATE_READ_ACTIVE;

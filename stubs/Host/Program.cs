@@ -49,9 +49,10 @@ namespace DTM500.Host
                 device.Tick += delegate { store.Applet.Tick(); };
                 device.Start();
                 Application.Run(form);
-                // The runtime goes on until the sequences running when the window closed (Simulation's closing download) end.
-                string[] running = store.Description.Sequences.Keys.Where(store.Applet.IsRunning).ToArray();
-                while (running.Any(store.Applet.IsRunning))
+                // The runtime goes on until the sequences running or waiting when the window closed (Simulation's closing
+                // download) end.
+                string[] running = store.Description.Sequences.Keys.Where(store.Applet.IsPending).ToArray();
+                while (running.Any(store.Applet.IsPending))
                 {
                     System.Threading.Thread.Sleep(device.Interval);
                     store.Applet.Tick();
