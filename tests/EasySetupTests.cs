@@ -53,9 +53,7 @@ namespace DTM500.Tests
             wizard.Activate();
             box.Focus();
             box.Select(box.TextLength, 0);
-            MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (char key in keys)
-                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+            Keyboard.Type(box, keys);
             Application.DoEvents();
         }
 

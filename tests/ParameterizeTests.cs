@@ -66,9 +66,7 @@ namespace DTM500.Tests
             TextBox box = Find<DTGLabelTextUnit>(field).Controls.OfType<TextBox>().First();
             box.Focus();
             box.SelectAll();
-            MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (char key in keys)
-                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+            Keyboard.Type(box, keys);
             Find<RadTreeView>("radTreeView1").Focus();
             Idle();
         }

@@ -76,9 +76,7 @@ namespace DTM500.Tests
             Assert.True(box.Visible && box.Enabled);
             box.Focus();
             ((TextBox)box).SelectAll();
-            MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (char key in keys)
-                wndProc.Invoke(box, new object[] { Message.Create(box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+            Keyboard.Type((TextBox)box, keys);
             other.Focus();
             Application.DoEvents();
         }

@@ -74,9 +74,7 @@ namespace DTM500.Tests
         {
             Box.Focus();
             Box.SelectAll();
-            MethodInfo wndProc = typeof(TextBox).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-            foreach (char key in keys)
-                wndProc.Invoke(Box, new object[] { Message.Create(Box.Handle, 0x0102, (IntPtr)key, IntPtr.Zero) });
+            Keyboard.Type(Box, keys);
         }
 
         private void FocusLeaves()
