@@ -104,7 +104,7 @@ namespace DTM500.Host
             {
                 Item code;
                 return byName.TryGetValue("&&private&&CountryCode", out code) && code.Current != null
-                    ? new CultureInfo(Convert.ToInt32(code.Current, CultureInfo.InvariantCulture)) : CultureInfo.CurrentCulture;
+                    ? CultureInfo.GetCultureInfo(Convert.ToInt32(code.Current, CultureInfo.InvariantCulture)) : CultureInfo.CurrentCulture;
             }
         }
 
