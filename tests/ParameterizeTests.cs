@@ -142,6 +142,31 @@ namespace DTM500.Tests
         }
 
         [Fact]
+        public void ClosingWithSaveWritesTheValuesTheDataSetHeldWhenTheDownloadStarted()
+        {
+            Click("DEVICE_INFO_TRANSMITTER");
+            Type("txtTransmitterID1", "TX-EDIT");
+            using (Timer yes = new Timer { Interval = 50 })
+            {
+                yes.Tick += delegate
+                {
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList())
+                        box.DialogResult = DialogResult.Yes;
+                };
+                yes.Start();
+                // The frame releases the window the user closed: Yes to saving the changes, Yes to writing the device.
+                ((IDtmActiveXControl)screen).PrepareToRelease();
+            }
+            // Releasing discards the uncommitted controls, which puts the old text back into the data set.
+            Assert.Equal("T-0001", frame.Store.Find("PhysicalBlockFEB_transmId").Current);
+            for (int tick = 0; tick < 4; tick++)
+                frame.Store.Applet.Tick();
+
+            Assert.Equal("TX-EDIT", frame.Store.Applet.Device["PhysicalBlockFEB_transmId"]);
+            Assert.Equal("TX-EDIT", frame.Store.Find("PhysicalBlockFEB_transmId").Shadow);
+        }
+
+        [Fact]
         public void PrintOpensThePageSelectionAndItsPageShowsTheDevicesValues()
         {
             Find<IxteBex>("ixteBex1").PrintToolStripMenuItem.PerformClick();

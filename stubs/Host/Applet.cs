@@ -4,13 +4,15 @@
 // at a time, in the order they were started, as the runtime's sequence manager runs them: one started while another
 // runs waits (its state stays idle) and begins on a tick after those before it ended. While it runs,
 // &&Sequence_State&&<name> shows it active and &&Sequence_Progress&&<name> climbs to 100; then a read sequence
-// copies the device's values into the data set, a write sequence copies the data set to the device, and the state
-// goes back to idle (0). The adjust a view asks for after a read (StartAdjust) waits its turn too and begins on a
-// tick, not inside the notification that asked for it; it shows adjust active and moves no values (the description
-// holds no relations to adjust by). A sequence with a Progress object shows its progress in that device object while
-// it runs (an adjust's progress timer). The records of the description answer with codes 0: their items stay idle. The device
-// refuses every value written to a code it checks (Refused in Device.xml): no key is made for them. Members nobody
-// calls throw NotSupportedException. The choices of an enumerated object (&&ObjectLimit&&<name>) start all allowed.
+// copies the device's values into the data set, a write sequence writes to the device the values its items held in
+// the data set when it was started (also when it then waited its turn), which become the runtime's record of the
+// device's values, and the state goes back to idle (0). The adjust a view asks for after a read (StartAdjust) waits
+// its turn too and begins on a tick, not inside the notification that asked for it; it shows adjust active and moves
+// no values (the description holds no relations to adjust by). A sequence with a Progress object shows its progress
+// in that device object while it runs (an adjust's progress timer). The records of the description answer with codes
+// 0: their items stay idle. The device refuses every value written to a code it checks (Refused in Device.xml): no
+// key is made for them. Members nobody calls throw NotSupportedException. The choices of an enumerated object
+// (&&ObjectLimit&&<name>) start all allowed.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -23,12 +25,22 @@ namespace DTM500.Host
     {
         private const string STATE = "&&Sequence_State&&", CONTROL = "&&Sequence_Control&&", PROGRESS = "&&Sequence_Progress&&";
         private readonly AppletItemManager store;
-        // The sequence running (null when none), its progress, whether it is an adjust, and the sequences waiting in the
-        // order they were started, each with the state it shows when it runs.
+        // A sequence started and not ended: the state it shows when it runs and, for a write, the values its items held
+        // in the data set when it was started.
+        private sealed class Started
+        {
+            public string Name;
+            public Sequence Active;
+            public Dictionary<string, object> Values;
+        }
+
+        // The sequence running (null when none), its values to write, its progress, whether it is an adjust, and the
+        // sequences waiting in the order they were started.
         private string running;
+        private Dictionary<string, object> values;
         private int progress;
         private bool adjusting;
-        private readonly List<KeyValuePair<string, Sequence>> waiting = new List<KeyValuePair<string, Sequence>>();
+        private readonly List<Started> waiting = new List<Started>();
         private readonly Dictionary<string, Dictionary<string, object>> databases = new Dictionary<string, Dictionary<string, object>>();
 
         /// <summary>The values the device holds, by object name.</summary>
@@ -101,7 +113,14 @@ namespace DTM500.Host
                 return GeneralCodes.SQM_E_BUSY;
             if (active == 0)
                 active = s.Direction == DirectionTypeId.DirectionTypeId_Write ? Sequence.SEQUENCE_STATE_WRITE_ACTIVE : Sequence.SEQUENCE_STATE_READ_ACTIVE;
-            waiting.Add(new KeyValuePair<string, Sequence>(name, active));
+            Started started = new Started { Name = name, Active = active };
+            if (active == Sequence.SEQUENCE_STATE_WRITE_ACTIVE)
+            {
+                started.Values = new Dictionary<string, object>(StringComparer.OrdinalIgnoreCase);
+                foreach (string item in s.Items)
+                    started.Values[item] = store.Find(item).Current;
+            }
+            waiting.Add(started);
             // Alone and no adjust: it begins at once.
             if (running == null && waiting.Count == 1 && active != Sequence.SEQUENCE_STATE_ADJUST_ACTIVE)
                 Begin();
@@ -110,18 +129,19 @@ namespace DTM500.Host
 
         private int Waits(string name)
         {
-            return waiting.FindIndex(w => string.Equals(w.Key, name, StringComparison.OrdinalIgnoreCase));
+            return waiting.FindIndex(w => string.Equals(w.Name, name, StringComparison.OrdinalIgnoreCase));
         }
 
         private void Begin()
         {
-            running = waiting[0].Key;
-            Sequence active = waiting[0].Value;
+            Started next = waiting[0];
             waiting.RemoveAt(0);
+            running = next.Name;
+            values = next.Values;
             progress = 0;
-            adjusting = active == Sequence.SEQUENCE_STATE_ADJUST_ACTIVE;
+            adjusting = next.Active == Sequence.SEQUENCE_STATE_ADJUST_ACTIVE;
             store.Set(PROGRESS + running, 0.0);
-            store.Set(STATE + running, (double)active);
+            store.Set(STATE + running, (double)next.Active);
         }
 
         /// <summary>Begins the next sequence when none runs and moves the running one a step on; the start calls it from a timer.</summary>
@@ -157,25 +177,30 @@ namespace DTM500.Host
             SequenceDef s = store.Description.Sequences[name];
             if (!done)
                 store.Set(PROGRESS + name, 0.0);
+            else if (values != null)
+                foreach (KeyValuePair<string, object> value in values)
+                    Write(store.Find(value.Key), value.Value);
             else if (!adjusting)
                 foreach (string item in s.Items.ToList())
-                    Transfer(store.Find(item), s.Direction == DirectionTypeId.DirectionTypeId_Write);
+                    Read(store.Find(item));
             store.Set(STATE + name, (double)Sequence.SEQUENCE_STATE_READY);
             store.Set(CONTROL + name, (double)Sequence.SEQUENCE_ACTION_DO_NOTHING);
         }
 
-        private void Transfer(Item item, bool write)
+        private void Read(Item item)
         {
             // Only objects of the description live in the device.
-            if (item.Def == null)
-                return;
-            if (!write)
+            if (item.Def != null)
                 store.ReadFromDevice(item, Device[item.Name]);
-            else if (!item.Def.Refused && item.Current != null)
-            {
-                Device[item.Name] = item.Current;
-                store.WrittenToDevice(item);
-            }
+        }
+
+        private void Write(Item item, object value)
+        {
+            // Only objects of the description live in the device; it refuses the codes it checks.
+            if (item.Def == null || item.Def.Refused || value == null)
+                return;
+            Device[item.Name] = value;
+            store.WrittenToDevice(item, value);
         }
 
         public GeneralCodes StartSequence(string sSequence)
@@ -196,7 +221,7 @@ namespace DTM500.Host
         public GeneralCodes LoadFromDevice()
         {
             foreach (ItemDef d in store.Description.Items.Values)
-                Transfer(store.Find(d.Name), false);
+                Read(store.Find(d.Name));
             return GeneralCodes.OK;
         }
 

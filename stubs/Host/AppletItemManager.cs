@@ -116,10 +116,10 @@ namespace DTM500.Host
             Notify(item, (int)StateInfo.ValueWasUpdatedByDevice);
         }
 
-        /// <summary>The device took the item's data set value.</summary>
-        public void WrittenToDevice(Item item)
+        /// <summary>The device took that value for the item.</summary>
+        public void WrittenToDevice(Item item, object value)
         {
-            item.Shadow = item.Current;
+            item.Shadow = value;
             Notify(item, (int)StateInfo.DownloadSuccess);
         }
 
