@@ -33,6 +33,11 @@ namespace DTM500.Examples
             // a font a little smaller than Mono's default keeps the text of most of them.
             form.Font = new Font(form.Font.FontFamily, 7.5f);
             DTGTrend trend = new DTGTrend { ConfigFilename = "TrendConfig.xml", ObjectNameTrend = "TrendSettings", Dock = DockStyle.Top, AutoSize = false, Height = 430 };
+            // The trend's rows are built under Mono's default font (7x14 against the library's 6x13): each row moves
+            // its boxes out by 7/6, the trend then gives it its designed size and Mono scales only its place, so Max
+            // lies past its edge. Sized to its boxes, a row shows them all.
+            foreach (Control row in trend.Controls.Find("grpTrendConfig", true)[0].Controls)
+                row.AutoSize = true;
             DTGXYPlot plot = new DTGXYPlot { Dock = DockStyle.Fill, XAxisTitle = "s", YAxisTitle = QV };
             int curve = plot.AddCurve(QV);
             Panel charts = new Panel { Dock = DockStyle.Left, Width = 640 }, observe = new Panel { Dock = DockStyle.Fill };
