@@ -34,12 +34,9 @@ namespace DTM500.Host
             public Dictionary<string, object> Values;
         }
 
-        // The sequence running (null when none), its values to write, its progress, whether it is an adjust, and the
-        // sequences waiting in the order they were started.
-        private string running;
-        private Dictionary<string, object> values;
+        // The sequence running (null when none), its progress, and the sequences waiting in the order they were started.
+        private Started running;
         private int progress;
-        private bool adjusting;
         private readonly List<Started> waiting = new List<Started>();
         private readonly Dictionary<string, Dictionary<string, object>> databases = new Dictionary<string, Dictionary<string, object>>();
 
@@ -86,7 +83,7 @@ namespace DTM500.Host
 
         public bool IsRunning(string name)
         {
-            return string.Equals(running, name, StringComparison.OrdinalIgnoreCase);
+            return running != null && string.Equals(running.Name, name, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>Runs, or waits for its turn.</summary>
@@ -134,14 +131,11 @@ namespace DTM500.Host
 
         private void Begin()
         {
-            Started next = waiting[0];
+            running = waiting[0];
             waiting.RemoveAt(0);
-            running = next.Name;
-            values = next.Values;
             progress = 0;
-            adjusting = next.Active == Sequence.SEQUENCE_STATE_ADJUST_ACTIVE;
-            store.Set(PROGRESS + running, 0.0);
-            store.Set(STATE + running, (double)next.Active);
+            store.Set(PROGRESS + running.Name, 0.0);
+            store.Set(STATE + running.Name, (double)running.Active);
         }
 
         /// <summary>Begins the next sequence when none runs and moves the running one a step on; the start calls it from a timer.</summary>
@@ -151,7 +145,7 @@ namespace DTM500.Host
                 Begin();
             if (running == null)
                 return;
-            string name = running;
+            string name = running.Name;
             progress += 25;
             store.Set(PROGRESS + name, (double)progress);
             string shown = store.Description.Sequences[name].Progress;
@@ -173,14 +167,15 @@ namespace DTM500.Host
             }
             if (!IsRunning(name))
                 return;
+            Started ended = running;
             running = null;
             SequenceDef s = store.Description.Sequences[name];
             if (!done)
                 store.Set(PROGRESS + name, 0.0);
-            else if (values != null)
-                foreach (KeyValuePair<string, object> value in values)
+            else if (ended.Values != null)
+                foreach (KeyValuePair<string, object> value in ended.Values)
                     Write(store.Find(value.Key), value.Value);
-            else if (!adjusting)
+            else if (ended.Active != Sequence.SEQUENCE_STATE_ADJUST_ACTIVE)
                 foreach (string item in s.Items.ToList())
                     Read(store.Find(item));
             store.Set(STATE + name, (double)Sequence.SEQUENCE_STATE_READY);
