@@ -164,7 +164,7 @@ namespace DTM500.Tests
 
             Assert.Equal("TX-EDIT", frame.Store.Applet.Device["PhysicalBlockFEB_transmId"]);
             Assert.Equal("TX-EDIT", frame.Store.Find("PhysicalBlockFEB_transmId").Shadow);
-            Assert.Equal(0.0, Convert.ToDouble(frame.Store.Find("PrimaryCalcs_HASH_BatchFlowEnabledState").Current));
+            Assert.Equal(0.0, frame.Store.Find("PrimaryCalcs_HASH_BatchFlowEnabledState").Current);
         }
 
         [Fact]
