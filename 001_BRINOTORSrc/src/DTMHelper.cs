@@ -568,8 +568,8 @@ namespace BRINOTOR.Src
                 methodRet = svItems.ForceSequence("Parameterize_Download");
             }
 
-            // This always returns OK. The result of StartSequence or ForceSequence is discarded.
-            return GeneralCodes.OK;
+            // The result of StartSequence or ForceSequence is returned to the caller.
+            return methodRet;
 
 
         }
