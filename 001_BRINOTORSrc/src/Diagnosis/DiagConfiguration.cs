@@ -28,6 +28,7 @@ namespace BRINOTOR.Src.Diagnosis
         /// </summary>
         Hashtable htTreeNodesData = new Hashtable();
         string StrEnum;
+        bool blnSuppressCascade;
 
         // Tree Node variables
         private Telerik.WinControls.UI.RadTreeNode radRootNode;
@@ -139,6 +140,7 @@ namespace BRINOTOR.Src.Diagnosis
         /// </summary>
         private void SetCheckState(string nodeName, Boolean checkState)
         {
+            blnSuppressCascade = true;
             foreach (Telerik.WinControls.UI.RadTreeNode treeNode in radTreeViewConfig.Nodes[0].Nodes)
             {
                 foreach (Telerik.WinControls.UI.RadTreeNode treeNode1 in treeNode.Nodes)
@@ -159,6 +161,7 @@ namespace BRINOTOR.Src.Diagnosis
                     treeNode.GetParentByDepth(treeNode.Level - 1).CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
                 }
             }
+            blnSuppressCascade = false;
         }
 
         /// <summary>
@@ -596,6 +599,8 @@ namespace BRINOTOR.Src.Diagnosis
         void radTreeViewConfig_NodeCheckedChanged(object sender, Telerik.WinControls.UI.RadTreeViewEventArgs e)
         {
             //Enabling Child nodes depend on the Parent nodes
+            if (blnSuppressCascade)
+                return;
 
             //Checkbox for 2nd Level in tree
             if (e.Node.GetParentByDepth(e.Node.Level - 1) != null)
@@ -636,7 +641,9 @@ namespace BRINOTOR.Src.Diagnosis
                 // propagated upward.
                 if (e.Node.CheckState == Telerik.WinControls.Enumerations.ToggleState.On)
                 {
+                    blnSuppressCascade = true;
                     e.Node.GetParentByDepth(e.Node.Level - 1).CheckState = Telerik.WinControls.Enumerations.ToggleState.On;
+                    blnSuppressCascade = false;
 
                 }
             }
