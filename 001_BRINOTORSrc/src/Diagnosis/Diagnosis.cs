@@ -525,7 +525,7 @@ namespace BRINOTOR.Src.Diagnosis
             // page with the simulation tree active, the user must confirm stopping simulation.
             // Answering No leaves the ActiveX open with nothing discarded. On other pages pending
             // changes are discarded before closing.
-            if (this.strControlName == this.objAlwaysView.LoadResString("DTM_DIAG_OVERVIEW"))
+            if (this.strControlName == "DTM_DIAG_OVERVIEW")
             {
                 if (this.diagnosisOverview1.strActiveTree == this.objAlwaysView.LoadResString("DTM_SIMULATION"))
                 {
