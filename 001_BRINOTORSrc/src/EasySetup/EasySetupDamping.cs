@@ -179,6 +179,8 @@ namespace BRINOTOR.Src.EasySetup
                     dtgCtrlItemHandler1.UnRegister();
 
                 _objFDTManagerRef = null;
+                if (_objAlwaysView != null)
+                    _objAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
                 _objAlwaysView = null;
                 dtgCtrlItemHandler1 = null;
 
@@ -295,7 +297,7 @@ namespace BRINOTOR.Src.EasySetup
         {
             // The ActiveX has to be closed before Cleanup, because Cleanup disposes _objSvItems
             // and sets it to null.
-            if (_blnIsLaunchedfromEasySetup) _objSvItems.CloseActivex(_strInvokeID);
+            if (_blnIsLaunchedfromEasySetup && _objSvItems != null) _objSvItems.CloseActivex(_strInvokeID);
             Cleanup();
             return true;
 
@@ -834,6 +836,7 @@ namespace BRINOTOR.Src.EasySetup
 
         void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             // This needs _objSvItems and _objAlwaysView, which are set between
             // SetAppletItemManagRef and Cleanup.
             string helpfilename = _objSvItems.FetchHelpFileName();
