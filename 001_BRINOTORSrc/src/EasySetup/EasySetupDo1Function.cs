@@ -61,6 +61,7 @@ namespace BRINOTOR.Src.EasySetup
 
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             // Relies on _objSvItems and _objAlwaysView. They are set only by SetAppletItemManagRef
             // and Init and cleared again by Cleanup.
             string strHelpFile = _objSvItems.FetchHelpFileName();
@@ -169,6 +170,7 @@ namespace BRINOTOR.Src.EasySetup
                     if (null != dtgCtrlItemHandler1)
                         dtgCtrlItemHandler1.UnRegister();
 	                _objFDTManagerRef = null;
+                    if (null != _objAlwaysView) _objAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
                     _objAlwaysView = null;
                     dtgCtrlItemHandler1 = null;
                     _blnDisposed = true;
@@ -272,7 +274,7 @@ namespace BRINOTOR.Src.EasySetup
         {
             // The page is closed through the host only when it was opened by the easy-setup
             // wizard. IsLaunchedFromEasySetUp sets that flag.
-            if(_blnIsLaunchedfromEasySetup)
+            if(_blnIsLaunchedfromEasySetup && _objSvItems != null)
             _objSvItems.CloseActivex(_strInvokeID); 
             Cleanup();
             return true;
@@ -392,6 +394,12 @@ namespace BRINOTOR.Src.EasySetup
                         bool blnPreparetoRelease = Convert.ToBoolean(objCurrentVaue, _objCurrentCulture);
                         if (blnPreparetoRelease)
                             _objSvItems.CloseActivex(_strInvokeID);
+                        break;
+                    case "PhysicalBlockFEB_transmType":
+                        if (InvokeRequired)
+                            this.BeginInvoke(new MethodInvoker(TransmitterTypeChanged));
+                        else
+                            TransmitterTypeChanged();
                         break;
                 }
                 return ViewResult.OK;
