@@ -168,7 +168,9 @@ namespace BRINOTOR.Src.EasySetup
                     dtgCtrlItemHandler1.UnRegister();
 
                 _objFDTManagerRef = null;
-                // IAlwaysView is in FDTManager so just set it to null.
+                // IAlwaysView is in FDTManager so unsubscribe and set it to null.
+                if (_objAlwaysView != null)
+                    _objAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
                 _objAlwaysView = null;       
                 dtgCtrlItemHandler1 = null;
 
@@ -281,7 +283,7 @@ namespace BRINOTOR.Src.EasySetup
         /// <returns></returns>
         bool IDtmActiveXControl.PrepareToRelease()
         {
-            if (_blnIsLaunchedfromEasySetup == true)
+            if (_blnIsLaunchedfromEasySetup == true && _objSvItems != null)
                 _objSvItems.CloseActivex(_strInvokeID);
 
             Cleanup();
@@ -465,6 +467,17 @@ namespace BRINOTOR.Src.EasySetup
                         isLastControl = Convert.ToBoolean(lValue, _objCurrentCulture);
                         if(isLastControl)
                             _objSvItems.CloseActivex(_strInvokeID);
+                        break;
+                    case "PhysicalBlockFEB_transmType":
+                        if (InvokeRequired)
+                        {
+                            MethodInvoker miTransmType = TransmitterTypeChanged;
+                            BeginInvoke(miTransmType);
+                        }
+                        else
+                        {
+                            TransmitterTypeChanged();
+                        }
                         break;
                     case "Coordinator_digitalOut1Mode":
                         // Notifications may arrive on another thread, so UI work is posted with
@@ -855,6 +868,7 @@ namespace BRINOTOR.Src.EasySetup
         // Added for context help!
         // Occurrence id: 13174
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             String file = _objSvItems.FetchHelpFileName();
             _objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), file);
         }
