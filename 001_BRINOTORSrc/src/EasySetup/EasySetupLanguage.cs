@@ -117,7 +117,7 @@ namespace BRINOTOR.Src.EasySetup
         {
             // CloseActivex is sent only when IsLaunchedFromEasySetUp was called earlier. Cleanup
             // always runs, and the result is always true.
-            if(_blnIsLaunchedfromEasySetup)
+            if(_blnIsLaunchedfromEasySetup && _objSvItems != null)
                 _objSvItems.CloseActivex(_strInvokeID);
 
             Cleanup();
@@ -563,6 +563,11 @@ namespace BRINOTOR.Src.EasySetup
                     dtgCtrlItemHandler1.UnRegister();
                 }
 
+                if (_objAlwaysView != null)
+                {
+                    _objAlwaysView.OnCultureChanged -= new EventHandler<CultureArgsEventArgs>(objAlwaysView_OnCultureChanged);
+                }
+
                 // After this, the resource getters return null and RefreshUI does nothing.
                 _objFDTManagerRef = null;
                 _objAlwaysView = null;
@@ -676,6 +681,7 @@ namespace BRINOTOR.Src.EasySetup
         /// <param name="hlpevent">Help event argument</param>
         void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             //Show Help
             string strfilepath = _objSvItems.FetchHelpFileName();
             // The same country code that builds _objCurrentCulture is passed to the help as an
