@@ -223,6 +223,9 @@ namespace BRINOTOR.Src.EasySetup
                 if (dtgCtrlItemHandler1 != null)
                     dtgCtrlItemHandler1.UnRegister();
 
+                if (_objAlwaysView != null)
+                    _objAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
+
                 _objFDTManagerRef = null;
                 _objAlwaysView = null;
                 dtgCtrlItemHandler1 = null;
@@ -260,6 +263,7 @@ namespace BRINOTOR.Src.EasySetup
         /// <param name="hlpevent">The help event arguments.</param>
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             string strHelpFileName = _objSvItems.FetchHelpFileName();
             // The help language is taken from the host's country code, converted to an integer.
             _objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), strHelpFileName);
@@ -354,7 +358,7 @@ namespace BRINOTOR.Src.EasySetup
         {
             // CloseActivex is called only when IsLaunchedFromEasySetUp has set the flag; otherwise
             // only Cleanup runs.
-            if (_blnIsLaunchedfromEasySetup) _objSvItems.CloseActivex(_strInvokeID);
+            if (_blnIsLaunchedfromEasySetup && _objSvItems != null) _objSvItems.CloseActivex(_strInvokeID);
             // Added cleanup here
             Cleanup();
             return true;
