@@ -171,6 +171,8 @@ namespace BRINOTOR.Src.EasySetup
 				if (dtgCtrlItemHandler1 != null)
 					dtgCtrlItemHandler1.UnRegister();
 				_objFDTManagerRef = null;
+				if (_objAlwaysView != null)
+					_objAlwaysView.OnCultureChanged -= new EventHandler<CultureArgsEventArgs>(objAlwaysView_OnCultureChanged);
 				_objAlwaysView = null;
 				dtgCtrlItemHandler1 = null;
 				_blnDisposed = true;
@@ -366,6 +368,7 @@ namespace BRINOTOR.Src.EasySetup
 		/// </summary>
 		private void onHelpRequested(object sender, HelpEventArgs hlpevent)
 		{
+			if (_objSvItems == null || _objAlwaysView == null) return;
 			string strHelpFile = _objSvItems.FetchHelpFileName();
 			_objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), strHelpFile);
 		}
@@ -439,7 +442,7 @@ namespace BRINOTOR.Src.EasySetup
 		bool Jigfdt.Fdt100.IDtmActiveXControl.PrepareToRelease()
 		{
 			// This must run before Cleanup, because Cleanup sets _objSvItems to null.
-			if (_blnIsLaunchedfromEasySetup)
+			if (_blnIsLaunchedfromEasySetup && _objSvItems != null)
 				_objSvItems.CloseActivex(_strInvokeID);
 			Cleanup();
 			return true;
