@@ -192,6 +192,8 @@ namespace BRINOTOR.Src.EasySetup
                 if (null != dtgCtrlItemHandler1)
                     dtgCtrlItemHandler1.UnRegister();																		
 
+                if (null != _objAlwaysView)
+                    _objAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
                 _objFDTManagerRef = null;
                 _objAlwaysView = null;
                 dtgCtrlItemHandler1 = null;
@@ -224,6 +226,7 @@ namespace BRINOTOR.Src.EasySetup
         /// </summary>
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             string strHelpFileName = _objSvItems.FetchHelpFileName();
             // This needs both the items from SetAppletItemManagRef and the always view from Init.
             // The help shown follows the frame's country code.
@@ -312,7 +315,7 @@ namespace BRINOTOR.Src.EasySetup
             // The flag is set only through IResource.IsLaunchedFromEasySetUp. CloseActivex must
             // come before Cleanup, since Cleanup disposes and clears _objSvItems, and it uses the
             // invoke ID kept by Init.
-            if (_blnIsLaunchedfromEasySetup)            
+            if (_blnIsLaunchedfromEasySetup && _objSvItems != null)            
                 _objSvItems.CloseActivex(_strInvokeID);
             
 
