@@ -185,7 +185,7 @@ namespace BRINOTOR.Src.EasySetup
         /// </summary>
         bool IDtmActiveXControl.PrepareToRelease()
         {
-            if (_blnIsLaunchedfromEasySetup) _objSvItems.CloseActivex(_strInvokeID);
+            if (_blnIsLaunchedfromEasySetup && _objSvItems != null) _objSvItems.CloseActivex(_strInvokeID);
             Cleanup();
             return true;
         }
@@ -325,6 +325,7 @@ namespace BRINOTOR.Src.EasySetup
                 var blnIsCtrlItemHandlerRegisted = true;
                 // This needs _objAlwaysView to be set by Init first. Otherwise the culture lookup
                 // below throws and the method returns ViewError.
+                _intViewHandle = lViewHandle;
                 _objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 new DTGSequenceManager(_objSvItems);
                 _objCurrentCulture = new CultureInfo(_objAlwaysView.GetCountryCode);
@@ -403,6 +404,7 @@ namespace BRINOTOR.Src.EasySetup
                 {
                     _objAlwaysView.AdjustSetValueCompleted -= _objAlwaysView_AdjustSetValueCompleted;
                     _objAlwaysView.ProgressBarReadCompleted -= _objAlwaysView_ProgressBarReadCompleted;
+                    _objAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
                 }
                 _objFDTManagerRef = null;
                 _objAlwaysView = null;
@@ -498,6 +500,7 @@ namespace BRINOTOR.Src.EasySetup
 
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             // This relies on SetAppletItemManagRef having set _objSvItems and Init having set
             // _objAlwaysView.
             var strHelpfile = _objSvItems.FetchHelpFileName();
