@@ -210,6 +210,8 @@ namespace BRINOTOR.Src.EasySetup
 
                 // dispose all local interface objects
                 _objFDTManagerRef = null;
+                if (_objAlwaysView != null)
+                    _objAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
                 _objAlwaysView = null;
 
                 // dispose all DTG Controls here
@@ -332,7 +334,7 @@ namespace BRINOTOR.Src.EasySetup
         {
             // Only a page opened by the Easy Setup wizard closes its ActiveX here.
             // IsLaunchedFromEasySetUp sets this flag.
-            if (_blnIsLaunchedfromEasySetup)
+            if (_blnIsLaunchedfromEasySetup && _objSvItems != null)
                 _objSvItems.CloseActivex(_strInvokeID);
             Cleanup();
             return true;
@@ -1083,6 +1085,7 @@ namespace BRINOTOR.Src.EasySetup
 
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             // Needs both _objSvItems and _objAlwaysView, so help works only after
             // SetAppletItemManagRef.
             string strHelpFilename = _objSvItems.FetchHelpFileName();
