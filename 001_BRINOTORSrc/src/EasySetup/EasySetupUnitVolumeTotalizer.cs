@@ -165,6 +165,8 @@ namespace BRINOTOR.Src.EasySetup
                 //Unregisters the DTM from FDT    
                 _objFDTManagerRef = null;
                 //Clear start always references
+                if (_objAlwaysView != null)
+                    _objAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
                 _objAlwaysView = null;
                 // Nulled after UnRegister, so a repeated Cleanup skips the unregister call.
                 dtgCtrlItemHandler1 = null;
@@ -289,7 +291,7 @@ namespace BRINOTOR.Src.EasySetup
         bool IDtmActiveXControl.PrepareToRelease()
         {
             // AppletItemManager call CloseActivex
-            if (_blnIsLaunchedfromEasySetup)
+            if (_blnIsLaunchedfromEasySetup && _objSvItems != null)
                 _objSvItems.CloseActivex(_strInvokeID);
             //Clean Up
             Cleanup();
@@ -1006,6 +1008,7 @@ namespace BRINOTOR.Src.EasySetup
 
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             string pdfFileName = string.Empty;
 
             // Help depends on SetAppletItemManagRef having created _objSvItems and on Init having
