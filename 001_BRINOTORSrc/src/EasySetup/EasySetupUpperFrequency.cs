@@ -244,6 +244,10 @@ namespace BRINOTOR.Src.EasySetup
                 }
 
                 this._objFDTManagerRef = null;
+                if (null != this._objAlwaysView)
+                {
+                    this._objAlwaysView.OnCultureChanged -= new EventHandler<CultureArgsEventArgs>(this.objAlwaysView_OnCultureChanged);
+                }
                 this._objAlwaysView = null;
                 // With the handler field cleared, any later use of dtgCtrlItemHandler1 must check
                 // it for null.
@@ -372,7 +376,7 @@ namespace BRINOTOR.Src.EasySetup
         bool IDtmActiveXControl.PrepareToRelease()
         {
             //Close activity only if launched from Easy Setup
-            if (this._blnIsLaunchedfromEasySetup)
+            if (this._blnIsLaunchedfromEasySetup && this._objSvItems != null)
             {
                 // Only a page opened from Easy Setup closes its own ActiveX activity before
                 // cleanup. This uses _objSvItems and _strInvokeID, which are set during
@@ -791,6 +795,7 @@ namespace BRINOTOR.Src.EasySetup
         /// <param name="hlpevent">help event</param>
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             // The help file name comes from the item set, and the language comes from the always
             // view's country code parsed as an integer; for example "1033" gives 1033.
             string strHelpFileName = _objSvItems.FetchHelpFileName();
