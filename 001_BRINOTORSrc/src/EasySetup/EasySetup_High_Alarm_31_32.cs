@@ -159,6 +159,8 @@ namespace BRINOTOR.Src.EasySetup
                     dtgCtrlItemHandler1.UnRegister();
 
                 _objFDTManagerRef = null;
+                if (_objAlwaysView != null)
+                    _objAlwaysView.OnCultureChanged -= objAlwaysView_OnCultureChanged;
                 _objAlwaysView = null;
                 // Nulled after UnRegister, so later calls skip the unregister step.
                 dtgCtrlItemHandler1 = null;
@@ -241,7 +243,7 @@ namespace BRINOTOR.Src.EasySetup
         {
             // This must precede Cleanup, which nulls _objSvItems. The flag is set only by
             // IResource.IsLaunchedFromEasySetUp.
-            if (_blnIsLaunchedfromEasySetup)
+            if (_blnIsLaunchedfromEasySetup && _objSvItems != null)
                 _objSvItems.CloseActivex(_strInvokeID);
 
             Cleanup(); // call your own internal cleanup
@@ -450,6 +452,7 @@ namespace BRINOTOR.Src.EasySetup
         /// </summary>
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             string strName = _objSvItems.FetchHelpFileName();
             _objHelp.ShowHelp(this, Convert.ToInt32(_objAlwaysView.GetCountryCode), strName);
         }
