@@ -212,6 +212,8 @@ namespace BRINOTOR.Src.EasySetup
                     dtgCtrlItemHandler1.UnRegister();
 
                 _objFDTManagerRef = null;
+                if (_objAlwaysView != null)
+                    _objAlwaysView.OnCultureChanged -= new EventHandler<GARSATRO.Src.CultureArgsEventArgs>(objAlwaysView_OnCultureChanged);
                 _objAlwaysView = null;
 
                 dtgCtrlItemHandler1 = null;
@@ -346,7 +348,7 @@ namespace BRINOTOR.Src.EasySetup
         bool Jigfdt.Fdt100.IDtmActiveXControl.PrepareToRelease()
         {
             // CloseActivex must come before Cleanup, because Cleanup sets _objSvItems to null.
-            if (_blnIsLaunchedfromEasySetup)
+            if (_blnIsLaunchedfromEasySetup && _objSvItems != null)
                 _objSvItems.CloseActivex(_strInvokeID);
             Cleanup();
             return true;
@@ -928,6 +930,7 @@ namespace BRINOTOR.Src.EasySetup
 
         private void onHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (_objSvItems == null || _objAlwaysView == null) return;
             // Requires SetAppletItemManagRef and Init to have run. Before that, _objSvItems and
             // _objAlwaysView are null.
             String helpFileName = _objSvItems.FetchHelpFileName();
