@@ -221,6 +221,11 @@ namespace BRINOTOR.Src.EasySetup
 
                 // After cleanup, calls that need the host or the always view get null references.
                 // The resource getters return null.
+                if (this._objAlwaysView != null)
+                {
+                    this._objAlwaysView.OnCultureChanged -= this.objAlwaysView_OnCultureChanged;
+                }
+
                 this._objFDTManagerRef = null;
                 this._objAlwaysView = null;
                 this.dtgCtrlItemHandler1 = null;
@@ -350,7 +355,7 @@ namespace BRINOTOR.Src.EasySetup
         {
             // This must run before Cleanup, which disposes _objSvItems and sets it to null.
             // _strInvokeID is only set after a successful Init.
-            if (this._blnIsLaunchedfromEasySetup)
+            if (this._blnIsLaunchedfromEasySetup && this._objSvItems != null)
             {
                 this._objSvItems.CloseActivex(this._strInvokeID);
             }
@@ -867,6 +872,7 @@ namespace BRINOTOR.Src.EasySetup
         /// <param name="hlpevent">Help event argument</param>
         private void OnHelpRequested(object sender, HelpEventArgs hlpevent)
         {
+            if (this._objSvItems == null || this._objAlwaysView == null) return;
             // This relies on _objSvItems and _objAlwaysView, which are set during Init and
             // SetAppletItemManagRef and set to null again by Cleanup.
             string strFileName = this._objSvItems.FetchHelpFileName();
