@@ -119,6 +119,12 @@ namespace BRINOTOR.Src.Parameterize
                         // The mass second-range fields are touched only when the range mode config
                         // is 1 or 2. For any other value they stay as RangeModeConfigChanged left
                         // them.
+                        if (InvokeRequired)
+                        {
+                            System.Windows.Forms.MethodInvoker del = delegate { NotifyChanged(lAppletItemHandle, bShadowValue, lStateInfo, lUserlong); };
+                            BeginInvoke(del);
+                            break;
+                        }
                         uint ulMassScaleConfig = (uint)DTMHelper.GetUIntObjectValue("FrontendCalcs_DualScaleConfig", false);
                         if (ulMassScaleConfig == 1 ||
                             ulMassScaleConfig == 2)
@@ -143,6 +149,12 @@ namespace BRINOTOR.Src.Parameterize
                     case "FrontendCalcs_DualScaleQMAXSelectionVolume":
 
                         // The volume second-range fields react only when the config is 1 or 3.
+                        if (InvokeRequired)
+                        {
+                            System.Windows.Forms.MethodInvoker del = delegate { NotifyChanged(lAppletItemHandle, bShadowValue, lStateInfo, lUserlong); };
+                            BeginInvoke(del);
+                            break;
+                        }
                         uint ulVolumeScaleConfig = (uint)DTMHelper.GetUIntObjectValue("FrontendCalcs_DualScaleConfig", false);
                         if (ulVolumeScaleConfig == 1 ||
                             ulVolumeScaleConfig == 3)
