@@ -98,15 +98,17 @@ namespace BRINOTOR.Src.Parameterize
 					case "PrimaryCalcs_HASH_BatchFlowEnabledState":
 
                             uint uintBtachVal1 = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BatchFlowEnabledState", false);
-                            // This mask has eight entries, and only position 5 is cleared, when
-                            // the hashed batch state reads 0.
-                            int[] blockedStats = new int[] { 1, 1, 1, 1, 1, 1, 1, 1 };
+                            // This mask has nine entries; position 5 is cleared when the hashed
+                            // batch state reads 0, and position 8 follows DensiMass.
+                            int[] blockedStats = new int[] { 1, 1, 1, 1, 1, 1, 1, 1, 1 };
 
                             if (uintBtachVal1 == 0)
                             {
                                 //Batch is Disabled
-                                blockedStats = new int[] { 1, 1, 1, 1, 1, 0, 1, 1 }; // Batch Active state line is blocked
+                                blockedStats = new int[] { 1, 1, 1, 1, 1, 0, 1, 1, 1 }; // Batch Active state line is blocked
                             }
+                            if ((uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_DensiMassEnabledState", false) == 0)
+                                blockedStats[8] = 0;
                             // Refresh Digital Input SVD
                             DTMHelper.UpdateOctetsSVDObject("&&ObjectLimit&&DigitalInput_eventType", blockedStats);
 
