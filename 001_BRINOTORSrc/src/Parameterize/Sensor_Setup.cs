@@ -1300,7 +1300,7 @@ namespace BRINOTOR.Src.Parameterize
                 // failure makes the overall result EFail, and each failure is logged.
                 var blnSuccessful = true;
 
-                objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
+                _objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
 
                 // sensor type
                 if (_objAppItemManager.fncRegisterViewAtAppletItem("PrimaryCalcs_FC_SensorDescription_sensorType",
