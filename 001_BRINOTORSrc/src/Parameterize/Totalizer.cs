@@ -24,11 +24,13 @@ namespace BRINOTOR.Src.Parameterize
         /// overwrites it before reading it.
         /// </summary>
         private DialogResult _enmDlgResult = DialogResult.None;
+        private readonly System.Drawing.Size _szOperation;
 
         public Totalizer()
         {
             InitializeComponent();
             InitSize();
+            _szOperation = grpOperation.Size;
         }
 
         #endregion
@@ -107,6 +109,16 @@ namespace BRINOTOR.Src.Parameterize
                 // Item names not listed here fall through and return OK without changing the UI.
                 switch (regStatus)
                 {
+                    case "PrimaryCalcs_DensiMassEnabledState":
+                        if (InvokeRequired)
+                        {
+                            BeginInvoke(new MethodInvoker(DensiMassOnOffChanged));
+                        }
+                        else
+                        {
+                            DensiMassOnOffChanged();
+                        }
+                        break;
                     	case "PrimaryCalcs_BatchFlowEnabledState":
                         // Device notifications can arrive off the UI thread, and the handlers
                         // change controls, so they are queued to the UI thread with BeginInvoke.
@@ -353,6 +365,7 @@ namespace BRINOTOR.Src.Parameterize
             else
             {
                 grpBatching.Visible = true;
+                grpOperation.Size = _szOperation;
                 if (batchModeOnOffStatus == 0)
                     _objAlwaysView.AddOrRemoveTotalizerRecords(true, false);
                 else
@@ -398,6 +411,7 @@ namespace BRINOTOR.Src.Parameterize
         {
             var batchMode = (uint) DTMHelper.GetUIntObjectValue("Totalizer_totBatchMode", false);
             var batchLagCorrectionMode = (uint) DTMHelper.GetUIntObjectValue("Totalizer_totBatchLagCorrMode", false);
+            var flowOnOffStatus = (uint) DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BatchFlowEnabledState", false);
 
             if (batchMode == 0x00)
             {
@@ -419,9 +433,9 @@ namespace BRINOTOR.Src.Parameterize
                 txtLagCorrQuantity.Enabled = false;
                 btnStartBatching.Enabled = false;
                 btnStopBatching.Enabled = false;
-                // Here the first argument is always true, whatever the batch-flow flag. The second
+                // Here the first argument follows the batch-flow flag. The second
                 // argument follows whether the batch mode is nonzero.
-                _objAlwaysView.AddOrRemoveTotalizerRecords(true, false);
+                _objAlwaysView.AddOrRemoveTotalizerRecords(flowOnOffStatus != 0x00, false);
             }
             else
             {
@@ -445,7 +459,7 @@ namespace BRINOTOR.Src.Parameterize
                 }
                 btnStartBatching.Enabled = true;
                 btnStopBatching.Enabled = true;
-                _objAlwaysView.AddOrRemoveTotalizerRecords(true, true);
+                _objAlwaysView.AddOrRemoveTotalizerRecords(flowOnOffStatus != 0x00, true);
             }
 
             // Modes 0x40, 0x41 and 0x43 take the volume totalizer unit, 0x42 and 0x44 the mass
