@@ -603,8 +603,7 @@ namespace BRINOTOR.Src.Simulation
             int[] res = { 1, 1, 1, 1, 1, 1, 1, 0, 0, 1, 1, 0, 0 };
 
             // Transmitter types 4, 5 and 6 block mode 5 and hide the conductivity, option-card
-            // current output and V1V2 digital groups. This branch never writes res back to the
-            // device object, so the mode limit keeps its previous value.
+            // current output and V1V2 digital groups.
             if (TransmType == 4 || TransmType == 5 || TransmType == 6)
             {
                 res = new int[] { 1, 1, 1, 1, 1, 0, 1, 0, 0, 1, 1, 0, 0 };
@@ -613,6 +612,7 @@ namespace BRINOTOR.Src.Simulation
                 ConductivityGrp.Visible = false;
                 grpDigitalInputV1V2.Visible = false;
                 grpDigitalOutputV1V2.Visible = false;
+                DTMHelper.UpdateOctetsSVDObject("&&ObjectLimit&&Coordinator_simulationMode",res);
             }
             else
             {
