@@ -452,13 +452,13 @@ namespace GARSATRO.Src
         /// <returns>array data</returns>
         public static bool CompareArrayData(int[] arrBase, int[] arrCmp)
         {
-            // Two null arrays count as not equal. An arrBase of null with a non-null arrCmp skips
-            // every element test and returns true.
+            // Two null arrays count as not equal, and so does a null array against a non-null
+            // one.
             if(arrBase == null && arrCmp == null)
             {
                 return false;
             }
-            else if(arrBase != null && arrCmp.Length!=arrBase.Length)
+            else if(arrBase == null || arrCmp == null || arrCmp.Length!=arrBase.Length)
             {
                 return false;
             }
