@@ -209,7 +209,7 @@ namespace GARSATRO.Src
                         #region Partial Download Support
                         // The name is read before the abort, because the matching upload below is
                         // chosen by this name.
-                        string strSequenceName = Helper.CurrentSequenceName;
+                        string strSequenceName = Helper.CurrentSequenceName ?? string.Empty;
                         _objDebugger.DTGDebugMessage("HandleResponseDP Method ", Severity.SevMajor, " Inside if (!string.IsNullOrEmpty(message)):"+ strSequenceName);
                         AbortSequenceForRecord(responseCode, currentRecord.Identifier);
                         currentRecord.DoAction(rState);
@@ -289,7 +289,10 @@ namespace GARSATRO.Src
                 {
                     strMessage = _strResponseCode + intRespCode + "\n" + _strCommand +
                                  intCommand + "\n" + _strCommunicationErr + "," + _strResponseMessage;
-                    switch (intRespCode & 0x40)
+                    // Each flag has its own case; with several flags set, as in 255, the lowest one
+                    // decides.
+                    int intFlags = intRespCode & 0x7F;
+                    switch (intFlags & -intFlags)
                     {
                         case 0x0:
                             strMessage += _strErrorNotIdentified;
@@ -412,6 +415,12 @@ namespace GARSATRO.Src
                     ResponseDeviceBusy(currentRecord, intRespCode, out rState);
                     break;
                 default:
+                    if (intRespCode == 0x50 && Array.IndexOf(new[] { 1, 2, 3, 11, 12, 13, 14, 15, 16, 48 }, intCommand) >= 0)
+                    {
+                        strResponseMessage = string.Empty;
+                        rState = RecordState.STATE_ACKNOWLEDGED;
+                        break;
+                    }
                     strResponseMessage = DefaultResposePrepare(currentRecord, out rState, intRespCode, intCommand,
                                            resCodeReader);
                     break;
