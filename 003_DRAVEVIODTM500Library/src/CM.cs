@@ -600,7 +600,7 @@ namespace DRAVEVIO.DTM500.Library
 
 			// Raised after RecordName and ResponseCode are stored, so handlers can read them from
 			// this CM during the event.
-			OnRecordError(ErrorCode, doCMAction);
+			doCMAction = OnRecordError(ErrorCode, doCMAction);
 			return doCMAction;
 		}
 
@@ -639,7 +639,7 @@ namespace DRAVEVIO.DTM500.Library
 			if (!this.blnAutoStart)
 			{
 				// raise event
-                OnStartSequence(doCMAction);
+                doCMAction = OnStartSequence(doCMAction);
 			}
 			return doCMAction;
 		}
@@ -656,7 +656,7 @@ namespace DRAVEVIO.DTM500.Library
 			// not auto adjust
 			if (!blnAutoAdjust)
 			{
-				OnStartAdjust(doCMAction);
+				doCMAction = OnStartAdjust(doCMAction);
 			}
 			return doCMAction;
 		}
@@ -718,12 +718,14 @@ namespace DRAVEVIO.DTM500.Library
 		/// <param name="doAction">
 		/// Sequence states
 		/// </param>
-		private void OnStartSequence(SequenceAction doAction)
+		private SequenceAction OnStartSequence(SequenceAction doAction)
 		{
+			CMStartSequenceEventArgs e = new CMStartSequenceEventArgs(doAction);
 			if (this.StartSequence != null)
 			{
-				this.StartSequence(this, new CMStartSequenceEventArgs(doAction));
+				this.StartSequence(this, e);
 			}
+			return e.DoAction;
 		}
 
 		/// <summary>
@@ -732,13 +734,15 @@ namespace DRAVEVIO.DTM500.Library
 		/// <param name="doAction">
 		/// Start or do not start
 		/// </param>
-		private void OnStartAdjust(EnmAdjustAction doAction)
+		private EnmAdjustAction OnStartAdjust(EnmAdjustAction doAction)
 		{
+			CMActionCodeEventArgs e = new CMActionCodeEventArgs(doAction);
 			if (this.StartAdjust != null)
 			{
 				// Invokes the Event handler
-				this.StartAdjust(this, new CMActionCodeEventArgs(doAction));
+				this.StartAdjust(this, e);
 			}
+			return e.AdjustAction;
 		}
 
 		/// <summary>
@@ -750,13 +754,15 @@ namespace DRAVEVIO.DTM500.Library
 		/// <param name="doAction">
 		/// Set doAction to error or continue
 		/// </param>
-		private void OnRecordError(RecordStateCode errorCode, EnmErrorActionCode doAction)
+		private EnmErrorActionCode OnRecordError(RecordStateCode errorCode, EnmErrorActionCode doAction)
 		{
+			CMRecordErrorEventArgs e = new CMRecordErrorEventArgs(errorCode, doAction);
 			if (this.RecordError != null)
 			{
 				// Invokes the Event handler
-                this.RecordError(errorCode, new CMRecordErrorEventArgs(errorCode, doAction));
+                this.RecordError(this, e);
 			}
+			return e.DoAction;
 		}
 
 		/// <summary>
