@@ -386,11 +386,11 @@ public sealed class CMRecord : IView, IDisposable
                 retval = objAppletRef.fncGetOctetsValue(intResponseHdl, ref tResponseString); // = 0 if OK
 
                 // The response is copied into a fixed 252-element buffer, the size that filter
-                // matching works with. Array.Copy throws ArgumentException when fewer than 252
-                // octets are returned; that exception is not caught here.
+                // matching works with. Only the available octets are copied when fewer than 252
+                // octets are returned, so the remaining elements stay 0.
                 int[] tmp = (int[])tResponseString.Clone();
                 tResponseString = new int[252];
-                Array.Copy(tmp, tResponseString, 252);
+                Array.Copy(tmp, tResponseString, Math.Min(tmp.Length, 252));
 
                 if (objHashRecordFilter != null)
                 {
