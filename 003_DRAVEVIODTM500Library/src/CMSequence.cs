@@ -379,7 +379,7 @@ namespace DRAVEVIO.DTM500.Library
         internal GeneralCodes EnableSequence(bool EnableState)
         {
 			GeneralCodes rslt = GeneralCodes.EC_InvalArg;
-            GeneralCodes rsltReg = GeneralCodes.EC_InvalArg;
+            GeneralCodes rsltReg = GeneralCodes.EC_OK;
 
 			try
 			{	
@@ -404,12 +404,12 @@ namespace DRAVEVIO.DTM500.Library
 				{
 					if(EnableState)
 					{					
-						rslt = DoSequenceAction(DoActionSequence.DoActionStartCycle);
+						rsltReg = DoSequenceAction(DoActionSequence.DoActionStartCycle);
 						objCM.CMState = CMState.WaitForCyclicCom;
 					}
 					else
 					{
-						rslt = DoSequenceAction(DoActionSequence.DoActionStopCycle);
+						rsltReg = DoSequenceAction(DoActionSequence.DoActionStopCycle);
 						objCM.CMState = CMState.InitializeCM;
 					}
 				}
@@ -690,7 +690,7 @@ namespace DRAVEVIO.DTM500.Library
 						}
 						else
 						{
-							rslt = DoSequenceAction((DoActionSequence)enmSeqAct);
+							rslt = DoSequenceAction(DoActionSequence.DoActionAbort);
 						}
 
 						break;				
