@@ -136,6 +136,10 @@ namespace DRAVEVIO.DTM500.Library
 		/// </summary>
 		public SequenceAction DoAction
 		{
+			get
+			{
+				return this.enumDoAction;
+			}
 			set
 			{
 				this.enumDoAction = value;
