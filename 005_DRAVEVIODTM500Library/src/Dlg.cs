@@ -220,7 +220,8 @@ namespace DRAVEVIO.DTM500.Library
                     config.Load(DTM500Config.CONFIG_FILE_PATH);
                     XmlNode innerNode;
                     innerNode = config.SelectSingleNode(XPATH_INSTALLEDPATH);
-                    strTempPath = innerNode.InnerText;
+                    if (innerNode != null)
+                        strTempPath = innerNode.InnerText;
                 }
                 catch (XmlException exp)
                 {
@@ -268,7 +269,8 @@ namespace DRAVEVIO.DTM500.Library
                     config.Load(DTM500Config.CONFIG_FILE_PATH);
                     XmlNode innerNode;
                     innerNode = config.SelectSingleNode(XPATH_POPUPMESSAGEWAITTIME);
-                    strTempPath = innerNode.InnerText;
+                    if (innerNode != null)
+                        strTempPath = innerNode.InnerText;
                 }
                 catch (XmlException exp)
                 {
