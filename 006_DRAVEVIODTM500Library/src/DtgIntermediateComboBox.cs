@@ -359,10 +359,9 @@ namespace DRAVEVIO.DTM500.Library
                             Width = Width + (value - intOldLeft);
                             intLeftCombo = value;
                             picIconBox.Left = picIconBox.Left + (value - intOldLeft);
-                            intLeftLblLabel = picIconBox.Left + MID_PIC;
                             if (blnVisibleUnit == true)
                             {
-                                intLeftUnit = intLeftCombo + MID_SPACE;
+                                intLeftUnit = intLeftCombo + intWidthCombo + MID_SPACE;
                             }
                         }
                         ///Update all controls with the new properties
