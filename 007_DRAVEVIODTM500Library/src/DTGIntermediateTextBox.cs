@@ -379,17 +379,15 @@ namespace DRAVEVIO.DTM500.Library
                         }
                         if (value > intMinLeft)
                         {
-                            //To Adjust accordingly with the moving label
+                            //The icon and unit move with the text box; the label stays where it is
                             this.Width += (value - iLeftTemp);
 
                             intLeftText = value;
                             picIconBox.Left += (value - iLeftTemp);
 
-                            intLeftLblLabel = picIconBox.Left + MID_PIC;
-
                             if (blnVisibleUnit)
                             {
-                                intLeftUnit = intLeftText + MID_SPACE;
+                                intLeftUnit = intLeftText + MID_SPACE + intTextWidth;
                             }
                         }
                         UpdateControls();
