@@ -526,6 +526,7 @@ namespace DRAVEVIO.DTM500.Library
                         base.Text = "-/-";
                         return;
                     }
+                    base.Text = value;
                 }
                 else
                 {
@@ -754,8 +755,8 @@ namespace DRAVEVIO.DTM500.Library
             catch (Exception ex)
             {
                 objDebugger.DTGTraceMessage(this.Name, Severity.MAJOR, ex.Message + ":" + ex.StackTrace);
-                // Logs the failure and then rethrows its inner exception.
-                throw ex.InnerException;
+                // Logs the failure and then rethrows it.
+                throw;
             }
         }
         private void MakeReadOnly()
@@ -1029,6 +1030,7 @@ namespace DRAVEVIO.DTM500.Library
                 }
             }
 
+            blnChangeOnKeyPress = false;
             UpdateControl(ControlDataChange());
         }
 
@@ -1201,9 +1203,9 @@ namespace DRAVEVIO.DTM500.Library
                     case DataTypeId.STRING_PACKED:
                         // Packed strings accept only codes 32 to 95, which covers space, digits,
                         // punctuation and upper-case letters. Lower-case letters 97 to 122 are
-                        // shifted by 32, so 'a' (97) becomes 'A' (65). Backspace (8) is let
-                        // through here because it falls below 32.
-                        if (e.KeyChar < 32 || e.KeyChar > 95)
+                        // shifted by 32, so 'a' (97) becomes 'A' (65). Backspace (8) and the
+                        // forwarded Delete (127) are let through here.
+                        if ((e.KeyChar < 32 || e.KeyChar > 95) && e.KeyChar != (char)127)
                         {
                             if (e.KeyChar != (char)8) //backspace 
                             {
@@ -1491,8 +1493,8 @@ namespace DRAVEVIO.DTM500.Library
             catch (Exception ex)
             {
                 objDebugger.DTGTraceMessage(this.Name, Severity.CRITICAL, ex.StackTrace);
-                // Failures are logged first and then rethrown as the inner exception.
-                throw ex.InnerException;
+                // Failures are logged first and then rethrown.
+                throw;
             }
             return isvalid;
         }
@@ -1651,7 +1653,7 @@ namespace DRAVEVIO.DTM500.Library
             catch (Exception ex)
             {
                 objDebugger.DTGTraceMessage(this.Name, Severity.CRITICAL, ex.Message + " : " + ex.StackTrace);
-                throw ex.InnerException;
+                throw;
             }
             return retCode;
 
