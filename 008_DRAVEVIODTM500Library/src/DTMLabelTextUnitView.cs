@@ -431,9 +431,9 @@ namespace DRAVEVIO.DTM500.Library
                                     {
                                         if ((enmFormatText == FormatId.Date) && (enmReturn == GeneralCodes.OK))
                                         {
-                                            // The raw value is itself used as the format string
-                                            // with the format data as the only argument.
-                                            strTextValue = string.Format(objCurrentCultureInfo, strTextValue, strFormatDataText);
+                                            // The format data is used as the format string
+                                            // with the raw value as the only argument.
+                                            strTextValue = string.Format(objCurrentCultureInfo, strFormatDataText, strTextValue);
                                         }
                                     }
                                     break;
@@ -584,7 +584,7 @@ namespace DRAVEVIO.DTM500.Library
                                     break;
                                 }
                             case FormatId.Date:
-                                strTextValue = string.Format(objCurrentCultureInfo, strTextValue, strUnitFormat);
+                                strTextValue = string.Format(objCurrentCultureInfo, strUnitFormat, strTextValue);
                                 break;
                         }
                         myControl.CaptionUnit = strTextValue;
@@ -736,16 +736,17 @@ namespace DRAVEVIO.DTM500.Library
                                     }
                                     else if (!blnUserchangingValues)
                                     {
-                                        // strTextValue is still empty in this branch, so the
-                                        // original shadow and original texts are reset to empty.
-                                        strOriginalShadowText = strTextValue;
+                                        // The original shadow and original texts are taken
+                                        // from the display value just read.
+                                        strTempTextValue = strTempTextValue.Trim().Trim('\0');
+                                        strOriginalShadowText = strTempTextValue;
                                         if (enmFormatText != FormatId.Ascii)
                                         {
-                                            strOriginalText = DTGHelper.ConvertToCultureSpecificNumericValue_Internal(objCurrentCultureInfo, strTextValue, myControl.SetPrecision);
+                                            strOriginalText = DTGHelper.ConvertToCultureSpecificNumericValue_Internal(objCurrentCultureInfo, strTempTextValue, myControl.SetPrecision);
                                         }
                                         else
                                         {
-                                            strOriginalText = strTextValue;
+                                            strOriginalText = strTempTextValue;
                                         }
                                     }
                                 }
@@ -884,7 +885,8 @@ namespace DRAVEVIO.DTM500.Library
             // registering.
             myAppletRef.fncRegisterViewAtAppletItem("HART_READ_ONLY_MODE", false, intMylViewHandle, ref intHARTReadOnlyModeHdl, 0, C_CYCLETIME0);
 
-            if (RegisterItemText() == GeneralCodes.OK)
+            enmRetVal = RegisterItemText();
+            if (enmRetVal == GeneralCodes.OK)
             {
                 enmRetVal = RegisterForImport();
                 if (enmRetVal != GeneralCodes.OK)

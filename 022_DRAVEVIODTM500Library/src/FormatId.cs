@@ -44,7 +44,7 @@ namespace DRAVEVIO.DTM500.Library
         fmtIndex = FormatID_Enum,
         BitEnumerated = FormatID_Enum,
         Ascii = FormatID_String,
-        Date = FormatID_String,
+        Date = 10,
         SHORT_FORMAT_ASCII = FormatID_Dec,
         LONG_FORMAT_ASCII = FormatID_Dec,
         TIME_OF_DAY_FORMAT_ASCII = FormatID_String,
