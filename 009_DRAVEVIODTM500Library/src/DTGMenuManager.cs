@@ -109,11 +109,14 @@ namespace DRAVEVIO.DTM500.Library
             if (strSections.Length == 0)
                 return;
 
-            // A section string with no comma is dropped, so a single section is never stored and
-            // Sections stays null. For "A,B" the result is {"A","B"}. The parts are not trimmed,
+            // A section string with no comma is stored as a single section.
+            // For "A,B" the result is {"A","B"}. The parts are not trimmed,
             // and empty parts are kept.
             if (strSections.IndexOf(',') == -1)
+            {
+                menu.Sections = new String[] { strSections };
                 return;
+            }
 
             string[] strArrSect = strSections.Split(new Char[] { ',' });
 
