@@ -687,6 +687,11 @@ namespace DRAVEVIO.DTM500.Library
                         {
                             pnlMonitor.Controls.Add(objAnalog);
                         }
+                        else
+                        {
+                            MethodInvoker inv = delegate { pnlMonitor.Controls.Add(objAnalog); };
+                            this.pnlMonitor.BeginInvoke(inv);
+                        }
                         
                         //Place analog graph one by two and keep track
                         if (intAnalogCount == 1)
@@ -742,6 +747,11 @@ namespace DRAVEVIO.DTM500.Library
                         if (!pnlMonitor.InvokeRequired)
                         {
                             pnlMonitor.Controls.Add(objDigital);
+                        }
+                        else
+                        {
+                            MethodInvoker inv = delegate { pnlMonitor.Controls.Add(objDigital); };
+                            this.pnlMonitor.BeginInvoke(inv);
                         }
                        
                         //Register control
