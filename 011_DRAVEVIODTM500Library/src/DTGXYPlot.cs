@@ -124,8 +124,10 @@ namespace DRAVEVIO.DTM500.Library
                         chartControl1.ChartInterior = new BrushInfo(Color.FromArgb(209, 209, 209));
                         // Only the first two series are switched here. Series added later take
                         // their type from blnHistogram in AddNewSeries.
-                        chartControl1.Series[0].Type = ChartSeriesType.Column;
-                        chartControl1.Series[1].Type = ChartSeriesType.Column;
+                        if (chartControl1.Series.Count > 0)
+                            chartControl1.Series[0].Type = ChartSeriesType.Column;
+                        if (chartControl1.Series.Count > 1)
+                            chartControl1.Series[1].Type = ChartSeriesType.Column;
                         // strControlName is the source name in trace messages, so it follows the
                         // chart mode.
                         strControlName = "DTGHistogram";
@@ -133,8 +135,10 @@ namespace DRAVEVIO.DTM500.Library
                     else
                     {
                         chartControl1.ChartInterior = new BrushInfo(Color.FromArgb(170, 170, 170));
-                        chartControl1.Series[0].Type = ChartSeriesType.Line;
-                        chartControl1.Series[1].Type = ChartSeriesType.Line;
+                        if (chartControl1.Series.Count > 0)
+                            chartControl1.Series[0].Type = ChartSeriesType.Line;
+                        if (chartControl1.Series.Count > 1)
+                            chartControl1.Series[1].Type = ChartSeriesType.Line;
                         strControlName = "DTGXYplot";
                     }
                 }
