@@ -408,7 +408,7 @@ namespace DRAVEVIO.DTM500.Library
                 //------------------------------------------------------------------
 
                 // StringData
-                xmlnodesChildren = p_xmlNode.SelectNodes("//fdt:StringData", nsmgr_Local);
+                xmlnodesChildren = p_xmlNode.SelectNodes("fdt:StringData", nsmgr_Local);
                 li_dummy = 0;
                 while (li_dummy <= (xmlnodesChildren.Count - 1))
                 {
