@@ -914,7 +914,7 @@ namespace DRAVEVIO.DTM500.Library
                 catch (Exception e)
                 {
                     objDebugger.DTGTraceMessage(strObjectNameCombo, Severity.HIGH, e.Message + e.StackTrace);
-                    throw (e.InnerException);
+                    throw;
                 }
             }
         }
@@ -973,7 +973,7 @@ namespace DRAVEVIO.DTM500.Library
             catch (Exception e)
             {
                 objDebugger.DTGTraceMessage(this.Name, Severity.HIGH, e.Message);
-                throw (e.InnerException);
+                throw;
             }
         }
 
@@ -1138,7 +1138,7 @@ namespace DRAVEVIO.DTM500.Library
                     // SelectedIndex is set from the exact text match only when the item data
                     // differs from the last value. This avoids repeated SelectedIndexChanged work
                     // when nothing changed.
-                    if (this.GetItemData(SelectedIndex) != intOldValueCombo)
+                    if (this.GetItemData(intIndexOfItem) != intOldValueCombo)
                     {
                         SelectedIndex = intIndexOfItem;
                         intOldValueCombo = this.GetItemData(SelectedIndex);
