@@ -13,18 +13,21 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         private static IDictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities> responsibilitieses;
 
+        private static string cachedResponseString;
+
         public static IDictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities> GetResponsibilitiesFromString(string responseString)
         {
-            // Once built, the cached dictionary is returned and any later responseString is
-            // ignored, even a different one.
-            if(responsibilitieses != null)
+            // Once built, the cached dictionary is returned while responseString matches the
+            // string it was built from; a different one is parsed again.
+            if(responsibilitieses != null && string.Equals(cachedResponseString, responseString))
             {
                 return responsibilitieses;
             }
 
             // The cache is assigned before parsing, so an empty or failed input leaves an empty
-            // dictionary cached for good.
+            // dictionary cached for that string.
             responsibilitieses = new Dictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities>();
+            cachedResponseString = responseString;
 
             if(string.IsNullOrEmpty(responseString))
             {
@@ -109,8 +112,8 @@ namespace DRAVEVIO.DTM500.Library
 
         public static bool IsUploadDownloadSupportedByDriver(OnlineParameterizeRequest onlineParameterizeRequest, IExposed exposed)
         {
-            // Goes through the shared cache, so only the first responsibilities string seen is
-            // ever parsed. A null exposed throws here.
+            // Goes through the shared cache, so a responsibilities string is parsed again only
+            // when it differs from the last one. A null exposed throws here.
             IDictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities> responsibilitieses = GetResponsibilitiesFromString(exposed.UploadDownloadResponsibilities());
 
             OnlineParameterizeResponsibilities responsibility = null;
