@@ -1217,6 +1217,7 @@ namespace DRAVEVIO.DTM500.Library
                     }
                 }
             }
+            StopTimer();
             UnRegisterControls();
             return GeneralCodes.OK;
         }
@@ -1342,9 +1343,9 @@ namespace DRAVEVIO.DTM500.Library
         internal Panel pnlScale;
         private NumericUpDown numericUpDown1;
         /// <summary>
-        /// This is a System.Timers.Timer, so Elapsed is raised on a thread-pool thread. That is why
-        /// connect-status changes are marshalled to the UI thread before the timer is started or
-        /// stopped.
+        /// This is a System.Timers.Timer whose SynchronizingObject raises Elapsed on the UI thread.
+        /// Connect-status changes are also marshalled to the UI thread before the timer is started
+        /// or stopped.
         /// </summary>
         private System.Timers.Timer chartTimer;
 
@@ -1353,6 +1354,10 @@ namespace DRAVEVIO.DTM500.Library
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && (chartTimer != null))
+            {
+                chartTimer.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -1700,6 +1705,7 @@ namespace DRAVEVIO.DTM500.Library
             // chartTimer
             // 
             this.chartTimer.Interval = 5000D;
+            this.chartTimer.SynchronizingObject = this;
             // 
             // DTGTrend
             // 
