@@ -171,6 +171,14 @@ namespace DRAVEVIO.DTM500.Library
                     }
                 }
             }
+            catch (UnauthorizedAccessException)
+            {
+                objTrend.objDlg.DTGMessageBox(objTrend.objHelper.GetTextFromResource("FILE_WRITE_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objTrend.objHelper.GetTextFromResource("Trend"), string.Empty, 0);
+            }
+            catch (ArgumentException)
+            {
+                objTrend.objDlg.DTGMessageBox(objTrend.objHelper.GetTextFromResource("FILE_WRITE_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objTrend.objHelper.GetTextFromResource("Trend"), string.Empty, 0);
+            }
             catch (IOException)
             {
                 objTrend.objDlg.DTGMessageBox(objTrend.objHelper.GetTextFromResource("FILE_WRITE_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objTrend.objHelper.GetTextFromResource("Trend"), string.Empty, 0);
@@ -178,7 +186,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// Opens the file in append mode for every line. Only IOException is caught here.
+        /// Opens the file in append mode for every line. IO, access and argument errors are caught here.
         /// </summary>
         internal void WriteToFile(string Content)
         {
@@ -188,6 +196,14 @@ namespace DRAVEVIO.DTM500.Library
                 StreamWriter swStreamWriter = new StreamWriter(fsLogtoFile, Encoding.Unicode);
                 swStreamWriter.WriteLine(Content);
                 swStreamWriter.Close();
+            }
+            catch (UnauthorizedAccessException)
+            {
+                objTrend.objDlg.DTGMessageBox(objTrend.objHelper.GetTextFromResource("FILE_WRITE_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objTrend.objHelper.GetTextFromResource("Trend"), string.Empty, 0);
+            }
+            catch (ArgumentException)
+            {
+                objTrend.objDlg.DTGMessageBox(objTrend.objHelper.GetTextFromResource("FILE_WRITE_ERROR"), MessageBoxButtons.OK, MessageBoxIcon.Exclamation, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, objTrend.objHelper.GetTextFromResource("Trend"), string.Empty, 0);
             }
             catch (IOException)
             {
