@@ -72,7 +72,7 @@ namespace DRAVEVIO.DTM500.Library
         internal string GetToolTip(string resourceID)
         {
             string toolTip = string.Empty;
-            toolTip = this.GetTextFromResource(resourceID);
+            toolTip = this.GetTextFromResource(resourceID) ?? string.Empty;
             // Only the first '&' (mnemonic marker) is removed. For example, "&Browse" becomes
             // "Browse".
             int index = toolTip.IndexOf('&');
