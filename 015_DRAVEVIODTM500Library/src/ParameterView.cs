@@ -469,11 +469,14 @@ namespace DRAVEVIO.DTM500.Library
             if (blnRecursion)
                 return;
 
-            UnRegisterExisting();
-            RegisterItems();
+            if (checkValue.Checked)
+            {
+                UnRegisterExisting();
+                RegisterItems();
+            }
 
 
-            // Registration is renewed on every change. UpdateSeries fires only for a new index.
+            // Registration is renewed on every change of a checked row. UpdateSeries fires only for a new index.
             if (intIndex != LabelCombo.SelectedIndex)
             {
                 intIndex = LabelCombo.SelectedIndex;
