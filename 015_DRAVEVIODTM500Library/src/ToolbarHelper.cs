@@ -279,6 +279,7 @@ namespace DRAVEVIO.DTM500.Library
 
             this.objTrend.blnHistory = ! this.objTrend.blnHistory;
             this.blnScaleChanged = false;
+            this.blnCompareFileLoaded = false;
             // Any clean operation in progress is dropped so the new mode starts from a known
             // state.
             this.objTrend.blnTrendCleanInProgress = false;
@@ -390,9 +391,9 @@ namespace DRAVEVIO.DTM500.Library
 
                 if (drslt == DialogResult.Cancel)
                 {
-                    // Cancelling counts as success, so LoadFile does not reset the curves that are
-                    // already shown.
-                    return true;
+                    // Cancelling a plain load counts as success, so LoadFile does not reset the
+                    // curves that are already shown. A cancelled compare loads nothing.
+                    return this.blnCanCompare == false;
                 }
 
                 if (drslt == DialogResult.OK)
@@ -411,6 +412,7 @@ namespace DRAVEVIO.DTM500.Library
                 if (this.blnCanCompare == false)
                 {
                     this.objTrend.objChartHelper.ResetCurves();
+                    this.blnCompareFileLoaded = false;
                 }
                 else
                 {
@@ -1229,10 +1231,10 @@ namespace DRAVEVIO.DTM500.Library
 
                         if (caSecAxis != null)
                         {
-                            caSecAxis.DateTimeRange = new ChartDateTimeRange(caSecAxis.DateTimeRange.Start.AddSeconds(-6 * 60),
-                                                                             caSecAxis.DateTimeRange.End.AddSeconds(-6 * 60),
-                                                                             5,
-                                                                             ChartDateTimeIntervalType.Minutes);
+                            caSecAxis.DateTimeRange = new ChartDateTimeRange(caSecAxis.DateTimeRange.Start.AddSeconds(-3 * 24 * 60 * 60),
+                                                                             caSecAxis.DateTimeRange.End.AddSeconds(-3 * 24 * 60 * 60),
+                                                                             3,
+                                                                             ChartDateTimeIntervalType.Days);
                         }
                         break;
 
@@ -1245,10 +1247,10 @@ namespace DRAVEVIO.DTM500.Library
 
                         if (caSecAxis != null)
                         {
-                            caSecAxis.DateTimeRange = new ChartDateTimeRange(caSecAxis.DateTimeRange.Start.AddSeconds(-360),
-                                                                             caSecAxis.DateTimeRange.End.AddSeconds(-360),
-                                                                             5,
-                                                                             ChartDateTimeIntervalType.Minutes);
+                            caSecAxis.DateTimeRange = new ChartDateTimeRange(caSecAxis.DateTimeRange.Start.AddSeconds(-39 * 24 * 60 * 60),
+                                                                             caSecAxis.DateTimeRange.End.AddSeconds(-39 * 24 * 60 * 60),
+                                                                             1,
+                                                                             ChartDateTimeIntervalType.Months);
                         }
 
                         break;
@@ -1378,10 +1380,10 @@ namespace DRAVEVIO.DTM500.Library
 
                         if (caSecAxis != null)
                         {
-                            caSecAxis.DateTimeRange = new ChartDateTimeRange(caSecAxis.DateTimeRange.Start.AddSeconds(360),
-                                                                             caSecAxis.DateTimeRange.End.AddSeconds(360),
-                                                                             5,
-                                                                             ChartDateTimeIntervalType.Minutes);
+                            caSecAxis.DateTimeRange = new ChartDateTimeRange(caSecAxis.DateTimeRange.Start.AddSeconds(3 * 24 * 60 * 60),
+                                                                             caSecAxis.DateTimeRange.End.AddSeconds(3 * 24 * 60 * 60),
+                                                                             3,
+                                                                             ChartDateTimeIntervalType.Days);
                         }
                         break;
 
@@ -1393,10 +1395,10 @@ namespace DRAVEVIO.DTM500.Library
 
                         if (caSecAxis != null)
                         {
-                            caSecAxis.DateTimeRange = new ChartDateTimeRange(caSecAxis.DateTimeRange.Start.AddSeconds(360),
-                                                                             caSecAxis.DateTimeRange.End.AddSeconds(360),
-                                                                             5,
-                                                                             ChartDateTimeIntervalType.Minutes);
+                            caSecAxis.DateTimeRange = new ChartDateTimeRange(caSecAxis.DateTimeRange.Start.AddSeconds(39 * 24 * 60 * 60),
+                                                                             caSecAxis.DateTimeRange.End.AddSeconds(39 * 24 * 60 * 60),
+                                                                             1,
+                                                                             ChartDateTimeIntervalType.Months);
                         }
                         break;
                 }
