@@ -131,9 +131,8 @@ namespace DRAVEVIO.DTM500.Library
                     // Trims padding NUL characters from both ends of the filter string before it
                     // is split.
                     strFilterValue = strFilterValue.Trim(new char[] { Constants.ZERO_STRING[0] });
-                    // Throws IndexOutOfRangeException if trimming leaves the string empty; the
-                    // outer catch then traces it and stops loading.
-                    if (strFilterValue[strFilterValue.Length - 1] == Constants.SEMICOLON_CHAR)
+                    // If trimming leaves the string empty, the filter is treated as absent below.
+                    if (strFilterValue.Length > 0 && strFilterValue[strFilterValue.Length - 1] == Constants.SEMICOLON_CHAR)
                     {
                         strFilterValue = strFilterValue.Remove(strFilterValue.Length - 1);
                     }
@@ -190,8 +189,8 @@ namespace DRAVEVIO.DTM500.Library
                         {
                             try
                             {
-                                // If filter array item is empty, then do not filter, and return all loaded values
-                                if (string.IsNullOrEmpty(this.strFilterArray[filterIndex]))
+                                // Empty filter entries are skipped up to the next entry
+                                while (string.IsNullOrEmpty(this.strFilterArray[filterIndex]))
                                 {
                                     filterIndex++;
                                 }
