@@ -124,8 +124,10 @@ namespace DRAVEVIO.DTM500.Library
             catch (Exception ex)
             {
                 // Only the inner exception is rethrown, which drops this stack trace. If there is
-                // no inner exception, this throws null.
-                throw ex.InnerException;
+                // no inner exception, the original exception is rethrown.
+                if (ex.InnerException != null)
+                    throw ex.InnerException;
+                throw;
             }
         }
 
@@ -427,9 +429,9 @@ namespace DRAVEVIO.DTM500.Library
 
         private void DTGCheckBox_Click(object sender, EventArgs e)
         {
-            // This assumes a successful Register created myClass. If RegisterStatus is true but
-            // ObjectNameCheck is empty, myClass stays null and this dereference throws.
-            if (RegisterStatus && myClass.UserStatusCheck == UserStatus.ReadWrite)
+            // This needs a successful Register to have created myClass. If RegisterStatus is true but
+            // ObjectNameCheck is empty, myClass stays null and the click is ignored.
+            if (RegisterStatus && myClass != null && myClass.UserStatusCheck == UserStatus.ReadWrite)
             {
                 // Writes the new checked state to the parameter. If the write fails, the box goes
                 // back to the last accepted state in intFloatingValue, so what the user sees stays
