@@ -791,7 +791,7 @@ namespace DRAVEVIO.DTM500.Library
                     //Store the Value Only When it has changed by the Device Side
                     if ((iStateInfo & (int)StateInfo.ValueWasUpdatedByDevice) != 0)
                     {
-                        myControl.intOriginalValueState = (int)myControl.CheckState;
+                        myControl.intOriginalValueState = intTemp;
                     }
                     //!Check for Data Set
                     enmGeneralCodes = myAppletRef.GetUIntValue(privHdlDataSource, ref intDataSet);
@@ -860,6 +860,8 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     UpdateOEMAccess(fResult, false);
                 }
+                //!Updates the User Status
+                UpdateUserStatus();
             }
             //For Imports
             else if (lAppletItemHandle == intPrivImportHdl)
@@ -887,9 +889,8 @@ namespace DRAVEVIO.DTM500.Library
                             enmGeneralCodes = myAppletRef.GetUIntValue(intMyConnectHandle, ref intTemp);
                             if (enmGeneralCodes == GeneralCodes.OK)
                             {
-                                // A successful read of any state other than Connected does not
-                                // switch the display. Only a failed second read switches it to
-                                // disconnected.
+                                // Connected switches the display to connected. Any other state,
+                                // or a failed second read, switches it to disconnected.
                                 if (intTemp == (int)IODeviceState.Connected)
                                 {
                                     if (myControl.InvokeRequired)
@@ -900,6 +901,18 @@ namespace DRAVEVIO.DTM500.Library
                                     else
                                     {
                                         myControl.SwitchConnectState(true);
+                                    }
+                                }
+                                else
+                                {
+                                    if (myControl.InvokeRequired)
+                                    {
+                                        myControl.BeginInvoke((AsynchDelegate)myControl.SwitchConnectState,
+                                                                new object[] { false });
+                                    }
+                                    else
+                                    {
+                                        myControl.SwitchConnectState(false);
                                     }
                                 }
                             }
@@ -1270,7 +1283,7 @@ namespace DRAVEVIO.DTM500.Library
                     {
                         if (myControl.InvokeRequired)
                         {
-                            myControl.BeginInvoke((DTGCheckBox.SetCheckBoxStateDelegate)myControl.CallSetCheckBoxState,
+                            myControl.Invoke((DTGCheckBox.SetCheckBoxStateDelegate)myControl.CallSetCheckBoxState,
                                                     new object[] { intViewValue });
                         }
                         else
