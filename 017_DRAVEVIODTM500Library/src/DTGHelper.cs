@@ -219,7 +219,7 @@ namespace DRAVEVIO.DTM500.Library
                 UInt32 iVal = (iInputValue % 10) * iExp;
                 iInputValue /= 10;
                 iOutputValue += iVal;
-                iExp *= 22;
+                iExp *= 0x10;
             }
             return GeneralCodes.DTM_S_STANDARD;
         }
@@ -351,7 +351,7 @@ namespace DRAVEVIO.DTM500.Library
                     iVal = sInputValue.IndexOf('\0');
                     if (iVal > 0)
                     {
-                        sInputValue = sInputValue.Substring(0, iVal - 1);
+                        sInputValue = sInputValue.Substring(0, iVal);
                     }
                     if (sInputValue.Length > 2)
                     {
@@ -446,7 +446,7 @@ namespace DRAVEVIO.DTM500.Library
                     iVal = sInputValue.IndexOf('\0');
                     if (iVal > 0)
                     {
-                        sInputValue = sInputValue.Substring(0, iVal - 1);
+                        sInputValue = sInputValue.Substring(0, iVal);
                     }
                     if (sInputValue.Length > 2)
                     {
@@ -537,7 +537,7 @@ namespace DRAVEVIO.DTM500.Library
                     int iResult = sInputValue.IndexOf('\0');
                     if (iResult > 0)
                     {
-                        sInputValue = sInputValue.Substring(0, iResult - 1);
+                        sInputValue = sInputValue.Substring(0, iResult);
                     }
                     if (sInputValue.Length > 2)
                     {
@@ -615,7 +615,7 @@ namespace DRAVEVIO.DTM500.Library
                     int nPos = sInput.IndexOf('\\', searchPos);
 
                     // start patching bug DTM00140258
-                    if (nPos > 0)
+                    if (nPos >= 0)
                     {
                         //end patching bug DTM00140258
 
@@ -710,7 +710,7 @@ namespace DRAVEVIO.DTM500.Library
                     int nPos = sInput.IndexOf('\\', searchPos);
 
                     // start patching bug DTM00140258
-                    if (nPos > 0)
+                    if (nPos >= 0)
                     {
                         //end patching bug DTM00140258
 
@@ -808,7 +808,7 @@ namespace DRAVEVIO.DTM500.Library
             foreach (Char cChar in sInput.ToCharArray())
             {
                 // start patching, bug DTM00140018
-                int convertToChar = System.Char.ConvertToUtf32(cChar.ToString(), 0);
+                int convertToChar = (int)cChar;
                 // Characters outside the printable range 0x20 to 0x7E are written as a backslash
                 // and four lowercase hex digits. For example, 'é' (0xE9) becomes "\00e9".
                 // ConvertAsciiToStringIntern reads this form back.
@@ -1267,7 +1267,7 @@ namespace DRAVEVIO.DTM500.Library
                 iPos = sVal.IndexOf('\0', 0);
                 if (iPos > 0)
                 {
-                    sVal = sVal.Substring(0, iPos - 1);
+                    sVal = sVal.Substring(0, iPos);
                 }
 
                 if (sVal.Length > 2)
@@ -1275,16 +1275,15 @@ namespace DRAVEVIO.DTM500.Library
                     iPos = sVal.IndexOf(HEXPREFIX, 0);
                     if (iPos == 0)
                     {
-                        sVal = "&h" + sVal;
-                        if(Int32.TryParse(sVal, out lRet))
+                        sVal = sVal.Substring(2);
+                        if(Int32.TryParse(sVal, NumberStyles.HexNumber, CultureInfo.CurrentCulture, out lRet))
                         {
-                            lRet = Convert.ToInt32(sVal, CultureInfo.CurrentCulture);
+                            functionReturn = GeneralCodes.DTM_S_STANDARD;
                         }
-                        functionReturn = GeneralCodes.DTM_S_STANDARD;
                         return functionReturn;
                     }
                     iPos = sVal.IndexOf(BINPREFIX, 0);
-                    if (iPos == 0 && 35 > sVal.Length && Byte.TryParse(sVal.Substring(2), out iValue))
+                    if (iPos == 0 && 35 > sVal.Length && Byte.TryParse(sVal.Substring(2, 1), out iValue))
                     {
                         if (iValue > 1)
                         {
@@ -1565,11 +1564,11 @@ namespace DRAVEVIO.DTM500.Library
                 iArrBytes[6] = (int)(dblValue / 0x0000000000000100) & 0xFF;
                 iArrBytes[7] = (int)(dblValue & 0xFF);
 
-                int iMask = iBitLen & 0xF;
+                int iMask = iBitLen & 7;
                 // dblValue is reused as the source bit offset into the big-endian 8-byte buffer.
-                // This offset is rounded down to a multiple of 16. For example, 32 bits give
-                // (64-32) & ~0xF = 32.
-                dblValue = (int)(64 - iBitLen) & (~0xF);
+                // This offset is rounded down to a multiple of 8. For example, 32 bits give
+                // (64-32) & ~7 = 32.
+                dblValue = (int)(64 - iBitLen) & (~7);
                 if (iMask > 0 && iMask < iBitLen)
                 {
                     DTM_Result = BitsCopy(iArrBytes, iBitLen - iMask, ref iArrTel, (int)(dblValue + 8), iTelBitOffset + 8);
@@ -1818,10 +1817,17 @@ namespace DRAVEVIO.DTM500.Library
             int iPos = 0;
             int iEnumVal = 0;
             bool b = false;
+            Dictionary<int, string> dicEnums = null;
+            string strTypeName = string.Empty;
+
+            if (GeneralCodes.DTM_S_STANDARD != ddm.GetEnumerationData(sEnm, out strTypeName, out dicEnums))
+            {
+                return -1;
+            }
 
             while (!b)
             {
-                iEnumVal = FncEnumValFromPos(sEnm, ddm, iPos);
+                iEnumVal = iPos < dicEnums.Count ? FncEnumValFromPos(sEnm, ddm, iPos) : -1;
                 // The loop ends only when the lookup returns -1 or a matching value. It steps
                 // through positions from 0 upward.
                 if (-1 == iEnumVal || iEnumVal == iVal)
@@ -1904,6 +1910,10 @@ namespace DRAVEVIO.DTM500.Library
             // key returns null, not an empty string.
             sEnmVal = Convert.ToString(lSearch, 16) + "\n";
             iPos = sEnm.IndexOf(sEnmVal, 0);
+            while (iPos > 0 && sEnm[iPos - 1] != '\0')
+            {
+                iPos = sEnm.IndexOf(sEnmVal, iPos + 1);
+            }
             if (iPos >= 0)
             {
                 iPos += sEnmVal.Length;
