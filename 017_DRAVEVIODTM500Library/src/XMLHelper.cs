@@ -164,9 +164,11 @@ namespace DRAVEVIO.DTM500.Library
 			// full InnerText, untrimmed.
 			if(strXpathToReqNode == null) //means last node
 			{
-				intermediateNode = GetSpecificNode(parentNode, strParentNodeName);
-				if(intermediateNode != null)
+				if(!parentNode.HasChildNodes) {return null;}
+				XmlNodeList candidateNodes = parentNode.SelectNodes(strParentNodeName);
+				for(int k=0; k<candidateNodes.Count; k++)
 				{
+					intermediateNode = candidateNodes[k];
 					if(string.CompareOrdinal(intermediateNode.InnerText, strReqNodeValue) == 0)
 					{
 						return intermediateNode;
