@@ -485,9 +485,8 @@ namespace DRAVEVIO.DTM500.Library
             Control objControl = new Control();
             try
             {
-                // This is an exact type test, so a class derived from Form goes to the else branch
-                // instead.
-                if (Parent.GetType() == typeof(System.Windows.Forms.Form))
+                // Any form, including a class derived from Form, takes this branch.
+                if (Parent is System.Windows.Forms.Form)
                 {
                     Form objForm = Parent as Form;
                     if(objForm != null)
