@@ -1630,12 +1630,11 @@ namespace DRAVEVIO.DTM500.Library {
                     DataTypeId dataType = item.DataType;
                     switch (dataType) {
                         case DataTypeId.BCD_STRING:
-                            // This goes through Int16, so a BCD or integer value outside
-                            // -32768..32767 throws OverflowException, and a non-numeric string
-                            // throws FormatException. Neither exception is caught here, so both
-                            // reach the caller. For example, 40000 throws, and 12.5 rounds to even
+                            // This goes through Int32, so a BCD or integer value outside the Int32
+                            // range throws OverflowException, which reaches the caller, and a
+                            // non-numeric string returns ERROR. For example, 12.5 rounds to even
                             // and stores 12.
-                            int intValue = Convert.ToInt16(value, CultureInfo.CurrentCulture);
+                            int intValue = Convert.ToInt32(value, CultureInfo.CurrentCulture);
                             returnValue = appletItemManager.fncPutBCDValue(item.ItemHandle, intValue);
                             break;
                         case DataTypeId.BOOLEAN_T:
@@ -1650,7 +1649,7 @@ namespace DRAVEVIO.DTM500.Library {
                             returnValue = appletItemManager.fncPutHartDateValue(item.ItemHandle, ref dateValue);
                             break;
                         case DataTypeId.INTEGER:
-                            int intValue1 = Convert.ToInt16(value, CultureInfo.CurrentCulture);
+                            int intValue1 = Convert.ToInt32(value, CultureInfo.CurrentCulture);
                             returnValue = appletItemManager.fncPutIntValue(item.ItemHandle, intValue1);
                             break;
                         case DataTypeId.OCTET_STRING:
@@ -1664,10 +1663,8 @@ namespace DRAVEVIO.DTM500.Library {
                             returnValue = appletItemManager.fncPutStringValue(item.ItemHandle, value.ToString());
                             break;
                         case DataTypeId.UNSIGNED_INTEGER:
-                            // Unsigned values are converted to Int32 before they are handed over.
-                            // Fractions round to even, so 2.5 becomes 2 and 3.5 becomes 4. A value
-                            // above 2147483647 throws OverflowException, which is not caught here.
-                            int dblValue = Convert.ToInt32(value, CultureInfo.CurrentCulture);
+                            // Unsigned values are converted to Double before they are handed over.
+                            double dblValue = Convert.ToDouble(value, CultureInfo.CurrentCulture);
                             returnValue = appletItemManager.fncPutUIntValue(item.ItemHandle, dblValue);
                             break;
                         // Data types with no case here, such as SINGLEDIMARRAY_OF_BYTE, reach no
@@ -1679,6 +1676,9 @@ namespace DRAVEVIO.DTM500.Library {
                     DebugTrace.LogError(strComponentName, Severity.WARNING, "Exeption ocuured in PutItemValue for " + name + " " + excepObject.Message + " " + excepObject.StackTrace);
                     returnValue = GeneralCodes.ERROR;
                 } catch (InvalidCastException excepObject) {
+                    DebugTrace.LogError(strComponentName, Severity.WARNING, "Exeption ocuured in PutItemValue for " + name + " " + excepObject.Message + " " + excepObject.StackTrace);
+                    returnValue = GeneralCodes.ERROR;
+                } catch (FormatException excepObject) {
                     DebugTrace.LogError(strComponentName, Severity.WARNING, "Exeption ocuured in PutItemValue for " + name + " " + excepObject.Message + " " + excepObject.StackTrace);
                     returnValue = GeneralCodes.ERROR;
                 }
