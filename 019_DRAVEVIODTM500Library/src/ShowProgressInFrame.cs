@@ -109,7 +109,7 @@ namespace DRAVEVIO.DTM500.Library
                     arrSequenceNames = new string[intSequenceCount];
                     if (_appletItemManager.DDManagInst.GetEntryName(Hdl, out arrSequenceNames[i]) != GeneralCodes.DTGOK)
                     {
-                        arrSequenceNames[i] = string.Empty;
+                        arrSequenceNames[i--] = string.Empty;
                         intSequenceCount--;
                         bFlag = true;
                     }
@@ -126,7 +126,7 @@ namespace DRAVEVIO.DTM500.Library
                             // than the count.
                             if (_appletItemManager.DDManagInst.GetEntryName(Hdl, out arrSequenceNames[++i]) != GeneralCodes.DTGOK)
                             {
-                                arrSequenceNames[--i] = string.Empty;
+                                arrSequenceNames[i--] = string.Empty;
                                 intSequenceCount--;
                                 bFlag = true;
                             }
