@@ -312,8 +312,7 @@ namespace DRAVEVIO.DTM500.Library
                         objDataReader = new XmlDataReader(strSVDFilePath);
 
                         // The poll interval from the SVD file becomes the cycle for tag polling; a
-                        // missing or non-numeric value throws, and only NullReferenceException is
-                        // caught here.
+                        // missing or non-numeric value throws and skips the tag registration.
                         sCycle = (short)short.Parse(objDataReader.GetValue("Poll_TAGInterval"));
 
                         // Registers "tag" first and falls back to "TAG" when the lowercase name is
@@ -331,6 +330,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 //It comes here when Tag is not defined in Profile.svd 
                 //Ignore
+            }
+            catch (FormatException)
+            {
+                //Poll interval is missing or not numeric, tag is not polled
             }
             // Runs after the fixed items so that sequence progress is registered last; it reads
             // the status bar reference, which must already be set through SetControlRef.
@@ -969,6 +972,7 @@ namespace DRAVEVIO.DTM500.Library
                             arrSequenceNames[index] = string.Empty;
                             intSequenceCount = intSequenceCount - 1;
                             blnSeqInvalid = true;
+                            index = -1;
                         }
                         //Get all the sequence names
                         while (index < (intSequenceCount - 1))
@@ -982,11 +986,16 @@ namespace DRAVEVIO.DTM500.Library
                                     // Steps back and blanks the failed slot so the next good name
                                     // overwrites it. With three entries where the second fails,
                                     // the count drops to 2 and the third name goes to slot 1.
-                                    index--;
                                     arrSequenceNames[index] = string.Empty;
+                                    index--;
                                     intSequenceCount = intSequenceCount - 1;
                                     blnSeqInvalid = true;
                                 }
+                            }
+                            else
+                            {
+                                intSequenceCount = index + 1;
+                                blnSeqInvalid = true;
                             }
                         }
                     }
