@@ -108,9 +108,8 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (objControl.CycleTimeValue > 0)
                 {
-                    // This first assignment means the value is kept registered when the
-                    // registration call fails; only the type check below can clear it.
-                    boolretval = true;
+                    // The flag stays false until the type and format check below succeeds.
+                    boolretval = false;
                     //register for Value
                     enmRegRetVal = objMyAppletRef.fncRegisterViewAtAppletItem(objControl.ObjectNameValue,
 
@@ -144,16 +143,15 @@ namespace DRAVEVIO.DTM500.Library
                         | objDDM.GetEntryHandleByName("OBJECT", objControl.ObjectNameValue, out intObjectHandle)
                         | objDDM.GetObjectDataTypeInfo(intObjectHandle, out strObjDesc, out enmDatatypeID, out intDataSetLength, out enmValFormatId, out strFormatObjectName)) == GeneralCodes.errOk)
                     {
-                        // boolretval is never set to false after this point, so an object with a
-                        // non-floating type or format still counts as success here while enmRetVal
-                        // stays errUnspecific.
-                        boolretval = true;
+                        // Only a floating point type with Real32 or Real64 format sets boolretval;
+                        // any other object leaves it false and enmRetVal errUnspecific.
+                        boolretval = false;
 
 
                         //only valid format for addvalue
                         if (enmDatatypeID == DataTypeId.Double || enmDatatypeID == DataTypeId.Float || enmDatatypeID == DataTypeId.Float32 || enmDatatypeID == DataTypeId.Float64)
                         {
-                            boolretval = true;
+                            boolretval = false;
                             if (enmValFormatId == FormatId.Real32Fmt || enmValFormatId == FormatId.Real64Fmt)
                             {
                                 boolretval = true;
@@ -1212,10 +1210,10 @@ namespace DRAVEVIO.DTM500.Library
 
                             if (objMyAppletRef.fncGetAsString(intMyItemUnitHandle, ref strVal, true) == GeneralCodes.errOk)
                             {
-                                // Only Enum8 units are mapped through the enumeration table;
-                                // Enum16 and other formats show the raw string with trailing NUL
+                                // Enum8 and Enum16 units are mapped through the enumeration table;
+                                // other formats show the raw string with trailing NUL
                                 // characters removed.
-                                if (enmFormatId == FormatId.Enum8Fmt)
+                                if (enmFormatId == FormatId.Enum8Fmt || enmFormatId == FormatId.Enum16Fmt)
                                 {
                                     string strReferencedObjName = string.Empty;
                                     GeneralCodes enmEnumRetVal = objDDM.GetEntryHandleByName("OBJECT", objControl.ObjectNameUnit, out intObjectHandle)
