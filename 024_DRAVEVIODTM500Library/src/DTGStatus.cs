@@ -408,7 +408,7 @@ namespace DRAVEVIO.DTM500.Library
                         // these tests does not change the result. For example, 165 falls in
                         // 164-171 and shows maintenance required, while the same 165 under the
                         // expanded scheme falls in 128-207 and shows good.
-                        if ((this.intStatusValue >= CONDENSED_FAIL_MIN1 && this.intStatusValue <= CONDENSED_FAIL_MAX1) || this.intStatusValue == CONDENSED_FAIL_VAL1 || this.intStatusValue == CONDENSED_FAIL_VAL2)
+                        if ((this.intStatusValue >= CONDENSED_FAIL_MIN1 && this.intStatusValue <= CONDENSED_FAIL_MAX1) || this.intStatusValue == CONDENSED_FAIL_VAL1 || this.intStatusValue == CONDENSED_FAIL_VAL2 || this.intStatusValue == CONDENSED_FAIL_VAL3)
                         {
                             SetIcon((int)enumStatus.current_device_bad);
                         }
