@@ -254,9 +254,12 @@ namespace DRAVEVIO.DTM500.Library
             catch (Exception e)
             {
                 objDebugger.DTGTraceMessage(this.Name, Severity.Fatal, e.Message + "\t" + e.StackTrace);
-                // Rethrows only the inner exception; an exception with no inner one leads to a
-                // throw of null, which raises NullReferenceException.
-                throw e.InnerException;
+                // Rethrows the inner exception when there is one, otherwise the original exception.
+                if (e.InnerException != null)
+                {
+                    throw e.InnerException;
+                }
+                throw;
             }
         }
 
@@ -351,9 +354,14 @@ namespace DRAVEVIO.DTM500.Library
 
         private void Enable()
         {
-            // Enabled is the inverse of the frame lock flag; objClass must still exist when the
-            // queued call runs.
-            this.Enabled = !objClass.blnFDTLock;
+            // Enabled is the inverse of the frame lock flag; nothing is done if the view was
+            // released before the queued call runs.
+            DTGLabelView view = objClass;
+            if (view == null)
+            {
+                return;
+            }
+            this.Enabled = !view.blnFDTLock;
         }
 
         private void DTGLabel_MouseEnter(object sender, EventArgs e)
