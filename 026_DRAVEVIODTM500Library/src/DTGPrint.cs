@@ -325,7 +325,7 @@ namespace DRAVEVIO.DTM500.Library
                     // it, so only enum fields take part in the index/text pairing.
                     if (index1 != INVALID)
                     {
-                        if (nextPart < numPart)
+                        if (nextPart < stringPart.Length)
                         {
                             if (stringPart[(i * 2) + 1] == stringPart[(i * 2) + 3])
                             {
@@ -478,15 +478,15 @@ namespace DRAVEVIO.DTM500.Library
                         PrintHelper.sar(ref objName, "&amp;", "&");//Change string '&amp;' to '&'
 
                         // Registration is first tried with the current shadow flag. On failure it
-                        // retries as non-shadow and sets blnValue to true, which affects every
-                        // later read.
+                        // retries as non-shadow, and this item is then read and unregistered as
+                        // non-shadow.
                         objResult = objPrViewAppletItemManager.fncRegisterViewAtAppletItem(objName, blnValue, intObjItemViewHandle, ref require, 0, (short)0);
 
                         bool zKernelRegistration = false;
 
                         if (objResult != GeneralCodes.Ok)
                         {
-                            blnValue = true;
+                            zKernelRegistration = true;
                             objResult = objPrViewAppletItemManager.fncRegisterViewAtAppletItem(objName, false, intObjItemViewHandle, ref require, 0, (short)0);
                         }
                         if (objResult == GeneralCodes.Ok)
