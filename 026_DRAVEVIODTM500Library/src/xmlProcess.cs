@@ -129,9 +129,9 @@ namespace DRAVEVIO.DTM500.Library
 					strDoc.Load(strXmlFileName);
 					XmlDocument = strDoc.OuterXml;
 				}
-				// The XML text is re-encoded as ASCII, so any character outside the ASCII range
-				// becomes '?' before parsing; the same holds for the XSL fragment in Start.
-				TextReader textReader = new StreamReader(new MemoryStream(Encoding.ASCII.GetBytes(XmlDocument)));
+				// The XML text is read directly as a string, so characters outside the ASCII range
+				// are kept; the same holds for the XSL fragment in Start.
+				TextReader textReader = new StringReader(XmlDocument);
 				objXPathDocument = new XPathDocument(textReader);
 
 				//Load the XSL File into Memory to split tag level by level
@@ -255,7 +255,7 @@ namespace DRAVEVIO.DTM500.Library
 			}
 			String strXslDoc = null;
 			// With either the section or the option template missing, null is returned; Start then
-			// hands null to Encoding.GetBytes, which throws ArgumentNullException, caught in
+			// hands null to StringReader, which throws ArgumentNullException, caught in
 			// Start.
 			if ((xNode != null )&& (xInternalNode != null))
 			{
@@ -301,7 +301,7 @@ namespace DRAVEVIO.DTM500.Library
 					//Absolut XSLT string with proper open close tags including that of Accessing external nodes if any
 					String strTemp = GetXSLString(x);
 					//Create a stream of multilined XSL-XML
-					XmlReader strReader = new XmlTextReader(new MemoryStream(Encoding.ASCII.GetBytes(strTemp)));
+					XmlReader strReader = new XmlTextReader(new StringReader(strTemp));
 
 					//Intialise the Memeory
 					objWriter = new XmlTextWriter(new StringWriter(strBuild, System.Globalization.CultureInfo.CurrentCulture));
@@ -840,12 +840,12 @@ namespace DRAVEVIO.DTM500.Library
 							{
 								genCode = DDMinstance.GetObjectDataTypeInfo(Objname, out pvar, out eType, out iSize, out eFormat, out strSubItems);
 							}
-							if (eFormat == FormatId.ENUMERATE)
+							// An enumeration value that is an integer in the current culture is
+							// replaced by its enumeration text wrapped in '$', so that
+							// SearchAndReplace translates it afterwards; other text is kept.
+							if (genCode == GeneralCodes.E_OK && eFormat == FormatId.ENUMERATE
+								&& int.TryParse(strRet, System.Globalization.NumberStyles.Integer, System.Globalization.CultureInfo.CurrentCulture, out Index))
 							{
-								// An enumeration value must be an integer in the current culture;
-								// it is replaced by its enumeration text wrapped in '$', so that
-								// SearchAndReplace translates it afterwards.
-								Index = int.Parse(strRet, System.Globalization.CultureInfo.CurrentCulture);
 									strRet = '$' + PrintHelper.sEnumValue(Index, strSubItems,objAppManager) + '$';
 
 							}
