@@ -544,7 +544,7 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.PROBLEM, ee.Message + "  " + ee.StackTrace);
 
-                throw ee.InnerException;
+                throw ee.InnerException ?? ee;
             }
         }
 
@@ -577,7 +577,7 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.PROBLEM, ee.StackTrace);
 
-                throw ee.InnerException;
+                throw ee.InnerException ?? ee;
             }
         }
 
@@ -683,7 +683,7 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 objDlg.DTGErrorMsg(this.Name, SeverityLevel.PROBLEM, ee.Message + ee.StackTrace);
 
-                throw ee.InnerException;
+                throw ee.InnerException ?? ee;
             }
             return rC;// return the value
         }
