@@ -586,10 +586,9 @@ namespace DRAVEVIO.DTM500.Library
             // Setting it later shows the icon, but the icon is never registered.
             if (!string.IsNullOrEmpty(strObjectNameStatus))
             {
-                // After this, objCycleValue refers to the status icon, not the text box.
-                // UnRegister depends on which one was stored last.
-                objCycleValue = StatusImage;
-                objCycleValue.Register(clsAppletItemManager, Parent);
+                // objCycleValue keeps referring to the text box, so UnRegister releases the text
+                // box and then the status icon.
+                ((IRegUnregister)StatusImage).Register(clsAppletItemManager, Parent);
             }
 
             // Each Register call adds one more handler. A second Register without a new control
@@ -610,8 +609,7 @@ namespace DRAVEVIO.DTM500.Library
 
             if (!string.IsNullOrEmpty(strObjectNameStatus))
             {
-                objCycleValue = StatusImage;
-                objCycleValue.UnRegister();
+                ((IRegUnregister)StatusImage).UnRegister();
             }
 
             return enmRetValue;
