@@ -100,6 +100,20 @@ namespace DTM500.Tests
         }
 
         [Fact]
+        public void AConditionCheckedInACategoryClearedLeavesItsOtherConditionsMasked()
+        {
+            Open("DTM_MASKING");
+            RadTreeNode operation = Part<RadTreeView>(Part<DiagConfiguration>(screen, "diagConfiguration1"), "radTreeViewConfig").Nodes[0].Nodes[2];
+            operation.Checked = false;
+            operation.Nodes.Cast<RadTreeNode>().Single(n => n.Text == "EMPTY_PIPE").Checked = true;
+
+            Click(Part<DTGButtonControl>(screen, "dtgButtonControl1"), "button3");
+
+            // GAS_BUBBLE and SENSOR_TEMP_LIMITS stay masked.
+            Assert.Equal(new[] { 48, 0, 0, 0, 0, 0 }, (int[])frame.Store.Applet.Device["alarmMasking"]);
+        }
+
+        [Fact]
         public void TheEventHistoryLoadsTheDevicesBufferNewestFirstAndSavesItAsCsv()
         {
             Open("DTM_EVENTHISTORY");
