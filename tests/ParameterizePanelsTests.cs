@@ -117,6 +117,14 @@ namespace DTM500.Tests
         }
 
         [Fact]
+        public void ABatchFlowStateChangedLaterKeepsTheDigitalInputsDensiMassChoiceBlocked()
+        {
+            Open(new DigitalInput());
+            frame.Store.Set("PrimaryCalcs_HASH_BatchFlowEnabledState", 1.0);
+            Assert.Equal(new[] { 1, 1, 1, 1, 1, 1, 1, 1, 0 }, (int[])DataSet("&&ObjectLimit&&DigitalInput_eventType"));
+        }
+
+        [Fact]
         public void TheDigitalOutputShowsTheSetupOfItsModeAndAChangedModeIsDownloaded()
         {
             Control panel = Open(new DigitalOutput());
@@ -144,6 +152,23 @@ namespace DTM500.Tests
             for (int tick = 0; tick < 4; tick++)
                 frame.Store.Applet.Tick();
             Assert.Equal(250.0, Device("Totalizer_totQmPresetFwd"));
+        }
+
+        [Fact]
+        public void WithBatchFlowAndDensiMassOffTheTotalizerOffersNoBatchingAndBatchFlowSwitchedOnShowsItsGroupWhole()
+        {
+            Control panel = Open(new Totalizer());
+            System.Collections.Generic.List<string> records;
+            frame.Store.GetAllRecordsOfSequence("Parameterize_Download", out records);
+            Assert.DoesNotContain("totalizer_totBatchMode_READ_WRITE", records);
+            Assert.Equal(new[] { 1, 1, 0, 1, 0, 0 }, (int[])DataSet("&&ObjectLimit&&Totalizer_totBatchMode"));
+
+            frame.Store.Set("PrimaryCalcs_HASH_BatchFlowEnabledState", 1.0);
+            frame.Store.Set("PrimaryCalcs_BatchFlowEnabledState", 1.0);
+            Application.DoEvents();
+            GroupBox batching = Find<GroupBox>(panel, "grpBatching");
+            Assert.True(batching.Visible);
+            Assert.True(batching.Bottom <= Find<GroupBox>(panel, "grpOperation").Height);
         }
 
         [Fact]
