@@ -155,5 +155,17 @@ namespace DTM500.Tests
             Assert.Equal((double)Sequence.SEQUENCE_STATE_READY, frame.Store.Find("&&Sequence_State&&EASYSETUP_QV_UNIT").Current);
             Assert.Equal(19.0, Device("FrontendCalcs_VolFlowValuesUnits"));
         }
+
+        [Fact]
+        public void AScreenOpenedAfterTheWizardClosedFollowsALanguageChange()
+        {
+            Next(2);
+            wizard.Close();
+            int heard = 0;
+            ((GARSATRO.Src.IAlwaysView)frame.AlwaysView).OnCultureChanged += (s, e) => heard++;
+
+            frame.Store.Set("&&private&&CountryCode", 1031, StateInfo.DataChange);
+            Assert.Equal(1, heard);
+        }
     }
 }
