@@ -110,5 +110,18 @@ namespace DTM500.Tests
             Assert.Contains(50, shown);
             Assert.Equal(100, shown[shown.Count - 1]);
         }
+
+        [Fact]
+        public void ARecordErrorWithAShortResponseIsAnsweredWithTheErrorAction()
+        {
+            FdtManager frame = Program.Start(AppDomain.CurrentDomain.BaseDirectory);
+            CM cm = new CM();
+            Assert.Equal(GeneralCodes.Ok, cm.Initialize(frame.Store, "Identify_Upload", string.Empty, false));
+            frame.Store.Set("&&Sequence_State&&Identify_Upload", (double)Sequence.SEQUENCE_STATE_READ_REQUEST);
+            frame.Store.Set("&&Record_Response&&TAG", new[] { 2, 7, 5 });
+            frame.Store.Set("&&Record_State&&TAG", (double)RecordStateCode.ReadRequestError);
+
+            Assert.Equal(4.0, frame.Store.Find("&&Record_Response_Control&&TAG").Current);
+        }
     }
 }

@@ -50,5 +50,17 @@ namespace DTM500.Tests
             Assert.Null(items.Register(DataTypeId.FLOAT, "refused", false, DTGSVItemType.OBJECT));
             Assert.Null(items.GetItemByName("refused", false));
         }
+
+        [Fact]
+        public void AnIntegerBeyondSixteenBitsIsWrittenWhole()
+        {
+            Mock<IAppletItemManager> host = Host();
+            host.Setup(h => h.fncPutIntValue(It.IsAny<int>(), It.IsAny<int>())).Returns(GeneralCodes.OK);
+            DTGSVItems items = new DTGSVItems(host.Object, 7);
+            DTGSVItem count = items.Register(DataTypeId.INTEGER, "Count", false, DTGSVItemType.OBJECT);
+
+            Assert.Equal(GeneralCodes.OK, items.PutItemValue("Count", 40000));
+            host.Verify(h => h.fncPutIntValue(count.ItemHandle, 40000));
+        }
     }
 }
