@@ -111,5 +111,17 @@ namespace DTM500.Tests
             Assert.Equal("12.5", field.Text);
             Assert.Equal(DataState.Unmodified, handler.ControlDataModifiedStatus());
         }
+
+        [Fact]
+        public void AStringItemIsShownAsTheDeviceHoldsIt()
+        {
+            DTM500.Host.FdtManager frame = DTM500.Host.Program.Start(AppDomain.CurrentDomain.BaseDirectory);
+            frame.Store.Set("PhysicalBlockFEB_sensorTag", "FS {100}");
+            DTGLabelTextUnit tag = new DTGLabelTextUnit { ObjectNameText = "PhysicalBlockFEB_sensorTag", ObjectNameUnit = "" };
+            screen.Controls.Add(tag);
+            ((IRegUnregister)tag).Register(frame.Store, (IResource)frame.AlwaysView);
+            frame.Store.DeliverFirstNotifications();
+            Assert.Equal("FS {100}", tag.Text);
+        }
     }
 }

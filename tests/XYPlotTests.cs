@@ -36,5 +36,19 @@ namespace DTM500.Tests
                 Assert.Equal(new[] { 10.0, 20.0 }, new[] { Field(chart.PrimaryXAxis, "vmin"), Field(chart.PrimaryXAxis, "vmax") });
             }
         }
+
+        [Fact]
+        public void TheHistogramSwitchTurnsTheCurveIntoColumns()
+        {
+            Install.Use();
+            using (Form form = new Form())
+            {
+                DTGXYPlot plot = new DTGXYPlot();
+                form.Controls.Add(plot);
+                int curve = plot.AddCurve("Qv");
+                plot.Histogram = true;
+                Assert.Equal(ChartSeriesType.Column, ((ChartControl)plot.Controls[0]).Series[curve].Type);
+            }
+        }
     }
 }
