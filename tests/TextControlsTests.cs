@@ -113,6 +113,19 @@ namespace DTM500.Tests
         }
 
         [Fact]
+        public void ARefusedWriteBringsBackTheValueTheHostSentLast()
+        {
+            Type("7.25");
+            FocusLeaves();
+            value = "3.75";
+            Notify(Qv);
+            host.Setup(h => h.fncPutValueAsString(Qv, It.IsAny<string>())).Returns(GeneralCodes.E_FAIL);
+            Type("8");
+            FocusLeaves();
+            Assert.Equal("3.75", field.Text);
+        }
+
+        [Fact]
         public void AStringItemIsShownAsTheDeviceHoldsIt()
         {
             DTM500.Host.FdtManager frame = DTM500.Host.Program.Start(AppDomain.CurrentDomain.BaseDirectory);
