@@ -158,5 +158,39 @@ namespace DTM500.Tests
             Assert.Equal(60, (range.End - range.Start).TotalSeconds);
             Assert.InRange(DateTime.Now - range.End, TimeSpan.Zero, TimeSpan.FromSeconds(5));
         }
+
+        // Mends of the trend's loader and toolbar
+        [Fact]
+        public void AFilterItemWithoutValueLeavesEveryConfiguredCurve()
+        {
+            string xml = File.ReadAllText(Path.Combine(dir, "TrendConfig.xml")).Replace("<Trend>", "<Trend><Filter>TrendFilter</Filter>");
+            File.WriteAllText(Path.Combine(dir, "TrendConfig.xml"), xml);
+            File.WriteAllText(dir + "\\TrendConfig.xml", xml);
+            store.Set("TrendFilter", "");
+
+            Assert.Equal(1, ((ChartControl)Get(Open(), "chartControl1")).Series.Count);
+        }
+
+        [Fact]
+        public void ACancelledCompareCanBeMadeAgainAndSoCanACompareWithTheNextFileLoaded()
+        {
+            DTGTrend trend = Open();
+            string file = Path.Combine(root, "t.csv");
+            File.WriteAllText(file, "DTGTrend\nTime;" + QV + "\n;m3/h\n01/05/2024 10:00:00;42.5\n");
+            Mock<ICComDlg> open = new Mock<ICComDlg>();
+            open.SetupSequence(d => d.ShowOpenFileDialog()).Returns(DialogResult.OK).Returns(DialogResult.Cancel)
+                .Returns(DialogResult.OK).Returns(DialogResult.OK).Returns(DialogResult.OK);
+            open.Setup(d => d.FileName).Returns(file);
+            trend.GetType().GetField("objComDlg", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(trend, open.Object);
+            object toolbar = Get(trend, "objToolbar");
+            ChartControl chart = (ChartControl)Get(trend, "chartControl1");
+
+            foreach (string step in new[] { "LoadFile", "Compare", "Compare" })
+                Call(toolbar, step);
+            Assert.Equal(2, chart.Series.Count);
+            Call(toolbar, "LoadFile");
+            Call(toolbar, "Compare");
+            Assert.Equal(2, chart.Series.Count);
+        }
     }
 }
