@@ -159,13 +159,29 @@ namespace DTM500.Tests
             Assert.InRange(DateTime.Now - range.End, TimeSpan.Zero, TimeSpan.FromSeconds(5));
         }
 
-        // Mends of the trend's loader and toolbar
+        // Mends of the trend's loader, toolbar and curve rows
+        private void Configure(string xml)
+        {
+            File.WriteAllText(Path.Combine(dir, "TrendConfig.xml"), xml);
+            File.WriteAllText(dir + "\\TrendConfig.xml", xml);
+        }
+
+        [Fact]
+        public void CurvesKeptUntickedOnAnotherParameterStayInactiveInTheNextTrend()
+        {
+            string xml = File.ReadAllText(Path.Combine(dir, "TrendConfig.xml"));
+            int from = xml.IndexOf("<Parameter>"), to = xml.IndexOf("</Parameters>");
+            Configure(xml.Insert(to, xml.Substring(from, to - from)));
+            store.Set(SETTINGS, "#" + dir + "#0#0%1#0%0#");
+            store.Set("&&private&&UseDefaultSettings", false);
+
+            Assert.False((bool)Call(Open(), "CheckAnyActiveParams"));
+        }
+
         [Fact]
         public void AFilterItemWithoutValueLeavesEveryConfiguredCurve()
         {
-            string xml = File.ReadAllText(Path.Combine(dir, "TrendConfig.xml")).Replace("<Trend>", "<Trend><Filter>TrendFilter</Filter>");
-            File.WriteAllText(Path.Combine(dir, "TrendConfig.xml"), xml);
-            File.WriteAllText(dir + "\\TrendConfig.xml", xml);
+            Configure(File.ReadAllText(Path.Combine(dir, "TrendConfig.xml")).Replace("<Trend>", "<Trend><Filter>TrendFilter</Filter>"));
             store.Set("TrendFilter", "");
 
             Assert.Equal(1, ((ChartControl)Get(Open(), "chartControl1")).Series.Count);
