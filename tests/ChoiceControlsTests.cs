@@ -166,5 +166,26 @@ namespace DTM500.Tests
             Assert.False(box.Checked);
             Assert.Equal(DataState.DataRead, ((IRegUnregister)box).ControlDataChanged());
         }
+
+        private delegate GeneralCodes GetBoolValue(int handle, ref bool value);
+
+        [Fact]
+        public void AnOemUserWritesAnOemBoxOnceTheOemAccessIsGranted()
+        {
+            Flags access = Flags.Flags_Operator | Flags.Flags_OemService;
+            double d;
+            string t;
+            string[] a;
+            dd.Setup(x => x.GetObjectDataRest(It.IsAny<string>(), out access, out d, out d, out t, out a, out t)).Returns(GeneralCodes.OK);
+            host.Setup(h => h.fncGetBooleanValue(It.IsAny<int>(), ref It.Ref<bool>.IsAny))
+                .Returns(new GetBoolValue((int h, ref bool v) => { v = values.ContainsKey(h) && values[h] != 0; return GeneralCodes.OK; }));
+            values[Handle("&&private&&UserLevel")] = (int)SV4USER.OEM;
+            DTGCheckBox box = BooleanCheckBox(0);
+
+            values[Handle("&&private&&OEM_ACCESS")] = 1;
+            view.NotifyChanged(Handle("&&private&&OEM_ACCESS"), false, 0, 0);
+            Click(box);
+            Assert.Equal(1, values[Handle("alarmBellEnable")]);
+        }
     }
 }
