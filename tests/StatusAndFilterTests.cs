@@ -187,5 +187,30 @@ namespace DTM500.Tests
             Assert.Equal(DeviceDiagnosisStatus.DiagnosisDEActivated, bar.DeviceDiagnosisStatus);
             Assert.Equal(0, bar.ProgressBarValue);
         }
+
+        private delegate GeneralCodes NextHandle(ref int handle);
+
+        [Fact]
+        public void TheStatusBarShowsTheProgressOfASequenceThatFollowsOneWhoseNameCannotBeRead()
+        {
+            Install.Use();
+            Host host = new Host();
+            Mock<IDDManager> dd = Mock.Get(host.Mock.Object.DDManagInst);
+            int count = 2;
+            string none = null, seq = "Seq";
+            dd.Setup(d => d.NumberOfEntries("SEQUENCE", out count)).Returns(GeneralCodes.OK);
+            dd.Setup(d => d.GetEntryName(1, out none)).Returns(GeneralCodes.E_FAIL);
+            dd.Setup(d => d.GetNextEntryHandle(ref It.Ref<int>.IsAny)).Returns(new NextHandle((ref int h) => { h = 2; return GeneralCodes.OK; }));
+            dd.Setup(d => d.GetEntryName(2, out seq)).Returns(GeneralCodes.OK);
+            Mock<IResource> screen = new Mock<IResource>();
+            screen.Setup(s => s.GetTextFromResource(It.IsAny<string>())).Returns((string key) => key);
+            DTGStatusBar bar = new DTGStatusBar();
+            ((IRegUnregister)bar).Register(host.Mock.Object, screen.Object);
+
+            host.Set("&&private&&Connect", 2);
+            host.Set("&&Sequence_Progress&&Seq", 1);
+            host.Set("&&Sequence_Progress&&Seq", 50);
+            Assert.Equal(50, bar.ProgressBarValue);
+        }
     }
 }
