@@ -127,5 +127,13 @@ namespace DTM500.Tests
                 Assert.Equal(qv == 500, drawn.GetPixel((int)x, (int)(y - r)).ToArgb() == BEAM.ToArgb());
             }
         }
+
+        [Fact]
+        public void TheStatusIconShowsTheCondensedFailureStatus79()
+        {
+            store.Set("QvStatus", 79.0);
+            DTGStatus status = Show(new DTGStatus { ObjectNameStatus = "QvStatus", StatusType = enmStatusType.CONDENSED });
+            Assert.True(status.Controls.OfType<PictureBox>().Single().Visible);
+        }
     }
 }
