@@ -217,7 +217,7 @@ namespace DRAVEVIO.DTM500.Library
             catch (Exception ex)
             {
                 objControl.objDebugger.DTGTraceMessage(objControl.Name, Severity.Info, ex.Message);
-                throw ex.InnerException;
+                throw ex.InnerException ?? ex;
             }
         }
 
@@ -410,7 +410,7 @@ namespace DRAVEVIO.DTM500.Library
                         catch (Exception ex)
                         {
                             objControl.objDebugger.DTGTraceMessage(objControl.Name, Severity.Info, ex.Message);
-                            throw ex.InnerException;
+                            throw ex.InnerException ?? ex;
                         }
                     }
                     else if (((int)enmCompleteStat & (int)EntryCommon.ReadOnly) != 0)
@@ -659,7 +659,7 @@ namespace DRAVEVIO.DTM500.Library
             catch (Exception ex)
             {
                 objControl.objDebugger.DTGTraceMessage(objControl.Name, Severity.Info, ex.Message);
-                throw ex.InnerException;
+                throw ex.InnerException ?? ex;
             }
             return liRetVal;
         }
@@ -767,7 +767,7 @@ namespace DRAVEVIO.DTM500.Library
             catch (Exception ex)
             {
                 objControl.objDebugger.DTGTraceMessage(objControl.Name, Severity.Info, ex.Message);
-                throw ex.InnerException;
+                throw ex.InnerException ?? ex;
             }
         }
 
@@ -1048,7 +1048,7 @@ namespace DRAVEVIO.DTM500.Library
                 catch (System.NullReferenceException ex)
                 {
                     objControl.objDebugger.DTGTraceMessage(objControl.Name, Severity.Info, ex.Message);
-                    throw ex.InnerException;
+                    throw ex.InnerException ?? ex;
                 }
             }
             #endregion
@@ -1096,7 +1096,7 @@ namespace DRAVEVIO.DTM500.Library
                  catch (System.NullReferenceException ex)
                 {
                     objControl.objDebugger.DTGTraceMessage(objControl.Name, Severity.Info, ex.Message);
-                    throw ex.InnerException;
+                    throw ex.InnerException ?? ex;
                 }
             }
             #endregion
