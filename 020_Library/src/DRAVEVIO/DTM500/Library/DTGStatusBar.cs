@@ -1918,10 +1918,10 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (Exception inExp)
             {
-                // The outer message is traced, and then the inner exception is thrown to the
-                // caller.
+                // The outer message is traced, and then the inner exception, or the outer one
+                // when there is none, is thrown to the caller.
                 objDebugger.DTGTraceMessage(this.Name, Severity.Error, inExp.Message + inExp.StackTrace);
-                throw inExp.InnerException;
+                throw inExp.InnerException ?? inExp;
             }
             return GCom;
         }
