@@ -1040,6 +1040,8 @@ namespace DRAVEVIO.DTM500.Library
                         {
                             if (tempVal == (int)SV4_ConnectionState.kDEV_OK)
                                 objControl.SwitchConnectStatusCombo(true);
+                            else
+                                objControl.SwitchConnectStatusCombo(false);
                         }
                         else
                             objControl.SwitchConnectStatusCombo(false);
