@@ -158,5 +158,55 @@ namespace DTM500.Tests
             Assert.Equal(60, (range.End - range.Start).TotalSeconds);
             Assert.InRange(DateTime.Now - range.End, TimeSpan.Zero, TimeSpan.FromSeconds(5));
         }
+
+        // Mends of the trend's loader, toolbar and curve rows
+        private void Configure(string xml)
+        {
+            File.WriteAllText(Path.Combine(dir, "TrendConfig.xml"), xml);
+            File.WriteAllText(dir + "\\TrendConfig.xml", xml);
+        }
+
+        [Fact]
+        public void CurvesKeptUntickedOnAnotherParameterStayInactiveInTheNextTrend()
+        {
+            string xml = File.ReadAllText(Path.Combine(dir, "TrendConfig.xml"));
+            int from = xml.IndexOf("<Parameter>"), to = xml.IndexOf("</Parameters>");
+            Configure(xml.Insert(to, xml.Substring(from, to - from)));
+            store.Set(SETTINGS, "#" + dir + "#0#0%1#0%0#");
+            store.Set("&&private&&UseDefaultSettings", false);
+
+            Assert.False((bool)Call(Open(), "CheckAnyActiveParams"));
+        }
+
+        [Fact]
+        public void AFilterItemWithoutValueLeavesEveryConfiguredCurve()
+        {
+            Configure(File.ReadAllText(Path.Combine(dir, "TrendConfig.xml")).Replace("<Trend>", "<Trend><Filter>TrendFilter</Filter>"));
+            store.Set("TrendFilter", "");
+
+            Assert.Equal(1, ((ChartControl)Get(Open(), "chartControl1")).Series.Count);
+        }
+
+        [Fact]
+        public void ACancelledCompareCanBeMadeAgainAndSoCanACompareWithTheNextFileLoaded()
+        {
+            DTGTrend trend = Open();
+            string file = Path.Combine(root, "t.csv");
+            File.WriteAllText(file, "DTGTrend\nTime;" + QV + "\n;m3/h\n01/05/2024 10:00:00;42.5\n");
+            Mock<ICComDlg> open = new Mock<ICComDlg>();
+            open.SetupSequence(d => d.ShowOpenFileDialog()).Returns(DialogResult.OK).Returns(DialogResult.Cancel)
+                .Returns(DialogResult.OK).Returns(DialogResult.OK).Returns(DialogResult.OK);
+            open.Setup(d => d.FileName).Returns(file);
+            trend.GetType().GetField("objComDlg", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(trend, open.Object);
+            object toolbar = Get(trend, "objToolbar");
+            ChartControl chart = (ChartControl)Get(trend, "chartControl1");
+
+            foreach (string step in new[] { "LoadFile", "Compare", "Compare" })
+                Call(toolbar, step);
+            Assert.Equal(2, chart.Series.Count);
+            Call(toolbar, "LoadFile");
+            Call(toolbar, "Compare");
+            Assert.Equal(2, chart.Series.Count);
+        }
     }
 }
