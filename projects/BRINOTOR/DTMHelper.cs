@@ -557,7 +557,7 @@ namespace BRINOTOR.Src
             GeneralCodes methodRet;
             // Apply starts the sequence normally, while every other caller forces it. The finish
             // flag is cleared first in both cases.
-            if (caller == EnumCaller.Apply)  //  bug 13299
+            if (caller == EnumCaller.Apply)
             {
                 objAlwaysView.ParameterizeDownloadFinish = false;
                 methodRet = svItems.StartSequence("Parameterize_Download");
@@ -899,7 +899,7 @@ namespace BRINOTOR.Src
             {
                 dtgCtrlItemHandler1.DiscardDataChanges();
                 blnDontSave = true;
-                if (caller != EnumCaller.Apply) // bug 13299
+                if (caller != EnumCaller.Apply)
                     svItems.CloseActivex(strInvokeID);
             }
         }
@@ -1019,7 +1019,7 @@ namespace BRINOTOR.Src
                 // string is returned.
                 if (nodeInfo.Node.Tag == null)
                 {
-                    radTreeView.SelectedNode = nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 1); //# bug 11434
+                    radTreeView.SelectedNode = nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 1);
                     nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 1).Font = new Font(font, FontStyle.Bold);
 
                     tag = nodeInfo.Node.GetParentByDepth(nodeInfo.Node.Level - 1).Tag.ToString();
@@ -1033,7 +1033,7 @@ namespace BRINOTOR.Src
                         nodeInfo.Node.Font = new Font(font, FontStyle.Bold);
                     }
                     // This skips the own-tag branch below, so the parent's tag is returned.
-                    blnValue = true;//!  bug 11500
+                    blnValue = true;
                 }
                 if (!blnValue)
                 {

@@ -30,7 +30,7 @@ namespace BRINOTOR.Src.EasySetup
         /// </summary>
         private CultureInfo _objCurrentCulture;
         private IFDTManagerCallback _objFDTManagerRef;
-        // IView is defined here instead of in the constructor (38577)
+        // IView is defined here instead of in the constructor
         private IView _objIView;
         // This is out-of-process variable reference
         private DTGSVItems _objSvItems;
@@ -556,7 +556,6 @@ namespace BRINOTOR.Src.EasySetup
 
                 //create svitem
                 _objSvItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
-                //Added by SAV 11/06/2011 for change 43347
                 new DTGSequenceManager(_objSvItems);
                 // Needs _objAlwaysView from Init. If it is null, the NullReferenceException is
                 // caught and FAIL is returned.
@@ -866,7 +865,6 @@ namespace BRINOTOR.Src.EasySetup
 
         private void onHelpRequested(Object sender, System.Windows.Forms.HelpEventArgs hlpevent)
         // Added for context help!
-        // Occurrence id: 13174
         {
             if (_objSvItems == null || _objAlwaysView == null) return;
             String file = _objSvItems.FetchHelpFileName();

@@ -505,7 +505,6 @@ namespace BRINOTOR.Src.EasySetup
                                 _objSvItems.CloseActivex(_strInvokeID); // will in turn invoke PrepareToRerelase() of IDtmActiveXControl
                             }
                             break;
-                          // Changes for MAG-7120 Start
                         case "Coordinator_digitalOut1Mode":
                            
                             // Notifications may arrive off the UI thread. BeginInvoke queues the
@@ -523,7 +522,6 @@ namespace BRINOTOR.Src.EasySetup
                                 DigitalOutputMode1Changed();
                             }
                             break;
-                         // Changes for MAG-7120 End
                     }
            
                 return ViewResult.okay;
@@ -595,14 +593,12 @@ namespace BRINOTOR.Src.EasySetup
                     _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.ERROR, "Failed to Register &&private&&PreparetoReleaseComm");
                     blnRetStatus = false;
                 }
-			   // Changes for MAG-7120 Start
 				
 			  if (_objSvItems.Register(DataTypeId.T_UNSIGNED16, "Coordinator_digitalOut1Mode", false, DTGSVItemType.STATEVIEW) == null)
                 {
                     _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.ERROR, "Failed to Register Coordinator_digitalOut1Mode");
                     blnRetStatus = false;
                 }
-				 // Changes for MAG-7120 End
             // Register As a SVD Object
             if (clsAppletItemManager.fncRegisterViewAtAppletItem("dummyobjectforregistration", false, lViewHandle, ref intRetValue, 100, 0) != GeneralCodes.SUCCESS)
                 {
@@ -711,7 +707,6 @@ namespace BRINOTOR.Src.EasySetup
                 grpPulseWidth.Enabled = false;
             }
         }
-        // Changes for MAG-7120 Start
         /// <summary>
         /// Triggerd when the outut mode changes
         /// </summary>
@@ -735,7 +730,6 @@ namespace BRINOTOR.Src.EasySetup
 
             
         }
-        // Changes for MAG-7120 End
 
         #endregion INCOMING EVENTS        
 

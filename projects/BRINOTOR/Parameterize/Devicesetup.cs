@@ -22,7 +22,6 @@ namespace BRINOTOR.Src.Parameterize
         /// </summary>
         private readonly DTGDebuggerHelper _objDebugger = DTGDebuggerHelper.GetInstance;
 
-        //STLBDIA-656:Change Layout for Configuation Menu
         // Combo box from right side
         const int COMBO_WIDTH = 140;
         // Combo box from Left side

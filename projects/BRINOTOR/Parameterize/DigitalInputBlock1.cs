@@ -44,7 +44,7 @@ namespace BRINOTOR.Src.Parameterize
             // Runs after InitializeComponent so these widths replace the designer values (200 and
             // 210). The 220 for fail-safe mode matches its DropDownWidth.
             cboChannel.ComboWidth = 200;
-            cboFailSafeMode.ComboWidth = 220;//#428142
+            cboFailSafeMode.ComboWidth = 220;
 		}
 		#endregion
 
