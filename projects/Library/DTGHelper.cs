@@ -346,7 +346,6 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 else
                 {
-                    //start patching for bug DTM00133520
                     sInputValue = sInputValue.Trim();
                     iVal = sInputValue.IndexOf('\0');
                     if (iVal > 0)
@@ -390,7 +389,6 @@ namespace DRAVEVIO.DTM500.Library
                             }                            
                         }
                     }
-                    //end patching
                 }
             }
             catch (ArgumentNullException ex)
@@ -441,7 +439,6 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 else
                 {
-                    //start patching for bug DTM00133520
                     sInputValue = sInputValue.Trim();
                     iVal = sInputValue.IndexOf('\0');
                     if (iVal > 0)
@@ -481,7 +478,6 @@ namespace DRAVEVIO.DTM500.Library
                             }                            
                         }
                     }
-                    //end patching
                 }
             }
             catch (ArgumentNullException ex)
@@ -532,7 +528,6 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 else
                 {
-                    //start patching for bug DTM00133520
                     sInputValue = sInputValue.Trim();
                     int iResult = sInputValue.IndexOf('\0');
                     if (iResult > 0)
@@ -568,7 +563,6 @@ namespace DRAVEVIO.DTM500.Library
                             }
                         }
                     }
-                    //end patching
                 }
             }
             catch (ArgumentNullException ex)
@@ -614,10 +608,8 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     int nPos = sInput.IndexOf('\\', searchPos);
 
-                    // start patching bug DTM00140258
                     if (nPos >= 0)
                     {
-                        //end patching bug DTM00140258
 
                         sTemp += sInput.Substring(searchPos, nPos - searchPos);
 
@@ -649,14 +641,12 @@ namespace DRAVEVIO.DTM500.Library
                             }
                         }
 
-                        // start patching bug DTM00140258
                     }
                     else //if no backslash character found or at last position. it was the end of the string
                     {
                         sTemp += sInput.Substring(searchPos);
                         searchPos = sInput.Length + 1;
                     }
-                    //end patching bug DTM00140258
                 } while (searchPos <= sInput.Length);
 
                 // sOutput is replaced only on success, so the caller's value survives a failed
@@ -709,10 +699,8 @@ namespace DRAVEVIO.DTM500.Library
                 {
                     int nPos = sInput.IndexOf('\\', searchPos);
 
-                    // start patching bug DTM00140258
                     if (nPos >= 0)
                     {
-                        //end patching bug DTM00140258
 
                         sTemp += sInput.Substring(searchPos, nPos - searchPos);
                         // from here on split in two directions- are we at a backslash or a character reference?
@@ -741,14 +729,12 @@ namespace DRAVEVIO.DTM500.Library
                             }
                         }
 
-                        // start patching bug DTM00140258
                     }
                     else //if no backslash character found or at last position. it was the end of the string
                     {
                         sTemp += sInput.Substring(searchPos);
                         searchPos = sInput.Length + 1;
                     }
-                    //end patching bug DTM00140258 
                 } while (searchPos <= sInput.Length);
 
                 // bytAr is replaced only on success. Each character of the decoded text becomes
@@ -807,7 +793,6 @@ namespace DRAVEVIO.DTM500.Library
             int back = System.Char.ConvertToUtf32("\\" , 0);
             foreach (Char cChar in sInput.ToCharArray())
             {
-                // start patching, bug DTM00140018
                 int convertToChar = (int)cChar;
                 // Characters outside the printable range 0x20 to 0x7E are written as a backslash
                 // and four lowercase hex digits. For example, 'é' (0xE9) becomes "\00e9".
@@ -820,15 +805,12 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 else if (convertToChar == back)
                 {
-                    // start 2nd of three patching HC00074072 unsolved
                     sOutput += "\\\\";
-                    // end 2nd of three  patching HC00074072 unsolved
                 }
                 else
                 {
                     sOutput += cChar.ToString();
                 }
-                //end patching, bug DTM00140018
             }
 
             return GeneralCodes.DTM_S_STANDARD;
@@ -850,7 +832,6 @@ namespace DRAVEVIO.DTM500.Library
 
                 foreach (byte oc in bytArrValue)
                 {
-                    // start patching, bug DTM00140018
                     if ((0x20 > oc) || (0x7E < oc))
                     {
                         // between 0x20 and 0x7e is ASCI convertable codes
@@ -858,15 +839,12 @@ namespace DRAVEVIO.DTM500.Library
                     }
                     else if (oc == back)
                     {
-                        // start 3rd of three patching HC00074072 unsolved
                         sOutput += "\\\\";
-                        // end 3rd of three  patching HC00074072 unsolved
                     }
                     else
                     {
                         sOutput += System.Char.ConvertFromUtf32(oc);
                     }
-                    // end patching, bug DTM00140018
                 }
                 return GeneralCodes.DTM_S_STANDARD;
             }
@@ -1707,7 +1685,7 @@ namespace DRAVEVIO.DTM500.Library
         /// <returns>string containing the converstion result</returns>
         public static String ConvertPCAToString(byte[] bytAr)
         {      //Uses 2 functions:  3to4 AND BytesCopy
-            // The function is a rewrite and returns the resulting string instead of an out. (bug fix )
+            // The function is a rewrite and returns the resulting string instead of an out.
             String sOut = (String)String.Empty;
             int iPcaIndex = 0;
             int iOutIndex = 0, iResidualBits = 0;
@@ -1951,10 +1929,8 @@ namespace DRAVEVIO.DTM500.Library
                 }
                 strTypeName = sBuilder.ToString();
                 //exclude the empty string also
-                //start patching bug DTM00135941, DTM00130868
                 if (strTypeName.Length > 0)
                     return "\0" + strTypeName;
-                //end patching bug DTM00135941 , DTM00130868
             }
             return String.Empty;
         }
@@ -2125,7 +2101,7 @@ namespace DRAVEVIO.DTM500.Library
         }
         #endregion
 
-        // Variant of ConvertToCultureSpecificNumericValue for test purpose (DTM00152474)
+        // Variant of ConvertToCultureSpecificNumericValue for test purpose
         public static string ConvertToCultureSpecificNumericValue_Internal(CultureInfo requiredCulture, string sValue, int precision)
         {
 

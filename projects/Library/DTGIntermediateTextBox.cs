@@ -1600,7 +1600,6 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// MD_014
         /// helpr method to show password string. If the PasswordChar character is set 
         /// it will display the characters with password character
         /// </summary>
@@ -1686,7 +1685,7 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>
-        /// CellNO 534931 - Allow a maximum of 11 characters in the GUI. This will be done by converting 
+        /// Allow a maximum of 11 characters in the GUI. This will be done by converting 
         /// the real value to a value with range in 11 digits. Both integer and float values.
         /// This function would be used to convert the integer and float controls in the GUI.
         /// </summary>
@@ -2071,8 +2070,7 @@ namespace DRAVEVIO.DTM500.Library
 
 
         /// <summary>
-        /// Changed method name to FetchFirstCharIndexOfCurrentLine
-        /// Issue No:1266328
+        /// Gets the index of the first character in the current line.
         /// </summary>
         /// <returns>character position of the first character in line</returns>
         public int FetchFirstCharIndexOfCurrentLine()

@@ -267,7 +267,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             try
             {
-                // for Issue using latest country code value for culture info
+                // using latest country code value for culture info
                 if (this.objClass.objAppletItemManager.GetUIntValue(objClass.intPrivCountryCodeHdl,
                     ref objClass.intCountryCode) == GeneralCodes.S_OK)
                 {

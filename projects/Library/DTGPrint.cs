@@ -474,7 +474,6 @@ namespace DRAVEVIO.DTM500.Library
                         break;
                     default:
                         //This is a workaround because Updownbox is not able to handle '&' correctly under Framework 2.0
-                        //See TFS: 23432
                         PrintHelper.sar(ref objName, "&amp;", "&");//Change string '&amp;' to '&'
 
                         // Registration is first tried with the current shadow flag. On failure it
@@ -762,7 +761,6 @@ namespace DRAVEVIO.DTM500.Library
                     {
                         objSelectPages.SetViewRef(this);
                         objSelectPages.Show();
-                        // fix TFS-14416
                         objSelectPages.BringToFront();
                     }
                 }
@@ -779,7 +777,7 @@ namespace DRAVEVIO.DTM500.Library
             if (objSelectPages != null)
             {
                 // The form is closed only when it was created visible.
-                if (blnGuiVisible)//PR:21710
+                if (blnGuiVisible)
                 {
                     objSelectPages.Close();
                 }

@@ -72,7 +72,7 @@ namespace DRAVEVIO.DTM500.Library
         internal bool blnHistory;
         internal bool blnCustomTime;
         internal string strObjectNameTrend;
-        private bool blnNoTrendData; //MACR00000274
+        private bool blnNoTrendData;
         private bool blnAutoSave;
         private int intTimeBase;
         private string strCaptionID;
@@ -547,7 +547,6 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        //MACR00000026
         /// <summary>
         /// gets/sets the help id.This property is obselete
         /// </summary>
@@ -565,7 +564,6 @@ namespace DRAVEVIO.DTM500.Library
                 intHelpContextId = value;
             }
         }
-        //MACR00000026
         #endregion
 
 
@@ -1176,7 +1174,7 @@ namespace DRAVEVIO.DTM500.Library
             return GeneralCodes.OK;
         }
 
-        //MACR00000511 added this function to unregister control changed events on configured channels
+        // Unregisters control changed events on configured channels
         internal void UnRegisterControls()
         {
             for (int i = 1; i <= intConfigCurveCount; i++)
@@ -1203,7 +1201,6 @@ namespace DRAVEVIO.DTM500.Library
 
         GeneralCodes IRegUnregister.UnRegister()
         {
-            //MACR00000026
             if (objTrendData != null)
             {
                 // View settings are written back only when non-default settings are in use and an

@@ -28,7 +28,7 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         private bool blnLoading;
 
-        // DCM6000_74744 - On clicking the Print button, the print dialog appears twice
+        // So that the print dialog does not appear twice on clicking the Print button
         private PrintDialog pdPrintDialog;
         private PrintPreviewDialog ppdPrintPreviewDlg;
         /// <summary>
@@ -117,7 +117,7 @@ namespace DRAVEVIO.DTM500.Library
                 this.objTrend.chartControl1.ToolBar.Items.Add(this.chartToolBarScrollRightItem);
                 this.objTrend.chartControl1.ToolBar.Items.Add(this.chartToolBarPrintItem);
 
-                //DCM6000_141749 Row added to change the Trend to Offline mode
+                // Row added to change the Trend to Offline mode
                 this.objTrend.chartControl1.ToolBar.Items.Add(this.chartToolBarHistoryItem);
                 // In history mode the mode button offers the way back to online, so its image and
                 // tooltip show the online state.
@@ -127,8 +127,8 @@ namespace DRAVEVIO.DTM500.Library
                 this.objTrend.chartControl1.ToolBar.Items.Add(this.chartToolBarCompareItem);
 
                 // Mouse zooming is turned off in history mode and on again in live mode.
-                this.objTrend.chartControl1.EnableXZooming = false; //DCM6000_92475
-                this.objTrend.chartControl1.EnableYZooming = false; //DCM6000_87573
+                this.objTrend.chartControl1.EnableXZooming = false;
+                this.objTrend.chartControl1.EnableYZooming = false;
             }
             else
             {
@@ -143,8 +143,8 @@ namespace DRAVEVIO.DTM500.Library
                 this.objTrend.chartControl1.ToolBar.Items.Add(this.chartToolBarAutoScrollItem);
                 this.objTrend.chartControl1.ToolBar.Items.Add(this.chartToolBarChangeTimeItem);
 
-                this.objTrend.chartControl1.EnableXZooming = true; //DCM6000_92475
-                this.objTrend.chartControl1.EnableYZooming = true; //DCM6000_87573
+                this.objTrend.chartControl1.EnableXZooming = true;
+                this.objTrend.chartControl1.EnableYZooming = true;
             }
             this.objTrend.chartControl1.ToolBar.ShowGrip = false;
             this.objTrend.chartControl1.ToolBar.Visible = true;
@@ -352,12 +352,10 @@ namespace DRAVEVIO.DTM500.Library
             if (this.blnCanCompare == true)
             {
                 this.blnCompareFileLoaded = false;
-                // DCM6000_92000 
                 this.objTrend.cmbXAxisFormat.Enabled = true;
             }
             else
             {
-                // DCM6000_92000 
                 this.objTrend.cmbXAxisFormat.Enabled = false;
             }
         }
@@ -380,7 +378,7 @@ namespace DRAVEVIO.DTM500.Library
             char[] arrCharSplit1 = new char[1];
             arrCharSplit1[0] = ' ';
 
-            try  // 33588 - to catch any FileLoad exception
+            try  // to catch any FileLoad exception
             {
                 this.objTrend.objComDlg.Title = this.objTrend.objHelper.GetTextFromResource("DTGUserCurve_LoadTrend");
                 this.objTrend.objComDlg.Filter = this.objTrend.objHelper.GetTextFromResource("DTGUserCurve_CSVFiles");
@@ -439,7 +437,7 @@ namespace DRAVEVIO.DTM500.Library
                     string strControlName = arrStrData[0];
 
                     //Check Whether File Contains Configuration of a Trend Control 
-                    if (strControlName != this.objTrend.objHelper.GetTextFromResource(this.objTrend.grpTrendValues.Text)  && strControlName != "DTGTrend") //DCM6000_98043
+                    if (strControlName != this.objTrend.objHelper.GetTextFromResource(this.objTrend.grpTrendValues.Text)  && strControlName != "DTGTrend")
                     {
                         this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTGTREND_CONFIG"), MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, this.objTrend.objHelper.GetTextFromResource("DTGTrend_LoadTrend"), string.Empty, 0);
                         return false;
@@ -476,11 +474,10 @@ namespace DRAVEVIO.DTM500.Library
                         {
                             // Primary curves take colour i from the chart palette, so the series
                             // colour and its Y axis line colour match.
-                            cs.Style.Interior = new BrushInfo(PatternStyle.Solid, (Color)this.objTrend.chartControl1.CustomPalette.GetValue(i), (Color)this.objTrend.chartControl1.CustomPalette.GetValue(i)); //DCM6000_93230
+                            cs.Style.Interior = new BrushInfo(PatternStyle.Solid, (Color)this.objTrend.chartControl1.CustomPalette.GetValue(i), (Color)this.objTrend.chartControl1.CustomPalette.GetValue(i));
                         }
                         else
                         {
-                            //DCM6000_93230
                             cs.Style.Interior = new BrushInfo(PatternStyle.Solid, this.arrclrCompareCurveColor[i], this.arrclrCompareCurveColor[i]);  
                         }
                         cs.Style.Border.Width = 2f;
@@ -493,7 +490,7 @@ namespace DRAVEVIO.DTM500.Library
                         ChartAxis caxX1 = new ChartAxis(ChartOrientation.Vertical);
                         caxX1.LabelIntersectAction = ChartLabelIntersectAction.None;
                         caxX1.DesiredIntervals = 3;   
-                        caxX1.EdgeLabelsDrawingMode = ChartAxisEdgeLabelsDrawingMode.Hide;  //DCM6000_94870
+                        caxX1.EdgeLabelsDrawingMode = ChartAxisEdgeLabelsDrawingMode.Hide;
                         caxX1.DrawGrid = this.objTrend.blnDrawGrid;
                         caxX1.RangeType = ChartAxisRangeType.Auto;
                         caxX1.LineType.Width = 2;
@@ -506,7 +503,7 @@ namespace DRAVEVIO.DTM500.Library
                             // Primary series are the first series in the chart, so position i in
                             // the file is Series[i].
                             this.objTrend.chartControl1.Series[i].YAxis = this.objTrend.chartControl1.Axes[index];
-                            this.objTrend.chartControl1.Series[i].YAxis.LineType.ForeColor = (Color)this.objTrend.chartControl1.CustomPalette.GetValue(i);   //DCM6000_93230
+                            this.objTrend.chartControl1.Series[i].YAxis.LineType.ForeColor = (Color)this.objTrend.chartControl1.CustomPalette.GetValue(i);
                         }
                         else
                         {
@@ -534,7 +531,7 @@ namespace DRAVEVIO.DTM500.Library
                     else
                     {
                         this.objTrend.chartControl1.ChartArea.YLayouts.Add(this.objTrend.objChartHelper.caxYlayout2);
-                        this.objTrend.chartControl1.ChartArea.YLayouts.Spacing = 10f;  //DCM6000_100203
+                        this.objTrend.chartControl1.ChartArea.YLayouts.Spacing = 10f;
                         // The secondary axis is added to the chart only after all compare series
                         // refer to it.
                         this.objTrend.chartControl1.Axes.Add(this.caSecXaxis);
@@ -549,12 +546,11 @@ namespace DRAVEVIO.DTM500.Library
 
                     // Only files tagged "DTGTrend" have the axis-title line. For other files this
                     // line is already the first data line.
-                    if (string.Equals(strControlName, "DTGTrend"))  //DCM6000_98043
+                    if (string.Equals(strControlName, "DTGTrend"))
                     {                  
                         arrStrData = str.Split(arrCharSplit);
                         for (int i = 0; i < arrStrData.Length - 1; i++)
                         {
-                            //DCM6000_86002
                             this.objTrend.chartControl1.Series[i].YAxis.Title = arrStrData[i + 1];  
                         }
 
@@ -713,31 +709,31 @@ namespace DRAVEVIO.DTM500.Library
                 // All expected load failures log the exception and show the same message, then
                 // return false so the caller resets the curves.
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);//DCM6000_109246
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);
                 return false;
             }
             catch (System.IndexOutOfRangeException objEx)
             {
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);//DCM6000_109246
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);
                 return false;
             }
             catch (IOException objEx)
             {
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);//DCM6000_109246
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);
                 return false;
             }
             catch (ArgumentException objEx)
             {
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);//DCM6000_109246
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);
                 return false;
             }
             catch (FormatException objEx)
             {
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
-                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);//DCM6000_109246
+                this.objTrend.objDlg.DTGMessageBox(this.objTrend.objHelper.GetTextFromResource("DTG_LOAD_FILE_FAILED"), MessageBoxButtons.OK, MessageBoxIcon.Stop, MessageBoxDefaultButton.Button1, MessageBoxOptions.DefaultDesktopOnly, string.Empty, string.Empty, 0);
                 return false;
             }
         }
@@ -853,19 +849,19 @@ namespace DRAVEVIO.DTM500.Library
             // chart share the control again.
             this.objTrend.grpTrendArea.Anchor = ((((AnchorStyles.Top | AnchorStyles.Bottom) | AnchorStyles.Left) | AnchorStyles.Right));
 
-            this.objTrend.Width = this.intTempWidth; //36205 - To reduce the width to that of the earlier when History was clicked
+            this.objTrend.Width = this.intTempWidth; // To reduce the width to that of the earlier when History was clicked
             this.objTrend.grpTrendValues.Width = this.objTrend.Width;
             this.objTrend.grpTrendValues.Visible = true;
-            this.objTrend.grpTrendArea.Width = this.objTrend.grpTrendValues.Width; // 33972 - change the width of the child groupbox too
+            this.objTrend.grpTrendArea.Width = this.objTrend.grpTrendValues.Width; // change the width of the child groupbox too
             // The chart area gets the height left under the values group, minus a 10-pixel margin.
-            this.objTrend.grpTrendArea.Height = this.objTrend.Height - this.objTrend.grpTrendValues.Height - 10; // 33972 - shorten the trend area
+            this.objTrend.grpTrendArea.Height = this.objTrend.Height - this.objTrend.grpTrendValues.Height - 10; // shorten the trend area
 
             // change the legend property of the Control
             this.objTrend.chartControl1.ShowLegend = false;
 
             // The polling panel is shown only without custom time. The scale panel is enabled only
             // with it.
-            this.objTrend.pnlPollingTime.Visible = !this.objTrend.blnCustomTime; //DCM6000_44418
+            this.objTrend.pnlPollingTime.Visible = !this.objTrend.blnCustomTime;
             this.objTrend.pnlScale.Enabled = this.objTrend.blnCustomTime;
             
         }
@@ -887,7 +883,7 @@ namespace DRAVEVIO.DTM500.Library
 
 
             // Saved here and restored in ShowTrendValues.
-            this.intTempWidth = this.objTrend.Width;//36205 - Do not cut the value of the original width
+            this.intTempWidth = this.objTrend.Width;// Do not cut the value of the original width
 
             if (this.objTrend.blnCustomTime == true)
             {
@@ -901,7 +897,7 @@ namespace DRAVEVIO.DTM500.Library
         /// </summary>
         internal void ShowPreviewAndPrint()
         {
-            // DCM6000_74744 - On clicking the Print button, the print dialog appears twice
+            // So that the print dialog does not appear twice on clicking the Print button
             this.pdPrintDialog = new PrintDialog();
             // New dialogs on every call. Both are disposed in finally.
             this.ppdPrintPreviewDlg = new PrintPreviewDialog();
@@ -916,8 +912,8 @@ namespace DRAVEVIO.DTM500.Library
                 
                 // The PrintDocument belongs to the chart and outlives these dialogs. Removing the
                 // handler before adding it keeps exactly one subscription across repeated calls.
-                this.ppdPrintPreviewDlg.Document.BeginPrint -= new PrintEventHandler(Document_BeginPrint); // DCM6000_110689
-                this.ppdPrintPreviewDlg.Document.BeginPrint += new PrintEventHandler(Document_BeginPrint); // DCM6000_74744 - On clicking the Print button, the print dialog appears twice
+                this.ppdPrintPreviewDlg.Document.BeginPrint -= new PrintEventHandler(Document_BeginPrint);
+                this.ppdPrintPreviewDlg.Document.BeginPrint += new PrintEventHandler(Document_BeginPrint);
 
                 // Lets the preview's own rendering pass Document_BeginPrint without opening the
                 // print dialog.
@@ -927,25 +923,25 @@ namespace DRAVEVIO.DTM500.Library
             }
             catch (DriveNotFoundException objEx)
             {
-                // 41120 - Add exceptions to trace and not show for normal message box
+                // Add exceptions to trace and not show for normal message box
 
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
             }
             catch (InvalidPrinterException objEx)
             {
-                // 41120 - Add exceptions to trace and not show for normal message box
+                // Add exceptions to trace and not show for normal message box
 
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
             }
             catch (IOException objEx)
             {
-                // 41120 - Add exceptions to trace and not show for normal message box
+                // Add exceptions to trace and not show for normal message box
 
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
             }
             catch (InvalidOperationException objEx)
             {
-                // 41120 - Add exceptions to trace and not show for normal message box
+                // Add exceptions to trace and not show for normal message box
 
                 DTGTrend.objDebugger.DTGTraceMessage("DTGTrend", Severity.Error, objEx.Message + objEx.StackTrace);
             }
@@ -957,10 +953,10 @@ namespace DRAVEVIO.DTM500.Library
             }
         }
 
-        // DCM6000_74744 - On clicking the Print button, the print dialog appears twice
+        // So that the print dialog does not appear twice on clicking the Print button
         private void Document_BeginPrint(object sender, PrintEventArgs e)
         {
-            if (this.blnblnRecursionPrint) //DCM6000_148801 (to take care of recursive print call in Document_BeginPrint)
+            if (this.blnblnRecursionPrint) // to take care of recursive print call in Document_BeginPrint
             {
                 return;
             }
