@@ -687,13 +687,13 @@ namespace DRAVEVIO.DTM500.Library
                             {
                                 string strValue = string.Empty;
 
-                                int itemhnadle;
+                                int itemHandle;
                                 if (intMylItemDispHandle != 0)
-                                    itemhnadle = intMylItemDispHandle;
+                                    itemHandle = intMylItemDispHandle;
                                 else
-                                    itemhnadle = intMylItemTextHandle;
+                                    itemHandle = intMylItemTextHandle;
 
-                                enmReturn = myAppletRef.fncGetAsString(itemhnadle, ref strValue, false);
+                                enmReturn = myAppletRef.fncGetAsString(itemHandle, ref strValue, false);
                                 if (enmReturn == GeneralCodes.OK)
                                 {
                                     strValue = strValue.Trim();
