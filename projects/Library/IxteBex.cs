@@ -45,7 +45,7 @@ namespace DRAVEVIO.DTM500.Library
         const string strImgDB = "values_from_database";
         const string strImgdevice = "values_from_device";
         const string strImgTrend = "Display_collect_and_archive_trend_data";
-        const string strImgDgnSosis = "Load_configure_diagnosis_parameters";
+        const string strImgDiagnosis = "Load_configure_diagnosis_parameters";
         const string strImgSimulation = "Start_device_simulation_function";
         const string strImgCalibration = "Start_device_calibration_function";
         const string strImgDevReset = "Start_device_reset_function";
@@ -517,7 +517,7 @@ namespace DRAVEVIO.DTM500.Library
                 tsbAdjustSetValue.Image = gResourceServer.GetIcon(strImgAdjustSet).ToBitmap();
                 tsbClaibration.Image = gResourceServer.GetIcon(strImgCalibration).ToBitmap();
                 tsbDevRSet.Image = gResourceServer.GetIcon(strImgDevReset).ToBitmap();
-                tsbDiagnose.Image = gResourceServer.GetIcon(strImgDgnSosis).ToBitmap();
+                tsbDiagnose.Image = gResourceServer.GetIcon(strImgDiagnosis).ToBitmap();
                 tsbObserve.Image = gResourceServer.GetIcon(strImgObserve).ToBitmap();
                 tsbSimulation.Image = gResourceServer.GetIcon(strImgSimulation).ToBitmap();
                 tsbTrend.Image = gResourceServer.GetIcon(strImgTrend).ToBitmap();
@@ -724,11 +724,11 @@ namespace DRAVEVIO.DTM500.Library
         /// This is the target of the BeginInvoke calls, so it runs on the UI thread. Its first
         /// parameter is the item to switch, not an event source.
         /// </summary>
-        private void EnableButtonFronmToolStrip(ToolStripButton sender, bool bValue)
+        private void EnableButtonFromToolStrip(ToolStripButton sender, bool bValue)
         {
             sender.Enabled = bValue;
         }
-        private void EnableMenuFronmToolStrip(ToolStripMenuItem sender, bool bValue)
+        private void EnableMenuFromToolStrip(ToolStripMenuItem sender, bool bValue)
         {
             sender.Enabled = bValue;
         }
@@ -1320,10 +1320,10 @@ namespace DRAVEVIO.DTM500.Library
                 // alike.
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsBtnNew, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsBtnNew, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsBtnNew, value);
+                EnableButtonFromToolStrip(tsBtnNew, value);
             }
         }
 
@@ -1364,10 +1364,10 @@ namespace DRAVEVIO.DTM500.Library
                 // Enabled state.
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripMenu(EnableMenuFronmToolStrip), dTMCutToolStripMenuItem, value);
+                    this.BeginInvoke(new EnableToolStripMenu(EnableMenuFromToolStrip), dTMCutToolStripMenuItem, value);
                     return;
                 }
-                EnableMenuFronmToolStrip(dTMCutToolStripMenuItem, value);
+                EnableMenuFromToolStrip(dTMCutToolStripMenuItem, value);
             }
         }
 
@@ -1386,10 +1386,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsBtnLoadFromDatabase, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsBtnLoadFromDatabase, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsBtnLoadFromDatabase, value);
+                EnableButtonFromToolStrip(tsBtnLoadFromDatabase, value);
             }
         }
 
@@ -1426,10 +1426,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsBtnSaveToDatabase, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsBtnSaveToDatabase, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsBtnSaveToDatabase, value);
+                EnableButtonFromToolStrip(tsBtnSaveToDatabase, value);
             }
         }
 
@@ -1554,10 +1554,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsbDB, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsbDB, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsbDB, value);
+                EnableButtonFromToolStrip(tsbDB, value);
             }
         }
 
@@ -1584,10 +1584,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsbDev, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsbDev, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsbDev, value);
+                EnableButtonFromToolStrip(tsbDev, value);
             }
         }
 
@@ -1652,10 +1652,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsbObserve, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsbObserve, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsbObserve, value);
+                EnableButtonFromToolStrip(tsbObserve, value);
             }
         }
 
@@ -1682,10 +1682,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsbTrend, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsbTrend, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsbTrend, value);
+                EnableButtonFromToolStrip(tsbTrend, value);
             }
         }
 
@@ -1712,10 +1712,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsbAdjustSetValue, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsbAdjustSetValue, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsbAdjustSetValue, value);
+                EnableButtonFromToolStrip(tsbAdjustSetValue, value);
             }
         }
 
@@ -1742,10 +1742,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsbDiagnose, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsbDiagnose, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsbDiagnose, value);
+                EnableButtonFromToolStrip(tsbDiagnose, value);
             }
         }
 
@@ -1772,10 +1772,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsbSimulation, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsbSimulation, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsbSimulation, value);
+                EnableButtonFromToolStrip(tsbSimulation, value);
             }
         }
 
@@ -1802,10 +1802,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsbClaibration, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsbClaibration, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsbClaibration, value);
+                EnableButtonFromToolStrip(tsbClaibration, value);
             }
         }
 
@@ -1832,10 +1832,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsbDevRSet, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsbDevRSet, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsbDevRSet, value);
+                EnableButtonFromToolStrip(tsbDevRSet, value);
             }
         }
 
@@ -1862,10 +1862,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsbOption, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsbOption, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsbOption, value);
+                EnableButtonFromToolStrip(tsbOption, value);
             }
         }
 
@@ -1917,10 +1917,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsBtnFromDev, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsBtnFromDev, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsBtnFromDev, value);
+                EnableButtonFromToolStrip(tsBtnFromDev, value);
             }
         }
 
@@ -1936,10 +1936,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (this.InvokeRequired)
                 {
-                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFronmToolStrip), tsBtnToDevice, value);
+                    this.BeginInvoke(new EnableToolStripButton(EnableButtonFromToolStrip), tsBtnToDevice, value);
                     return;
                 }
-                EnableButtonFronmToolStrip(tsBtnToDevice, value);
+                EnableButtonFromToolStrip(tsBtnToDevice, value);
             }
         }
 
