@@ -49,7 +49,7 @@ namespace DRAVEVIO.DTM500.Library
 		/// Event to indicate the user after the result of the calibration has saved.
 		/// Always if an action has happend, the user will consider of this event.
 		///</summary>
-		public event System.EventHandler<CMSequenceSateEventArgs> SequenceStateEvent;
+		public event System.EventHandler<CMSequenceStateEventArgs> SequenceStateEvent;
 
 		///<summary>
 		/// Event to indicate the user if a sequence can be runs.
@@ -708,7 +708,7 @@ namespace DRAVEVIO.DTM500.Library
 		{
 			if (SequenceStateEvent != null)
 			{
-				this.SequenceStateEvent(this, new CMSequenceSateEventArgs(state));
+				this.SequenceStateEvent(this, new CMSequenceStateEventArgs(state));
 			}
 		}
 

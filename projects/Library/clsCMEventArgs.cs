@@ -40,14 +40,14 @@ namespace DRAVEVIO.DTM500.Library
 	/// <summary>
 	/// A new instance is created for every raise, and its state cannot be changed afterwards.
 	/// </summary>
-	public class CMSequenceSateEventArgs : EventArgs
+	public class CMSequenceStateEventArgs : EventArgs
 	{
 		private SequenceState enumState;
 
 		///<summary>
 		///Constructor
 		///</summary>
-		public CMSequenceSateEventArgs(SequenceState state)
+		public CMSequenceStateEventArgs(SequenceState state)
 		{
 			this.enumState = state;
 		}
