@@ -51,7 +51,7 @@ namespace BRINOTOR.Src.Diagnosis
             InitializeComponent();
             // Runs after InitializeComponent so that 100 replaces the designer's ComboWidth of
             // 203. Moving it before InitializeComponent would let the designer value win.
-            cboCondctivityOnOff.ComboWidth = 100;
+            cboConductivityOnOff.ComboWidth = 100;
             // Set here rather than in the designer, so it must stay after InitializeComponent,
             // like the line above.
             txtE1gnd.OutputCurrent = true;
@@ -221,7 +221,7 @@ namespace BRINOTOR.Src.Diagnosis
 
         private void btnStartGasBAdjust_Click_1(object sender, EventArgs e)
         {
-            // Writes the conductivity on/off selection from cboCondctivityOnOff.
+            // Writes the conductivity on/off selection from cboConductivityOnOff.
             ObjAlwaysView.ForceSequence("WRITECONDTIVITYONOFF");
         }
 
@@ -422,7 +422,7 @@ namespace BRINOTOR.Src.Diagnosis
         private DTGLabelTextUnit Conductivity;
         private DTGLabelTextUnit txtAdjCondVal;
         private System.Windows.Forms.Button btnStartGasBAdjust;
-        private DTGLblCmbUnit cboCondctivityOnOff;
+        private DTGLblCmbUnit cboConductivityOnOff;
 
         /// <summary> 
         /// Required method for Designer support - do not modify 
@@ -432,7 +432,7 @@ namespace BRINOTOR.Src.Diagnosis
         {
             this.grpDiagnosisConductivity = new System.Windows.Forms.GroupBox();
             this.btnStartGasBAdjust = new System.Windows.Forms.Button();
-            this.cboCondctivityOnOff = new DTGLblCmbUnit();
+            this.cboConductivityOnOff = new DTGLblCmbUnit();
             this.label3 = new System.Windows.Forms.Label();
             this.dtgLabelTextUnit4 = new DTGLabelTextUnit();
             this.txtE1gnd = new DTGLabelTextUnit();
@@ -469,7 +469,7 @@ namespace BRINOTOR.Src.Diagnosis
             // grpDiagnosisConductivity
             // 
             this.grpDiagnosisConductivity.Controls.Add(this.btnStartGasBAdjust);
-            this.grpDiagnosisConductivity.Controls.Add(this.cboCondctivityOnOff);
+            this.grpDiagnosisConductivity.Controls.Add(this.cboConductivityOnOff);
             this.grpDiagnosisConductivity.Controls.Add(this.label3);
             this.grpDiagnosisConductivity.Controls.Add(this.dtgLabelTextUnit4);
             this.grpDiagnosisConductivity.Controls.Add(this.txtE1gnd);
@@ -494,57 +494,57 @@ namespace BRINOTOR.Src.Diagnosis
             this.btnStartGasBAdjust.UseVisualStyleBackColor = true;
             this.btnStartGasBAdjust.Click += new System.EventHandler(this.btnStartGasBAdjust_Click_1);
             // 
-            // cboCondctivityOnOff
+            // cboConductivityOnOff
             // 
-            this.cboCondctivityOnOff.AlignmentLabel = System.Drawing.ContentAlignment.MiddleLeft;
-            this.cboCondctivityOnOff.AlignmentUnit = System.Drawing.ContentAlignment.MiddleLeft;
-            this.cboCondctivityOnOff.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.None;
-            this.cboCondctivityOnOff.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.None;
-            this.cboCondctivityOnOff.BackColorControl = System.Drawing.SystemColors.Window;
-            this.cboCondctivityOnOff.CaptionLabel = "Conductivity On/Off";
-            this.cboCondctivityOnOff.CaptionUnit = null;
-            this.cboCondctivityOnOff.ComboWidth = 203;
-            this.cboCondctivityOnOff.CycleTimeCombo = 0;
-            this.cboCondctivityOnOff.DataSource = null;
-            this.cboCondctivityOnOff.DrawMode = System.Windows.Forms.DrawMode.Normal;
-            this.cboCondctivityOnOff.DropDownHeight = 106;
-            this.cboCondctivityOnOff.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.cboCondctivityOnOff.DropDownWidth = 100;
-            this.cboCondctivityOnOff.Editable = true;
-            this.cboCondctivityOnOff.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
-            this.cboCondctivityOnOff.FormatInfo = null;
-            this.cboCondctivityOnOff.FormattingEnabled = true;
-            this.cboCondctivityOnOff.IntegralHeight = true;
-            this.cboCondctivityOnOff.ItemHeight = 13;
-            this.cboCondctivityOnOff.LabelTextId = "Conductivity On/Off";
-            this.cboCondctivityOnOff.LeftCombo = 150;
-            this.cboCondctivityOnOff.LeftLabel = 0;
-            this.cboCondctivityOnOff.LeftUnit = 359;
-            this.cboCondctivityOnOff.Location = new System.Drawing.Point(13, 31);
-            this.cboCondctivityOnOff.MaxDropDownItems = 8;
-            this.cboCondctivityOnOff.MaxLength = 0;
-            this.cboCondctivityOnOff.Name = "cboCondctivityOnOff";
-            this.cboCondctivityOnOff.ObjectNameCombo = "PrimaryCalcs_MAGIC_Conductivity_OnOff";
-            this.cboCondctivityOnOff.ObjectNameUnit = "";
-            this.cboCondctivityOnOff.RegisterStatusCombo = false;
-            this.cboCondctivityOnOff.RegisterStatusUnit = false;
-            this.cboCondctivityOnOff.SelectedIndex = -1;
-            this.cboCondctivityOnOff.SelectedItem = null;
-            this.cboCondctivityOnOff.SelectedValue = null;
-            this.cboCondctivityOnOff.SetIcon = ComboParameterIcon.None;
-            this.cboCondctivityOnOff.ShowIcon = true;
-            this.cboCondctivityOnOff.Size = new System.Drawing.Size(376, 21);
-            this.cboCondctivityOnOff.Sorted = false;
-            this.cboCondctivityOnOff.SuppressResize = true;
-            this.cboCondctivityOnOff.TabIndex = 67;
-            this.cboCondctivityOnOff.Tag = "1";
-            this.cboCondctivityOnOff.ToolTipIcon = null;
-            this.cboCondctivityOnOff.ToolTipText = "";
-            this.cboCondctivityOnOff.UnitTextId = "";
-            this.cboCondctivityOnOff.VisibleLabel = true;
-            this.cboCondctivityOnOff.VisibleUnit = true;
-            this.cboCondctivityOnOff.WidthLabel = 120;
-            this.cboCondctivityOnOff.WidthUnit = 15;
+            this.cboConductivityOnOff.AlignmentLabel = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cboConductivityOnOff.AlignmentUnit = System.Drawing.ContentAlignment.MiddleLeft;
+            this.cboConductivityOnOff.AutoCompleteMode = System.Windows.Forms.AutoCompleteMode.None;
+            this.cboConductivityOnOff.AutoCompleteSource = System.Windows.Forms.AutoCompleteSource.None;
+            this.cboConductivityOnOff.BackColorControl = System.Drawing.SystemColors.Window;
+            this.cboConductivityOnOff.CaptionLabel = "Conductivity On/Off";
+            this.cboConductivityOnOff.CaptionUnit = null;
+            this.cboConductivityOnOff.ComboWidth = 203;
+            this.cboConductivityOnOff.CycleTimeCombo = 0;
+            this.cboConductivityOnOff.DataSource = null;
+            this.cboConductivityOnOff.DrawMode = System.Windows.Forms.DrawMode.Normal;
+            this.cboConductivityOnOff.DropDownHeight = 106;
+            this.cboConductivityOnOff.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.cboConductivityOnOff.DropDownWidth = 100;
+            this.cboConductivityOnOff.Editable = true;
+            this.cboConductivityOnOff.FlatStyle = System.Windows.Forms.FlatStyle.Standard;
+            this.cboConductivityOnOff.FormatInfo = null;
+            this.cboConductivityOnOff.FormattingEnabled = true;
+            this.cboConductivityOnOff.IntegralHeight = true;
+            this.cboConductivityOnOff.ItemHeight = 13;
+            this.cboConductivityOnOff.LabelTextId = "Conductivity On/Off";
+            this.cboConductivityOnOff.LeftCombo = 150;
+            this.cboConductivityOnOff.LeftLabel = 0;
+            this.cboConductivityOnOff.LeftUnit = 359;
+            this.cboConductivityOnOff.Location = new System.Drawing.Point(13, 31);
+            this.cboConductivityOnOff.MaxDropDownItems = 8;
+            this.cboConductivityOnOff.MaxLength = 0;
+            this.cboConductivityOnOff.Name = "cboConductivityOnOff";
+            this.cboConductivityOnOff.ObjectNameCombo = "PrimaryCalcs_MAGIC_Conductivity_OnOff";
+            this.cboConductivityOnOff.ObjectNameUnit = "";
+            this.cboConductivityOnOff.RegisterStatusCombo = false;
+            this.cboConductivityOnOff.RegisterStatusUnit = false;
+            this.cboConductivityOnOff.SelectedIndex = -1;
+            this.cboConductivityOnOff.SelectedItem = null;
+            this.cboConductivityOnOff.SelectedValue = null;
+            this.cboConductivityOnOff.SetIcon = ComboParameterIcon.None;
+            this.cboConductivityOnOff.ShowIcon = true;
+            this.cboConductivityOnOff.Size = new System.Drawing.Size(376, 21);
+            this.cboConductivityOnOff.Sorted = false;
+            this.cboConductivityOnOff.SuppressResize = true;
+            this.cboConductivityOnOff.TabIndex = 67;
+            this.cboConductivityOnOff.Tag = "1";
+            this.cboConductivityOnOff.ToolTipIcon = null;
+            this.cboConductivityOnOff.ToolTipText = "";
+            this.cboConductivityOnOff.UnitTextId = "";
+            this.cboConductivityOnOff.VisibleLabel = true;
+            this.cboConductivityOnOff.VisibleUnit = true;
+            this.cboConductivityOnOff.WidthLabel = 120;
+            this.cboConductivityOnOff.WidthUnit = 15;
             // 
             // label3
             // 
