@@ -34,12 +34,12 @@ namespace BRINOTOR.Src.Parameterize
         private void _objAlwaysView_ProgressBarReadCompleted(object sender, GARSATRO.Src.CustomEventArgs e)
         {
             int intDataId;
-            DRAVEVIO.DTM500.Library.GeneralCodes strErrLogStatus;
+            DRAVEVIO.DTM500.Library.GeneralCodes enmRegisterResult;
             // Passed by ref for the call to fill in; the value is not read afterwards.
             intDataId = -1;
-            strErrLogStatus = _objAppManager.fncRegisterViewAtAppletItem("FrontendCalcs_QmSystemZeroAdjustResults_progressTimer", true, _intViewHandle, ref intDataId, 0, 3);
+            enmRegisterResult = _objAppManager.fncRegisterViewAtAppletItem("FrontendCalcs_QmSystemZeroAdjustResults_progressTimer", true, _intViewHandle, ref intDataId, 0, 3);
             // A failed registration is only traced; the user sees no message.
-            if (strErrLogStatus != 0)
+            if (enmRegisterResult != 0)
                 this._objDebugger.DTGTraceMessage("Device Setup Transmitter", DRAVEVIO.DTM500.Library.Severity.DTM_ERROR, "Failed to register FrontendCalcs_QmSystemZeroAdjustResults_progressTimer");
         }
 
