@@ -62,7 +62,7 @@ namespace DRAVEVIO.DTM500.Library
         private int intDataInvalidHandle = 0;
         private int intDataInsecureHandle = 0;
         internal int intDataSet = 0;
-        private int privHdlSaveToDataDatabaseActive = 0;
+        private int privHdlSaveToDatabaseActive = 0;
         internal bool blnSaveToDatabaseActive = false;
         internal bool blnSavingisStillActive = false;
         internal string strOriginalTextBeforeSave = string.Empty;
@@ -70,7 +70,7 @@ namespace DRAVEVIO.DTM500.Library
         internal string strOriginalValueText = string.Empty;
         internal string strOriginalShadowText = string.Empty;
         private int intPrivImportHdl = 0;
-        private bool blnImportInProces = false;
+        private bool blnImportInProcess = false;
         internal int intPrivCountryCodeHdl = 0;
         internal int intCountryCode = 1033;
         internal System.Globalization.CultureInfo objCurrentCultureInfo = new System.Globalization.CultureInfo(1033);
@@ -343,7 +343,7 @@ namespace DRAVEVIO.DTM500.Library
                 #region importh
                 else if (lAppletItemHandle == intPrivImportHdl)
                 {
-                    enmReturn = myAppletRef.fncGetBoolean(intPrivImportHdl, ref blnImportInProces, false);
+                    enmReturn = myAppletRef.fncGetBoolean(intPrivImportHdl, ref blnImportInProcess, false);
                 }
                 #endregion
                 else if (lAppletItemHandle == intMylItemTextHandle)
@@ -529,7 +529,7 @@ namespace DRAVEVIO.DTM500.Library
 
                     // During an import the icon is decided by comparing with the pre-import value
                     // rather than by the normal logic.
-                    if (!blnImportInProces)
+                    if (!blnImportInProcess)
                     {
                         myControl.NormalLogicforModifiedIcon();
                     }
@@ -770,9 +770,9 @@ namespace DRAVEVIO.DTM500.Library
                         myControl.NormalLogicforModifiedIcon();
                     }
                 }
-                else if (lAppletItemHandle == privHdlSaveToDataDatabaseActive)
+                else if (lAppletItemHandle == privHdlSaveToDatabaseActive)
                 {
-                    enmReturn = myAppletRef.fncGetBooleanValue(privHdlSaveToDataDatabaseActive, ref blnSaveToDatabaseActive);
+                    enmReturn = myAppletRef.fncGetBooleanValue(privHdlSaveToDatabaseActive, ref blnSaveToDatabaseActive);
                 }
                 else if (lAppletItemHandle == intHARTReadOnlyModeHdl)
                 {
@@ -919,7 +919,7 @@ namespace DRAVEVIO.DTM500.Library
                 #region import h Register
                 // An import started before this view existed still marks the value as modified
                 // when it differs from the pre-import value.
-                if (blnImportInProces == true)
+                if (blnImportInProcess == true)
                 {
                     string strOldValue = string.Empty;
                     if (myAppletRef.fncGetAsStringOldValue(intMylItemTextHandle, ref strOldValue) == GeneralCodes.OK)
@@ -971,7 +971,7 @@ namespace DRAVEVIO.DTM500.Library
             enmRetVal = myAppletRef.fncRegisterViewAtAppletItem("&&private&&ImportActive", false, intMylViewHandle, ref intPrivImportHdl, 0, C_CYCLETIME0);
             if (enmRetVal == GeneralCodes.OK)
             {
-                enmRetVal = myAppletRef.fncGetBoolean(intPrivImportHdl, ref blnImportInProces, false);
+                enmRetVal = myAppletRef.fncGetBoolean(intPrivImportHdl, ref blnImportInProcess, false);
             }
             else
             {
@@ -1093,7 +1093,7 @@ namespace DRAVEVIO.DTM500.Library
             PutAsString(myControl.strText);
 
             // During an import the value is written a second time.
-            if (blnImportInProces)
+            if (blnImportInProcess)
             {
                 PutAsString(myControl.strText);
             }
@@ -1222,7 +1222,7 @@ namespace DRAVEVIO.DTM500.Library
         }
         private GeneralCodes RegisterSaveToDatabaseActive()
         {
-            GeneralCodes enmRetVal = myAppletRef.fncRegisterViewAtAppletItem("&&private&&SaveToDatabaseActive", false, intMylViewHandle, ref privHdlSaveToDataDatabaseActive, 0, C_CYCLETIME0);
+            GeneralCodes enmRetVal = myAppletRef.fncRegisterViewAtAppletItem("&&private&&SaveToDatabaseActive", false, intMylViewHandle, ref privHdlSaveToDatabaseActive, 0, C_CYCLETIME0);
             if (enmRetVal == unchecked((GeneralCodes)ComConst.E_FAIL))
             {
                 myControl.objDebugger.DTGTraceMessage(myControl.Name, Severity.Exception, "Registration of PrivateAppletItem PRIV_APPLETITEM_SAVE_TO_DATABASE_ACTIVE Failed");
@@ -1272,7 +1272,7 @@ namespace DRAVEVIO.DTM500.Library
         }
         private GeneralCodes UnRegisterSaveToDatabaseActive()
         {
-            int iViewHnd = (int)myAppletRef.fncUnRegisterViewAtAppletItem(intMylViewHandle, privHdlSaveToDataDatabaseActive, false);
+            int iViewHnd = (int)myAppletRef.fncUnRegisterViewAtAppletItem(intMylViewHandle, privHdlSaveToDatabaseActive, false);
             if (iViewHnd == unchecked((int)ComConst.E_FAIL))
             {
                 myControl.objDebugger.DTGTraceMessage(myControl.Name, Severity.Exception, "UnRegistration of &&private&&SaveToDatabaseActive failed");
