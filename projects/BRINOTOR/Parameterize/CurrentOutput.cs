@@ -14,34 +14,34 @@ namespace BRINOTOR.Src.Parameterize
         /// </summary>
         private void InitSize()
         {
-            ((DTGIntermediateComboBox)this.cboIOut20mACO1).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboIOut20mACO2).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboIOut20mACO3).ComboWidth = COMBO_WIDTH;
+            this.cboIOut20mACO1.ComboWidth = COMBO_WIDTH;
+            this.cboIOut20mACO2.ComboWidth = COMBO_WIDTH;
+            this.cboIOut20mACO3.ComboWidth = COMBO_WIDTH;
 
-            ((DTGIntermediateComboBox)this.cboIOut3MACO1).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboIOut3MACO2).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboIOut3MACO3).ComboWidth = COMBO_WIDTH;
+            this.cboIOut3MACO1.ComboWidth = COMBO_WIDTH;
+            this.cboIOut3MACO2.ComboWidth = COMBO_WIDTH;
+            this.cboIOut3MACO3.ComboWidth = COMBO_WIDTH;
 
-            ((DTGIntermediateComboBox)this.cboIOutForAlarmCO1).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboIOutForAlarmCO2).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboIOutForAlarmCO3).ComboWidth = COMBO_WIDTH;
+            this.cboIOutForAlarmCO1.ComboWidth = COMBO_WIDTH;
+            this.cboIOutForAlarmCO2.ComboWidth = COMBO_WIDTH;
+            this.cboIOutForAlarmCO3.ComboWidth = COMBO_WIDTH;
 
-            ((DTGIntermediateComboBox)this.cboIOutModeCO1).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboIOutModeCO2).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboIOutModeCO3).ComboWidth = COMBO_WIDTH;
+            this.cboIOutModeCO1.ComboWidth = COMBO_WIDTH;
+            this.cboIOutModeCO2.ComboWidth = COMBO_WIDTH;
+            this.cboIOutModeCO3.ComboWidth = COMBO_WIDTH;
 
 
-            ((DTGIntermediateComboBox)this.cboOutputValueCO1).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboOutputValueCO2).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboOutputValueCO3).ComboWidth = COMBO_WIDTH;
+            this.cboOutputValueCO1.ComboWidth = COMBO_WIDTH;
+            this.cboOutputValueCO2.ComboWidth = COMBO_WIDTH;
+            this.cboOutputValueCO3.ComboWidth = COMBO_WIDTH;
 
-            ((DTGIntermediateComboBox)this.cboEPDALMCO1).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboEPDALMCO2).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboEPDALMCO3).ComboWidth = COMBO_WIDTH;
+            this.cboEPDALMCO1.ComboWidth = COMBO_WIDTH;
+            this.cboEPDALMCO2.ComboWidth = COMBO_WIDTH;
+            this.cboEPDALMCO3.ComboWidth = COMBO_WIDTH;
 
-            ((DTGIntermediateComboBox)this.cboTFEALMCO1).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboTFEALMCO2).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)this.cboTFEALMCO3).ComboWidth = COMBO_WIDTH;
+            this.cboTFEALMCO1.ComboWidth = COMBO_WIDTH;
+            this.cboTFEALMCO2.ComboWidth = COMBO_WIDTH;
+            this.cboTFEALMCO3.ComboWidth = COMBO_WIDTH;
 
         }
 

@@ -76,7 +76,7 @@ namespace BRINOTOR.Src.Simulation
             try
             {
 
-                if (((DTGIntermediateComboBox)this.cboSimulationMode).
+                if (this.cboSimulationMode.
                     SelectedIndex != (int)SimulationMode.DISABLED)
                 {
                     if (this._objDlg.DTGMessageBox(
@@ -87,7 +87,7 @@ namespace BRINOTOR.Src.Simulation
                         //Close both GUI's of simulation and download appropriately.
                         CloseSimulationGUI();
                 }
-                else if (((DTGIntermediateComboBox)this.cboSimulationMode).SelectedIndex ==
+                else if (this.cboSimulationMode.SelectedIndex ==
                          (int)SimulationMode.DISABLED)
                     CloseSimulationGUI();
             }

@@ -240,11 +240,11 @@ namespace BRINOTOR.Src.Simulation
         /// </summary>
         private void InitSize()
         {
-            ((DTGIntermediateComboBox)cboDO4142Logic).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)cboDO5152Logic).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)cboDOV1V2Logic).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)cboSimulationMode).ComboWidth = COMBO_WIDTH;
-            ((DTGIntermediateComboBox)cboDigitalInputLogic).ComboWidth = COMBO_WIDTH;
+            cboDO4142Logic.ComboWidth = COMBO_WIDTH;
+            cboDO5152Logic.ComboWidth = COMBO_WIDTH;
+            cboDOV1V2Logic.ComboWidth = COMBO_WIDTH;
+            cboSimulationMode.ComboWidth = COMBO_WIDTH;
+            cboDigitalInputLogic.ComboWidth = COMBO_WIDTH;
         }
 
         /// <summary>
