@@ -435,29 +435,29 @@ namespace BRINOTOR.Src.Simulation
         /// </summary>
         private void DisableAllControls()
         {
-            ((Control)txtCurrentOut3132Uco).Enabled = false;
-            ((Control)txtCurrentOutV1V2).Enabled = false;
-            ((Control)txtCurrentOutV3V4).Enabled = false;
-            ((Control)cboDigitalInputLogic).Enabled = false;
-            ((Control)cboDOV1V2Logic).Enabled = false;
-            ((Control)txtQmMassFlowPerMax).Enabled = false;
-            ((Control)txtQmMassFlowPerMin).Enabled = false;
-            ((Control)txtQmMassFlowPercentage).Enabled = false;
-            ((Control)txtQmMassFlowUnit).Enabled = false;
-            ((Control)txtQmMassFlowUnitMax).Enabled = false;
-            ((Control)txtQmMassFlowUnitMin).Enabled = false;
-            ((Control)txtQvMassFlowPer).Enabled = false;
-            ((Control)txtQvMassFlowPerMax).Enabled = false;
-            ((Control)txtQvMassFlowPerMin).Enabled = false;
-            ((Control)txtQvMassflowUnit).Enabled = false;
-            ((Control)txtQvMassflowUnitMax).Enabled = false;
-            ((Control)txtQvMassflowUnitMin).Enabled = false;
-            ((Control)cboDO4142Logic).Enabled = false;
-            ((Control)cboDO5152Logic).Enabled = false;
-            ((Control)txtDO25152Pulse).Enabled = false;
-            ((Control)txtDO4142Pulse).Enabled = false;
-            ((Control)txtDO4142Frequency).Enabled = false;
-            ((Control)Conductivity).Enabled = false;
+            txtCurrentOut3132Uco.Enabled = false;
+            txtCurrentOutV1V2.Enabled = false;
+            txtCurrentOutV3V4.Enabled = false;
+            cboDigitalInputLogic.Enabled = false;
+            cboDOV1V2Logic.Enabled = false;
+            txtQmMassFlowPerMax.Enabled = false;
+            txtQmMassFlowPerMin.Enabled = false;
+            txtQmMassFlowPercentage.Enabled = false;
+            txtQmMassFlowUnit.Enabled = false;
+            txtQmMassFlowUnitMax.Enabled = false;
+            txtQmMassFlowUnitMin.Enabled = false;
+            txtQvMassFlowPer.Enabled = false;
+            txtQvMassFlowPerMax.Enabled = false;
+            txtQvMassFlowPerMin.Enabled = false;
+            txtQvMassflowUnit.Enabled = false;
+            txtQvMassflowUnitMax.Enabled = false;
+            txtQvMassflowUnitMin.Enabled = false;
+            cboDO4142Logic.Enabled = false;
+            cboDO5152Logic.Enabled = false;
+            txtDO25152Pulse.Enabled = false;
+            txtDO4142Pulse.Enabled = false;
+            txtDO4142Frequency.Enabled = false;
+            Conductivity.Enabled = false;
         }
 
         /// <summary>
@@ -474,54 +474,54 @@ namespace BRINOTOR.Src.Simulation
             switch (value)
             {
                 case 1:
-                    ((Control)txtQmMassFlowUnit).Enabled = true;
-                    ((Control)txtQmMassFlowUnitMax).Enabled = true;
-                    ((Control)txtQmMassFlowUnitMin).Enabled = true;
+                    txtQmMassFlowUnit.Enabled = true;
+                    txtQmMassFlowUnitMax.Enabled = true;
+                    txtQmMassFlowUnitMin.Enabled = true;
                     break;
                 case 2:
-                    ((Control)txtQmMassFlowPerMax).Enabled = true;
-                    ((Control)txtQmMassFlowPerMin).Enabled = true;
-                    ((Control)txtQmMassFlowPercentage).Enabled = true;
+                    txtQmMassFlowPerMax.Enabled = true;
+                    txtQmMassFlowPerMin.Enabled = true;
+                    txtQmMassFlowPercentage.Enabled = true;
                     break;
                 case 3:
-                    ((Control)txtQvMassflowUnit).Enabled = true;
-                    ((Control)txtQvMassflowUnitMax).Enabled = true;
-                    ((Control)txtQvMassflowUnitMin).Enabled = true;
+                    txtQvMassflowUnit.Enabled = true;
+                    txtQvMassflowUnitMax.Enabled = true;
+                    txtQvMassflowUnitMin.Enabled = true;
                     break;
                 case 4:
-                    ((Control)txtQvMassFlowPer).Enabled = true;
-                    ((Control)txtQvMassFlowPerMax).Enabled = true;
-                    ((Control)txtQvMassFlowPerMin).Enabled = true;
+                    txtQvMassFlowPer.Enabled = true;
+                    txtQvMassFlowPerMax.Enabled = true;
+                    txtQvMassFlowPerMin.Enabled = true;
                     break;
                 case 5:
-                    ((Control)Conductivity).Enabled = true;
+                    Conductivity.Enabled = true;
                     break;
                 case 9:
                     // The DO1 visibility rules run before enabling so that the DO4142 group
                     // reflects the current DO1 mode. The call also refilters the mode list.
                     DO1ModeChanged();
-                    ((Control)cboDO4142Logic).Enabled = true;
-                    ((Control)txtDO4142Frequency).Enabled = true;
+                    cboDO4142Logic.Enabled = true;
+                    txtDO4142Frequency.Enabled = true;
                     break;
                 case 10:
                     DO2ModeChanged();
-                    ((Control)cboDO5152Logic).Enabled = true;
+                    cboDO5152Logic.Enabled = true;
                     break;
                 case 11:
-                    ((Control)cboDOV1V2Logic).Enabled = true;
+                    cboDOV1V2Logic.Enabled = true;
                     DO3ModeChanged();
                     break;
                 case 12:
-                    ((Control)cboDigitalInputLogic).Enabled = true;
+                    cboDigitalInputLogic.Enabled = true;
                     break;
                 case 6:
-                    ((Control)txtCurrentOut3132Uco).Enabled = true;
+                    txtCurrentOut3132Uco.Enabled = true;
                     break;
                 case 7:
-                    ((Control)txtCurrentOutV1V2).Enabled = true;
+                    txtCurrentOutV1V2.Enabled = true;
                     break;
                 case 8:
-                    ((Control)txtCurrentOutV3V4).Enabled = true;
+                    txtCurrentOutV3V4.Enabled = true;
                     break;
             }
             // The mode list is refiltered after every mode change so that the offered modes track
@@ -540,8 +540,8 @@ namespace BRINOTOR.Src.Simulation
             UInt32 slot2OptionCard = (UInt32)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2");
             UInt32 co2Mapping = (UInt32)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO2");
             UInt32 co3Mapping = (UInt32)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO3");
-            ((Control)txtCurrentOutV1V2).Visible = false;
-            ((Control)txtCurrentOutV3V4).Visible = false;
+            txtCurrentOutV1V2.Visible = false;
+            txtCurrentOutV3V4.Visible = false;
             grpDigitalOutputV1V2.Visible = false;
             grpDigitalInputV1V2.Visible = false;
             if (slot1OptionCard == 2)
@@ -569,18 +569,18 @@ namespace BRINOTOR.Src.Simulation
             //Simulation for optionCard
             if (slot1OptionCard == 1 && slot2OptionCard == 1)
             {
-                if (co2Mapping != 0) ((Control)txtCurrentOutV1V2).Visible = true;
-                if (co3Mapping != 0) ((Control)txtCurrentOutV3V4).Visible = true;
+                if (co2Mapping != 0) txtCurrentOutV1V2.Visible = true;
+                if (co3Mapping != 0) txtCurrentOutV3V4.Visible = true;
             }
             else if (slot1OptionCard == 1 && slot2OptionCard != 1)
             {
-                if (co2Mapping != 0) ((Control)txtCurrentOutV1V2).Visible = true;
-                ((Control)txtCurrentOutV3V4).Visible = false;
+                if (co2Mapping != 0) txtCurrentOutV1V2.Visible = true;
+                txtCurrentOutV3V4.Visible = false;
             }
             else if (slot1OptionCard != 1 && slot2OptionCard == 1)
             {
-                ((Control)txtCurrentOutV1V2).Visible = false;
-                if (co3Mapping != 0) ((Control)txtCurrentOutV3V4).Visible = true;
+                txtCurrentOutV1V2.Visible = false;
+                if (co3Mapping != 0) txtCurrentOutV3V4.Visible = true;
             }
         }
         /// <summary>
@@ -607,8 +607,8 @@ namespace BRINOTOR.Src.Simulation
             if (TransmType == 4 || TransmType == 5 || TransmType == 6)
             {
                 res = new int[] { 1, 1, 1, 1, 1, 0, 1, 0, 0, 1, 1, 0, 0 };
-                ((Control)txtCurrentOutV1V2).Visible = false;
-                ((Control)txtCurrentOutV3V4).Visible = false;
+                txtCurrentOutV1V2.Visible = false;
+                txtCurrentOutV3V4.Visible = false;
                 ConductivityGrp.Visible = false;
                 grpDigitalInputV1V2.Visible = false;
                 grpDigitalOutputV1V2.Visible = false;
@@ -676,12 +676,12 @@ namespace BRINOTOR.Src.Simulation
             }
             else
             {
-                ((Control)cboDO4142Logic).Visible = false; ((Control)txtDO4142Frequency).Visible = false; ((Control)txtDO4142Pulse).Visible = false;
+                cboDO4142Logic.Visible = false; txtDO4142Frequency.Visible = false; txtDO4142Pulse.Visible = false;
                 // Mode 1 shows the logic combo and mode 3 shows the frequency field. The pulse
                 // field stays hidden in every case.
                 if (do1Mode == 1)
                 {
-                    ((Control)cboDO4142Logic).Visible = true;
+                    cboDO4142Logic.Visible = true;
                 }
                 else if (do1Mode == 2)
                 {
@@ -689,7 +689,7 @@ namespace BRINOTOR.Src.Simulation
                 }
                 else if (do1Mode == 3)
                 {
-                    ((Control)txtDO4142Frequency).Visible = true;
+                    txtDO4142Frequency.Visible = true;
 
                 }
             }
@@ -710,10 +710,10 @@ namespace BRINOTOR.Src.Simulation
             }
             else
             {
-                ((Control)cboDO4142Logic).Visible = false; ((Control)txtDO4142Frequency).Visible = false; ((Control)txtDO4142Pulse).Visible = false;
+                cboDO4142Logic.Visible = false; txtDO4142Frequency.Visible = false; txtDO4142Pulse.Visible = false;
                 if (do1Mode == 1)
                 {
-                    ((Control)cboDO4142Logic).Visible = true;
+                    cboDO4142Logic.Visible = true;
                 }
                 else if (do1Mode == 2)
                 {
@@ -721,7 +721,7 @@ namespace BRINOTOR.Src.Simulation
                 }
                 else if (do1Mode == 3)
                 {
-                    ((Control)txtDO4142Frequency).Visible = true;
+                    txtDO4142Frequency.Visible = true;
 
                 }
             }
@@ -753,13 +753,13 @@ namespace BRINOTOR.Src.Simulation
                         return;
                     }
                 }
-                ((Control)cboDO5152Logic).Visible = false; ((Control)txtDO25152Pulse).Visible = false;
+                cboDO5152Logic.Visible = false; txtDO25152Pulse.Visible = false;
                 // The group stays hidden unless DO2 mode is 1, so modes 4, 5 and 6 also leave it
                 // hidden.
                 grpDigitalOutput5152.Visible = false;
                 if (do2Mode == 1)
                 {
-                    ((Control)cboDO5152Logic).Visible = true;
+                    cboDO5152Logic.Visible = true;
                     grpDigitalOutput5152.Visible = true;
 
                 }
@@ -792,10 +792,10 @@ namespace BRINOTOR.Src.Simulation
                         return;
                     }
                 }
-                ((Control)cboDO5152Logic).Visible = false; ((Control)txtDO25152Pulse).Visible = false;
+                cboDO5152Logic.Visible = false; txtDO25152Pulse.Visible = false;
                 if (do2Mode == 1)
                 {
-                    ((Control)cboDO5152Logic).Visible = true;
+                    cboDO5152Logic.Visible = true;
 
                 }
                 else if (do2Mode == 4 || do2Mode == 5 || do2Mode == 6)
@@ -826,10 +826,10 @@ namespace BRINOTOR.Src.Simulation
                 }
                 else
                 {
-                    ((Control)cboDOV1V2Logic).Visible = false;
+                    cboDOV1V2Logic.Visible = false;
                     if (do3Mode == 1)
                     {
-                        ((Control)cboDOV1V2Logic).Visible = true;
+                        cboDOV1V2Logic.Visible = true;
                     }
                 }
             }
@@ -843,13 +843,13 @@ namespace BRINOTOR.Src.Simulation
             // mapping.
             UInt32 co2Mapping = (UInt32)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO2");
             UInt32 slot1OptionCard = (UInt32)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1");
-            ((Control)txtCurrentOutV1V2).Visible = false;
+            txtCurrentOutV1V2.Visible = false;
             FilterSimulationMode();
             if (slot1OptionCard == 1)
             {
                 if (co2Mapping != 0)
                 {
-                    ((Control)txtCurrentOutV1V2).Visible = true;
+                    txtCurrentOutV1V2.Visible = true;
                 }
             }
 
