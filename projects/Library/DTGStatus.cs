@@ -243,7 +243,7 @@ namespace DRAVEVIO.DTM500.Library
             // texts through it.
             this.objParent = Parent;
             this.FillImageList();
-            return clsAppletItemManager.fncRegisterView((IView)this);
+            return clsAppletItemManager.fncRegisterView(this);
         }
 
         /// <summary>
@@ -254,7 +254,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             // This uses the manager given to SetAppletItemManagRef, not the one passed to
             // Register.
-            this.objAppletItemMng.fncUnRegisterView((IView)this);
+            this.objAppletItemMng.fncUnRegisterView(this);
             return GeneralCodes.OK;
         }
 
