@@ -539,8 +539,7 @@ namespace GARSATRO.Src
 
             try
             {
-                bool res = true;
-                return res;
+                return true;
             }
             catch (NullReferenceException obEx)
             {
