@@ -57,8 +57,7 @@ namespace DRAVEVIO.DTM500.Library
 			{
 				return null;
 			}
-			XmlNode n = node.SelectSingleNode(strNodeNamePath);
-			return n;
+			return node.SelectSingleNode(strNodeNamePath);
 		}
 
 		/// <summary>
