@@ -32,7 +32,7 @@ namespace BRINOTOR.Src.Simulation
 
         private const uint ZERO = 0, ONE = 1, TWO = 2, THREE = 3;
         private const int THE_INTEGER_ZERO = 0, THE_INTEGER_ONE = 1, THE_INTEGER_FOUR = 4, THE_INTEGER_FIVE = 5,
-            THE_INTEGER_SIX = 6, THE_INTEGER_SIXTEEN = 16;
+            THE_INTEGER_SIX = 6;
         private const double THE_DOUBLE_ZERO = 0.0;
 
         /// <summary>The simulation switch; its first entry switches simulation off.</summary>

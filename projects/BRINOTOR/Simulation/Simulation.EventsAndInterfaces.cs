@@ -317,7 +317,7 @@ namespace BRINOTOR.Src.Simulation
             {
                 // A notification whose state info has the bit with value 16 set is acknowledged
                 // with Ok and causes no refresh.
-                if ((lStateInfo & THE_INTEGER_SIXTEEN) != 0)
+                if ((lStateInfo & (int)StateInfo.Connected) != 0)
                     return ViewResult.viewResultOk;
 
                 if (_objAppManager == null)
