@@ -1101,7 +1101,6 @@ namespace GARSATRO.Src
                 string strHelpFilePath = _objDlg.GetInstallationRoot + _objDtgItems.FetchHelpFileName();
                 _objResCodeReader = new ResponseCodesReader(strHelpFilePath, this);
 
-                // Fix for FDM2MIG-399
                 // To register Print .xml path during start always init
                 if (_objDtgItems.Register(DataTypeId.String, "&&private&&PRINT_FILE", false, DTGSVItemType.Variable) == null)
                     _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.elSeverityCritical, "Failed to Register private applet item PrintFile");
@@ -1693,7 +1692,7 @@ namespace GARSATRO.Src
                         // Operate upload and simulation upload are read sequences that must not
                         // trigger a device adjust on completion, so blnDoAdjust stays false for
                         // them.
-                        if (_objCurrentSequence.Identifier.Equals("SEQ_OPERATEUPLOAD") || _objCurrentSequence.Identifier.Equals("Simulation_Upload")) // No Adjust for OperateUpload.Fix for FDM2MIG-353
+                        if (_objCurrentSequence.Identifier.Equals("SEQ_OPERATEUPLOAD") || _objCurrentSequence.Identifier.Equals("Simulation_Upload")) // No Adjust for OperateUpload.
                             blnDoAdjust = false;
                         else
                             blnDoAdjust = true;
