@@ -108,8 +108,6 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (objControl.CycleTimeValue > 0)
                 {
-                    // The flag stays false until the type and format check below succeeds.
-                    boolretval = false;
                     //register for Value
                     enmRegRetVal = objMyAppletRef.fncRegisterViewAtAppletItem(objControl.ObjectNameValue,
 
@@ -145,13 +143,10 @@ namespace DRAVEVIO.DTM500.Library
                     {
                         // Only a floating point type with Real32 or Real64 format sets boolretval;
                         // any other object leaves it false and enmRetVal errUnspecific.
-                        boolretval = false;
-
 
                         //only valid format for addvalue
                         if (enmDatatypeID == DataTypeId.Double || enmDatatypeID == DataTypeId.Float || enmDatatypeID == DataTypeId.Float32 || enmDatatypeID == DataTypeId.Float64)
                         {
-                            boolretval = false;
                             if (enmValFormatId == FormatId.Real32Fmt || enmValFormatId == FormatId.Real64Fmt)
                             {
                                 boolretval = true;
