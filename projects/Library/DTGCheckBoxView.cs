@@ -891,29 +891,15 @@ namespace DRAVEVIO.DTM500.Library
                             {
                                 // Connected switches the display to connected. Any other state,
                                 // or a failed second read, switches it to disconnected.
-                                if (intTemp == (int)IODeviceState.Connected)
+                                bool blnConnected = intTemp == (int)IODeviceState.Connected;
+                                if (myControl.InvokeRequired)
                                 {
-                                    if (myControl.InvokeRequired)
-                                    {
-                                        myControl.BeginInvoke((AsynchDelegate)myControl.SwitchConnectState,
-                                                                new object[] { true });
-                                    }
-                                    else
-                                    {
-                                        myControl.SwitchConnectState(true);
-                                    }
+                                    myControl.BeginInvoke((AsynchDelegate)myControl.SwitchConnectState,
+                                                            new object[] { blnConnected });
                                 }
                                 else
                                 {
-                                    if (myControl.InvokeRequired)
-                                    {
-                                        myControl.BeginInvoke((AsynchDelegate)myControl.SwitchConnectState,
-                                                                new object[] { false });
-                                    }
-                                    else
-                                    {
-                                        myControl.SwitchConnectState(false);
-                                    }
+                                    myControl.SwitchConnectState(blnConnected);
                                 }
                             }
                             else
