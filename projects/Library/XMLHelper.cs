@@ -163,9 +163,9 @@ namespace DRAVEVIO.DTM500.Library
 			// full InnerText, untrimmed.
 			if(strXpathToReqNode == null) //means last node
 			{
-				if(!parentNode.HasChildNodes) {return null;}
-				XmlNodeList candidateNodes = parentNode.SelectNodes(strParentNodeName);
-				for(int k=0; k<candidateNodes.Count; k++)
+				XmlNode[] candidateNodes = GetChildNodes(parentNode.ChildNodes, strParentNodeName);
+				if(candidateNodes == null) {return null;}
+				for(int k=0; k<candidateNodes.Length; k++)
 				{
 					intermediateNode = candidateNodes[k];
 					if(string.CompareOrdinal(intermediateNode.InnerText, strReqNodeValue) == 0)
