@@ -123,5 +123,21 @@ namespace DTM500.Tests
 
             Assert.Equal(4.0, frame.Store.Find("&&Record_Response_Control&&TAG").Current);
         }
+
+        [Fact]
+        public void DisablingACMWhoseSequenceWasDestroyedKeepsItEnabledAndReportsTheFailure()
+        {
+            FdtManager frame = Program.Start(AppDomain.CurrentDomain.BaseDirectory);
+            CM cm = new CM();
+            System.Collections.Generic.List<SequenceState> states = new System.Collections.Generic.List<SequenceState>();
+            cm.SequenceStateEvent += (s, e) => states.Add(e.State);
+            Assert.Equal(GeneralCodes.Ok, cm.Initialize(frame.Store, "Identify_Upload", string.Empty, false));
+            cm.Instance_Destroy();
+
+            cm.Enabled = false;
+
+            Assert.True(cm.Enabled);
+            Assert.Equal(SequenceState.EnmInitialisationFailed, Assert.Single(states));
+        }
     }
 }

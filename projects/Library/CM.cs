@@ -241,7 +241,8 @@ namespace DRAVEVIO.DTM500.Library
 			{
 				// Without cyclic mode a change is tried only in the idle states; with cyclic mode,
 				// set by Initialize, it is tried in any state. Either way a different value is
-				// forwarded to the sequence, so Initialize must have created one first.
+				// forwarded to the sequence; without one (before Initialize, after a failed one or
+				// after Instance_Destroy) it is refused.
 				if (!this.blnCycle)
 				{
 					if (CMState == CMState.InitializeCM || CMState == CMState.WaitForStartSequence)
@@ -251,7 +252,7 @@ namespace DRAVEVIO.DTM500.Library
 							// blnEnabled changes only if the sequence accepts the new value. On
 							// refusal the old value stays and EnmInitialisationFailed is raised
 							// through SequenceStateEvent.
-							if (this.objSequence.EnableSequence(value) != GeneralCodes.Ok)
+							if (this.objSequence == null || this.objSequence.EnableSequence(value) != GeneralCodes.Ok)
 							{
 								this.FncSequenceState(SequenceState.EnmInitialisationFailed);
 							}
@@ -266,7 +267,7 @@ namespace DRAVEVIO.DTM500.Library
 				{
 					if (value != this.blnEnabled)
 					{
-						if (this.objSequence.EnableSequence(value) != GeneralCodes.Ok)
+						if (this.objSequence == null || this.objSequence.EnableSequence(value) != GeneralCodes.Ok)
 						{
 							this.FncSequenceState(SequenceState.EnmInitialisationFailed);
 						}
