@@ -187,5 +187,36 @@ namespace DTM500.Tests
             Click(box);
             Assert.Equal(1, values[Handle("alarmBellEnable")]);
         }
+
+        [Fact]
+        public void AValueChangeShowsTheValueWhenTheLimitsFollowTheOrderOfTheValues()
+        {
+            // The enumeration lists l/s first; the limits follow the values 1, 2, 5: m3/h is not allowed.
+            string id;
+            DataTypeId type = DataTypeId.kEnum;
+            int size, i;
+            FormatId format = FormatId.kEnumerated;
+            string enumeration = "FlowUnits";
+            Dictionary<int, string> entries = new Dictionary<int, string> { { 2, "DTM_ls" }, { 1, "DTM_m3h" }, { 5, "DTM_kgh" } };
+            Limit limit;
+            double d;
+            int[] ints;
+            double[] doubles;
+            bool sorted = true;
+            uint u;
+            uint[] uints;
+            dd.Setup(x => x.GetObjectDataTypeInfo(It.IsAny<int>(), out id, out type, out size, out format, out enumeration)).Returns(GeneralCodes.OK);
+            dd.Setup(x => x.GetEnumerationData("FlowUnits", out id, out entries)).Returns(GeneralCodes.OK);
+            dd.Setup(x => x.GetObjectDataLimits(It.IsAny<int>(), out limit, out d, out d, out d, out i, out i, out i, out ints, out doubles, out sorted, out u, out u, out u, out uints)).Returns(GeneralCodes.OK);
+            values[Handle("QvUnit")] = 5;
+            limits[Handle("&&ObjectLimit&&QvUnit")] = new[] { 0, 1, 1 };
+            DTGLblCmbUnit combo = new DTGLblCmbUnit { ObjectNameCombo = "QvUnit" };
+            ((IRegUnregister)combo).Register(host.Object, screen.Object);
+            Assert.Equal(new[] { "DTM_ls", "DTM_kgh" }, combo.Items.Cast<string>());
+
+            values[Handle("QvUnit")] = 2;
+            view.NotifyChanged(Handle("QvUnit"), false, (int)StateInfo.DataChange, 0);
+            Assert.Equal("DTM_ls", combo.Text);
+        }
     }
 }

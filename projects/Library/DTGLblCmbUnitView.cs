@@ -556,7 +556,7 @@ namespace DRAVEVIO.DTM500.Library
                         // key, so the flags are remapped to dictionary order. Example: keys
                         // {5,1,3} with sorted limits [1,0,1] (for 1,3,5) give arrBytLimitValue
                         // [1,1,0].
-                        if (blnSortedinSVD && !blnShadow && Refill)
+                        if (blnSortedinSVD && !blnShadow)
                         {
                             int[] iEnumKeys = new int[iCountEnumValues];
                             pxEnumValues.Keys.CopyTo(iEnumKeys, 0);
