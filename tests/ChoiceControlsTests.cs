@@ -218,5 +218,20 @@ namespace DTM500.Tests
             view.NotifyChanged(Handle("QvUnit"), false, (int)StateInfo.DataChange, 0);
             Assert.Equal("DTM_ls", combo.Text);
         }
+
+        [Fact]
+        public void ARegistrationOffTheUiThreadFillsTheComboOnTheUiThread()
+        {
+            EnumeratedCombo(5);   // the host's items
+            DTGLblCmbUnit combo = new DTGLblCmbUnit { ObjectNameCombo = "QvUnit" };
+            combo.CreateControl();
+            int ui = System.Threading.Thread.CurrentThread.ManagedThreadId, filledOn = 0;
+            combo.SelectedIndexChanged += (s, e) => filledOn = System.Threading.Thread.CurrentThread.ManagedThreadId;
+            System.Threading.Thread registration = new System.Threading.Thread(() => ((IRegUnregister)combo).Register(host.Object, screen.Object));
+            registration.Start();
+            while (registration.IsAlive)
+                Application.DoEvents();
+            Assert.Equal(ui, filledOn);
+        }
     }
 }

@@ -178,7 +178,10 @@ namespace DRAVEVIO.DTM500.Library
             {
                 gsRetVal = GeneralCodes.OK;   //No need to notify user. Just do nothing.
                 objControl.blnRegisterStatusUnit = true;
-                objControl.CaptionUnit = objControl.strObjectNameUnit;
+                if (objControl.InvokeRequired)
+                    objControl.Invoke(new DTGLblCmbUnit.SetCaptionUnitDelegate(objControl.CallSetCaptionUnit), objControl.strObjectNameUnit);
+                else
+                    objControl.CaptionUnit = objControl.strObjectNameUnit;
                 return GeneralCodes.OK;
             }
             gsRetVal = objAppManager.DDManagInst.GetObjectDataTypeInfo(objControl.strObjectNameUnit, out sObjName, out enmDataType, out iLength, out enmFormatUnit, out strUnitFormatData);
@@ -329,7 +332,12 @@ namespace DRAVEVIO.DTM500.Library
                 if (type == DataTypeId.kEnum && enmFormatcombo == FormatId.kEnumerated)
                 {
                     blnFirstLoad = true;
-                    FillCombo(blnFirstLoad);
+                    // The fill sets the items and text of the control, so off the UI thread it is
+                    // made on the UI thread and waited for, while blnFirstLoad is still true.
+                    if (objControl.InvokeRequired)
+                        objControl.Invoke(new Func<bool, GeneralCodes>(FillCombo), blnFirstLoad);
+                    else
+                        FillCombo(blnFirstLoad);
                     // Access is derived from the lock flags only for writable items read as data
                     // values; the first matching flag wins in the order FDTLocked, FDTLevelTwo,
                     // HARTLocked, OEMLocked. Example: an item flagged HARTLocked, opened by a
@@ -1178,7 +1186,10 @@ namespace DRAVEVIO.DTM500.Library
             blnLoad = false;
             // Saves the selection and unit text so Change(true) can restore them.
             intstrText = objControl.SelectedIndex;
-            objControl.WriteLabelText();
+            if (objControl.InvokeRequired)
+                objControl.Invoke(new MethodInvoker(objControl.WriteLabelText));
+            else
+                objControl.WriteLabelText();
             strUnitText = objControl.CaptionUnit;
             rc = objAppManager.GetItemHandle("&&private&&DataModified", out intDataModifiedHandle);
             if (rc != GeneralCodes.OK)
