@@ -208,5 +208,18 @@ namespace DTM500.Tests
             Call(toolbar, "Compare");
             Assert.Equal(2, chart.Series.Count);
         }
+
+        [Fact]
+        public void ALogFolderWithAHashInItsNameComesBackWithTheNextTrend()
+        {
+            DTGTrend first = Open();
+            ShowCurve(first);
+            string folder = Path.Combine(root, "log#2");
+            first.SavePath = folder;
+            store.Set("&&private&&UseDefaultSettings", false);
+            ((IRegUnregister)first).UnRegister();
+
+            Assert.Equal(folder, Open().SavePath);
+        }
     }
 }

@@ -97,7 +97,8 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>
         /// Layout is "#path#log#" followed by one record per curve, for example
         /// "#C:\Logs#1#1%3#0%0#". An empty path is stored as " " so the split in
-        /// SetCurrentSettingsValues still yields a path field.
+        /// SetCurrentSettingsValues still yields a path field, and a '#' in the path is stored as
+        /// '|', which no Windows path holds, so it does not split the path.
         /// </summary>
         internal void GetCurrentSettingsValues()
         {
@@ -111,7 +112,7 @@ namespace DRAVEVIO.DTM500.Library
                 sbData.Append(" ");
             }
             else
-                sbData.Append(objTrend.strSavePath);
+                sbData.Append(objTrend.strSavePath.Replace('#', '|'));
             sbData.Append("#");
             sbData.Append(Convert.ToInt32(objTrend.chkLogToFile.Checked, objTrend.objCurrentCultureInfo));
             sbData.Append("#");
@@ -150,7 +151,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             if (!strArr[0].Equals(" "))
             {
-                objTrend.strSavePath = strArr[0];
+                objTrend.strSavePath = strArr[0].Replace('|', '#');
             }
             else
                 objTrend.strSavePath = string.Empty;
