@@ -221,5 +221,21 @@ namespace DTM500.Tests
 
             Assert.Equal(folder, Open().SavePath);
         }
+
+        [Fact]
+        public void EachLineLoggedOnTheDevicesTimeStartsWithTheTimeOfItsOwnSample()
+        {
+            Configure(File.ReadAllText(Path.Combine(dir, "TrendConfig.xml"))
+                .Replace("</Trend>", "<TimeStamp><TimeStampObject>TrendTime</TimeStampObject><Shadow>false</Shadow></TimeStamp></Trend>"));
+            DTGTrend trend = Open();
+            ShowCurve(trend);
+            trend.SavePath = dir;
+            ((CheckBox)Get(trend, "chkLogToFile")).Checked = true;
+            foreach (string time in new[] { "01/05/24 10:00:00000", "01/05/24 10:00:05000" })
+                store.Set("TrendTime", time);
+
+            string log = (string)Get(Get(trend, "objFileHelper"), "strTrendLogFileName");
+            Assert.StartsWith("01/05/24 10:00:05000;", File.ReadAllLines(log).Last());
+        }
     }
 }

@@ -540,11 +540,9 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (objTrend.chkLogToFile.Checked == true)
                 {
-                    // A new CSV line begins with the timestamp stored before this call (the
-                    // previous sample's time). After the first notification, it is the value set
-                    // there instead.
+                    // A new CSV line begins with this sample's timestamp.
                     strcsvContent = new StringBuilder();
-                    strcsvContent.Append(strCustomTimeValue);
+                    strcsvContent.Append(timeValue);
                 }
 
                 for (int i = 1; i <= objTrend.intConfigCurveCount; i++)
@@ -650,8 +648,7 @@ namespace DRAVEVIO.DTM500.Library
                 if (objTrend.chkLogToFile.Checked == true)
                     objTrend.objFileHelper.WriteToFile(strcsvContent.ToString());
 
-                // This stored time becomes the leading field of the next CSV line.
-                // SetXaxisTimeFormatForCustomTime also parses it for the window end.
+                // SetXaxisTimeFormatForCustomTime parses this stored time for the window end.
                 strCustomTimeValue = timeValue;
                 objTrend.chartControl1.Refresh();
             }
@@ -828,8 +825,8 @@ namespace DRAVEVIO.DTM500.Library
                 if (blnFirstNotify && !String.IsNullOrEmpty(customValue))
                 {
                     SetInitialScalingXaxisForCustomTime(customValue);
-                    // The value is stored here so that the first CSV line starts with the current
-                    // time.
+                    // The value is stored here as the latest time, the window end that
+                    // SetXaxisTimeFormatForCustomTime parses.
                     strCustomTimeValue = customValue;
                     blnFirstNotify = false;
                 }
