@@ -135,5 +135,26 @@ namespace DTM500.Tests
             DTGStatus status = Show(new DTGStatus { ObjectNameStatus = "QvStatus", StatusType = enmStatusType.CONDENSED });
             Assert.True(status.Controls.OfType<PictureBox>().Single().Visible);
         }
+
+        [Fact]
+        public void ARangeTheDeviceSendsWhileTheBarGraphIsZoomedIsItsRangeAfterZoomOff()
+        {
+            DTGBarGraph bar = Show(new DTGBarGraph { CycleTimeValue = 1, ObjectNameValue = "Qv", ObjectNameMin = "QvMin", ObjectNameMax = "QvMax", ObjectNameUnit = "" });
+            Drawn(bar);
+            // zoomed to 200..600 as the zoom dialog does it; meanwhile the device's maximum becomes 500
+            bar.ZoomMinValue = "200";
+            bar.ZoomMaxValue = "600";
+            bar.ZoomState = true;
+            store.ReadFromDevice(store.Find("QvMax"), 500.0);
+            Application.DoEvents();
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(bar.Controls.Find("pbxZoomOff", true).Single(), new object[] { EventArgs.Empty });
+
+            // Qv 250 of 0..500: the beam ends half way along the bar
+            Bitmap drawn = Drawn(bar);
+            int end = 30 + (drawn.Width - 60) / 2, y = 10 + drawn.Height / 4;
+            Assert.Equal(BEAM.ToArgb(), drawn.GetPixel(end - 3, y).ToArgb());
+            Assert.NotEqual(BEAM.ToArgb(), drawn.GetPixel(end + 3, y).ToArgb());
+        }
     }
 }

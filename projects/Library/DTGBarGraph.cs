@@ -221,8 +221,7 @@ namespace DRAVEVIO.DTM500.Library
         Rectangle rectBargraph;
         double dblMultiplicationFactor;
         /// <summary>
-        /// The range from the last unzoomed paint, used as the basis for Zoom Off and the
-        /// percentage labels.
+        /// The range from the last unzoomed paint, used as the basis for the percentage labels.
         /// </summary>
         internal double dblActualMaxValue;
         internal double dblActualMinValue;
@@ -1710,11 +1709,8 @@ namespace DRAVEVIO.DTM500.Library
             {
                 blnZoomOn = false;
                 SetZoomIcon();
-                // The range returns to the actual values recorded by the last unzoomed paint. The
-                // fields are written directly, so ValidateMinMax does not run here. They are
-                // formatted in the same culture that UpdateValues parses with.
-                strDevMaxValue = Convert.ToString(dblActualMaxValue, objCurrentCulInfo);
-                strDevMinValue = Convert.ToString(dblActualMinValue, objCurrentCulInfo);
+                // The range returns to the device's range, which DevMinValue and DevMaxValue have
+                // kept, and checked, while zoomed.
                 this.Refresh();
             }
             catch (NullReferenceException ex)
@@ -2054,9 +2050,8 @@ namespace DRAVEVIO.DTM500.Library
 
 
              // Outside zoom, a reversed range is swapped so the scale still runs from low to high,
-             // and the result is recorded as the actual range. Zoom Off restores from these values
-             // and the percentage labels are based on them, so they always come from an unzoomed
-             // paint.
+             // and the result is recorded as the actual range. The percentage labels are based on
+             // these values, so they always come from an unzoomed paint.
              if (!blnZoomOn)
              {
                  if (dblMaxValue < dblMinValue)
