@@ -156,5 +156,17 @@ namespace DTM500.Tests
             Assert.Equal(BEAM.ToArgb(), drawn.GetPixel(end - 3, y).ToArgb());
             Assert.NotEqual(BEAM.ToArgb(), drawn.GetPixel(end + 3, y).ToArgb());
         }
+
+        [Fact]
+        public void ABarGraphRegisteredTwiceWithAStatusNoLongerFollowsTheHostsValueOnceUnregistered()
+        {
+            DTGBarGraph bar = Show(Show(new DTGBarGraph { CycleTimeValue = 1, ObjectNameValue = "Qv", ObjectNameMin = "QvMin", ObjectNameMax = "QvMax",
+                ObjectNameUnit = "", ObjectNameStatus = "QvStatus" }));
+            ((IRegUnregister)bar).UnRegister();
+
+            DeviceSends(750);
+
+            Assert.Equal("250", bar.Controls.Find("dtgLTUcycleValue", true).Single().Text);
+        }
     }
 }

@@ -2965,9 +2965,9 @@ namespace DRAVEVIO.DTM500.Library
              
              if (!String.IsNullOrEmpty(strObjectNameStatus))
              {
-
-                 objCycleValue = dtgStatus1;
-                 objCycleValue.UnRegister();
+                 // objCycleValue stays on the LTU, so IRegUnregister.UnRegister still releases it
+                 // after a second registration.
+                 ((IRegUnregister)dtgStatus1).UnRegister();
              }
              // RegisterStatus is cleared in every case, so the caption is not resolved again until
              // a registration sets it back to true.
