@@ -208,5 +208,34 @@ namespace DTM500.Tests
             Call(toolbar, "Compare");
             Assert.Equal(2, chart.Series.Count);
         }
+
+        [Fact]
+        public void ALogFolderWithAHashInItsNameComesBackWithTheNextTrend()
+        {
+            DTGTrend first = Open();
+            ShowCurve(first);
+            string folder = Path.Combine(root, "log#2");
+            first.SavePath = folder;
+            store.Set("&&private&&UseDefaultSettings", false);
+            ((IRegUnregister)first).UnRegister();
+
+            Assert.Equal(folder, Open().SavePath);
+        }
+
+        [Fact]
+        public void EachLineLoggedOnTheDevicesTimeStartsWithTheTimeOfItsOwnSample()
+        {
+            Configure(File.ReadAllText(Path.Combine(dir, "TrendConfig.xml"))
+                .Replace("</Trend>", "<TimeStamp><TimeStampObject>TrendTime</TimeStampObject><Shadow>false</Shadow></TimeStamp></Trend>"));
+            DTGTrend trend = Open();
+            ShowCurve(trend);
+            trend.SavePath = dir;
+            ((CheckBox)Get(trend, "chkLogToFile")).Checked = true;
+            foreach (string time in new[] { "01/05/24 10:00:00000", "01/05/24 10:00:05000" })
+                store.Set("TrendTime", time);
+
+            string log = (string)Get(Get(trend, "objFileHelper"), "strTrendLogFileName");
+            Assert.StartsWith("01/05/24 10:00:05000;", File.ReadAllLines(log).Last());
+        }
     }
 }
