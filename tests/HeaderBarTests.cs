@@ -79,5 +79,17 @@ namespace DTM500.Tests
                 Assert.True(bar.EnableButtonDevice && bar.EnableFromDeviceButton && bar.EnableToDeviceButton);
             }
         }
+
+        [Fact]
+        public void AnUnregisteredHeaderBarIsNoLongerAViewOfTheHost()
+        {
+            FdtManager frame = Program.Start(AppDomain.CurrentDomain.BaseDirectory);
+            using (IxteBex bar = new IxteBex())
+            {
+                ((IRegUnregister)bar).Register(frame.Store, (IResource)frame.AlwaysView);
+                Assert.Equal(GeneralCodes.OK, ((IRegUnregister)bar).UnRegister());
+                Assert.NotEqual(GeneralCodes.OK, frame.Store.fncUnRegisterView(bar));
+            }
+        }
     }
 }

@@ -856,7 +856,7 @@ namespace DRAVEVIO.DTM500.Library
                     return GeneralCodes.OK;
                 }
                 if (objAppManager != null)
-                    objAppManager.fncRegisterView(this);
+                    objAppManager.fncUnRegisterView(this);
                 // Once these are null, the hover handlers leave tooltips unchanged, and the dialog
                 // is fetched again on the next logo or menu click.
                 objResourceParent = null;
