@@ -136,5 +136,17 @@ namespace DTM500.Tests
             frame.Store.DeliverFirstNotifications();
             Assert.Equal("FS {100}", tag.Text);
         }
+
+        [Fact]
+        public void APanelThatFailsToRegisterLeavesNothingToCommit()
+        {
+            host.Setup(h => h.fncRegisterView(It.IsAny<IView>())).Returns(GeneralCodes.E_FAIL);
+            Panel panel = new Panel();
+            panel.Controls.Add(new DTGLabelTextUnit { ObjectNameText = "Qv", ObjectNameUnit = "" });
+            screen.Controls.Add(panel);
+            Assert.NotEqual(GeneralCodes.OK, handler.RegisterDynamic(panel));
+            Assert.False(handler.CommitDataChanges());
+            Assert.False(handler.DiscardDataChanges());
+        }
     }
 }

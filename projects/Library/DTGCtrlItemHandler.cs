@@ -90,14 +90,16 @@ namespace DRAVEVIO.DTM500.Library
             {
                 try
                 {
-                    // Adds to the same lists as RegisterControls but does not change
-                    // RegisterStatus. Without a view nothing is registered and OK is still
-                    // returned.
+                    // Adds to the same lists as RegisterControls. A failure there has already
+                    // unregistered every control, so the handler is then unregistered as a whole
+                    // and RegisterStatus is cleared. Without a view nothing is registered and OK
+                    // is still returned.
                     bool blnRegister = GetIRegUnRegControls(objControl);
 
                     if (!blnRegister)
                     {
                         objDTGDebuggerHelper.DTGTraceMessage(strComponentName, Severity.DataInvalid, "Not All controls are Registered for " + Parent.Name);
+                        UnRegister();
                         return GeneralCodes.FALSE;
                     }
                     else
