@@ -16,6 +16,7 @@ namespace DTM500.Tests
         private delegate GeneralCodes RegisterAt(string name, bool shadow, int view, ref int handle, int user, short interval);
         private delegate GeneralCodes GetString(int handle, ref string value, bool shadow);
         private delegate GeneralCodes GetInt(int handle, ref int value);
+        private delegate GeneralCodes GetBool(int handle, ref bool value, bool shadow);
 
         private readonly Mock<IAppletItemManager> host = new Mock<IAppletItemManager>();
         private readonly Form screen = new Form();
@@ -147,6 +148,35 @@ namespace DTM500.Tests
             Assert.NotEqual(GeneralCodes.OK, handler.RegisterDynamic(panel));
             Assert.False(handler.CommitDataChanges());
             Assert.False(handler.DiscardDataChanges());
+        }
+
+        [Fact]
+        public void AChangedBoxOfALocalItemStaysMarkedWhenTheScreenTurnsToTheDeviceValues()
+        {
+            const int Local = 50;
+            bool checkedValue = false;
+            int dataSet = (int)ParameterSetType.WorkingCopy;
+            string id, help, unit; int size; DataTypeId type = DataTypeId.DataTypeBoolean; FormatId format;
+            Flags flags = (Flags)EntryCommon.ReadWrite; double offset, factor; string[] reread;
+            Mock<IDDManager> dd = Mock.Get(host.Object.DDManagInst);
+            dd.Setup(d => d.GetObjectDataTypeInfo("Local", out id, out type, out size, out format, out help)).Returns(GeneralCodes.OK);
+            dd.Setup(d => d.GetObjectDataRest("Local", out flags, out offset, out factor, out help, out reread, out unit)).Returns(GeneralCodes.OK);
+            host.Setup(h => h.fncRegisterViewAtAppletItemEx("Local", false, It.IsAny<int>(), ref It.Ref<int>.IsAny, 0, It.IsAny<short>()))
+                .Returns(new RegisterAt((string n, bool s, int v, ref int handle, int u, short i) => { handle = Local; return GeneralCodes.OK; }));
+            host.Setup(h => h.fncGetBoolean(Local, ref It.Ref<bool>.IsAny, It.IsAny<bool>()))
+                .Returns(new GetBool((int h, ref bool v, bool s) => { v = checkedValue; return GeneralCodes.OK; }));
+            host.Setup(h => h.GetUIntValue(11, ref It.Ref<int>.IsAny)).Returns(new GetInt((int h, ref int v) => { v = dataSet; return GeneralCodes.OK; }));
+            DTGCheckBox box = new DTGCheckBox { ObjectNameCheck = "Local" };
+            screen.Controls.Add(box);
+            ((IRegUnregister)box).Register(host.Object, new Mock<IResource>().Object);
+            Notify(11);
+            checkedValue = true;
+            Notify(Local);
+            Assert.Equal(DataState.DataModified, ((IRegUnregister)box).ControlDataChanged());
+
+            dataSet = (int)ParameterSetType.DeviceData;
+            Notify(11);
+            Assert.Equal(DataState.DataModified, ((IRegUnregister)box).ControlDataChanged());
         }
     }
 }

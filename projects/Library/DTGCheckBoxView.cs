@@ -986,7 +986,7 @@ namespace DRAVEVIO.DTM500.Library
                             }
                             else
                             {
-                                myControl.intOriginalValue = intTemp;
+                                myControl.intOriginalValue = myControl.intOriginalValueState;
                             }
                         }
                     }
