@@ -1404,9 +1404,9 @@ namespace BRINOTOR.Src.Parameterize
             listControls.Sort(CompareTabIndex);
             foreach (Control Childcntrl in listControls)
             {
-                // The two control types are told apart by ProductName, and any other control is
+                // The two control types are told apart by type, and any other control is
                 // treated as DTGLblCmbUnit.
-                if (Childcntrl.ProductName == "DTGLblTextUnit")
+                if (Childcntrl is DTGLabelTextUnit)
                 {
                     _labelTextID = _objAlwaysView.LoadResString(((DTGLabelTextUnit)Childcntrl).LabelTextId);
 
