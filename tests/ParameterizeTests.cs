@@ -1,4 +1,5 @@
 using System;
+using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Reflection;
@@ -193,6 +194,14 @@ namespace DTM500.Tests
             Assert.False(Button("button1").Visible);
             Assert.False(Button("button3").Visible);
             Assert.False(Find<DTGLblCmbUnit>("cboLanguage").Enabled);
+        }
+
+        [Fact]
+        public void TheParameterDumpHoldsTheTextFieldsOfEveryPageWithTheirValues()
+        {
+            Click("DISPLAY_SETTINGS");
+            DataTable dump = (DataTable)typeof(Parameterize).GetField("_allParameterProperties", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
+            Assert.Contains(dump.Rows.Cast<DataRow>(), r => (string)r[0] == "TRANSMITTER_ID" && (string)r[1] == "T-0001");
         }
     }
 }

@@ -1486,6 +1486,7 @@ namespace BRINOTOR.Src.Parameterize
                 {
                     case DataTypeId.dsdUnsignedInteger:
                     case DataTypeId.dsdEnumerated:
+                    case DataTypeId.kEnum:
                         // Indexed enumerations are shown as localised text, with the enum list
                         // from the DDM giving the resource key for the current value.
                         if (formatId == FormatId.fmtIndex)
