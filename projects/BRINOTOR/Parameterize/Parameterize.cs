@@ -1431,6 +1431,9 @@ namespace BRINOTOR.Src.Parameterize
                 }
                 else
                 {
+                    _labelTextID = _objAlwaysView.LoadResString(((DTGLblCmbUnit)Childcntrl).LabelTextId);
+
+                    _value = GetValueFromObject(((DTGLblCmbUnit)Childcntrl).ObjectNameCombo);
                     if (((DTGLblCmbUnit)Childcntrl).UnitTextId == "")
                     {
                         if (((DTGLblCmbUnit)Childcntrl).ObjectNameUnit != string.Empty)
