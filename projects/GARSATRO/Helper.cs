@@ -220,19 +220,19 @@ namespace GARSATRO.Src
                             recordState = RecordState.RECORD_WRONG;
                             break;
                     }
-                    // Response code 80 for commands 1, 2, 3, 11 to 16 and 48 suppresses the
-                    // message regardless of the switch result above.
-                    if ((command == 1 && responseCodeValue == 80) || (command == 2 && responseCodeValue == 80) ||
-                        (command == 3 && responseCodeValue == 80) || (command == 11 && responseCodeValue == 80) ||
-                        (command == 12 && responseCodeValue == 80) || (command == 13 && responseCodeValue == 80) ||
-                        (command == 14 && responseCodeValue == 80) || (command == 15 && responseCodeValue == 80) ||
-                        (command == 16 && responseCodeValue == 80) || (command == 48 && responseCodeValue == 80))
-                    {
-                        // This Code is realated to skipping of Diveces Which are not communicating to too large response issues
-                        // hence ignoring such device if they are not communicating.
-                        strResultMessage = string.Empty;
-                        recordState = RecordState.RECORD_WRONG;
-                    }
+                }
+                // Response code 80 for commands 1, 2, 3, 11 to 16 and 48 suppresses the
+                // message regardless of the message built above.
+                if ((command == 1 && responseCodeValue == 80) || (command == 2 && responseCodeValue == 80) ||
+                    (command == 3 && responseCodeValue == 80) || (command == 11 && responseCodeValue == 80) ||
+                    (command == 12 && responseCodeValue == 80) || (command == 13 && responseCodeValue == 80) ||
+                    (command == 14 && responseCodeValue == 80) || (command == 15 && responseCodeValue == 80) ||
+                    (command == 16 && responseCodeValue == 80) || (command == 48 && responseCodeValue == 80))
+                {
+                    // This Code is realated to skipping of Diveces Which are not communicating to too large response issues
+                    // hence ignoring such device if they are not communicating.
+                    strResultMessage = string.Empty;
+                    recordState = RecordState.RECORD_WRONG;
                 }
             }
             //Pass Back If If com error
