@@ -208,5 +208,18 @@ namespace DTM500.Tests
             Assert.False(Find<DTGLblCmbUnit>(panel, "cboSnsrType").Enabled);
             Assert.False(Find<Button>(panel, "btnWriteToDevice").Enabled);
         }
+
+        [Fact]
+        public void DampingSwitchedOffAndOnAgainMakesTheDampingFieldEditableAgain()
+        {
+            Control panel = Open(new DeviceSetupTransmitter());
+            frame.Store.Set("FrontendCalcs_DampingOnOff", 0.0);
+            Application.DoEvents();
+            Assert.False(Find<DTGLabelTextUnit>(panel, "txtDamping").Enabled);
+
+            frame.Store.Set("FrontendCalcs_DampingOnOff", 1.0);
+            Application.DoEvents();
+            Assert.True(Find<DTGLabelTextUnit>(panel, "txtDamping").Enabled);
+        }
     }
 }

@@ -742,10 +742,14 @@ namespace BRINOTOR.Src.Parameterize
         {
 
             uint dampingstate = (uint)DTMHelper.GetUIntObjectValue("FrontendCalcs_DampingOnOff", false);
-            // Damping can only be disabled here; switching it back on never re-enables the field.
+            // The damping field is editable only while damping is on.
             if (dampingstate == 0)
             {
                 txtDamping.Enabled = false;
+            }
+            else
+            {
+                txtDamping.Enabled = true;
             }
         }
 
