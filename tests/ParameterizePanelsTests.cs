@@ -221,5 +221,17 @@ namespace DTM500.Tests
             Application.DoEvents();
             Assert.True(Find<DTGLabelTextUnit>(panel, "txtDamping").Enabled);
         }
+
+        [Fact]
+        public void AnUploadRefreshesTheSensorsCalibrationDates()
+        {
+            Open(new Sensor_Setup());
+            Assert.Equal("2020-6-1", DataSet("LastCallDate"));
+
+            frame.Store.Applet.Device["PhysicalBlockFEB_lastSensorCalDate_year"] = 124.0;
+            Run("Upload");
+            Application.DoEvents();
+            Assert.Equal("2024-6-1", DataSet("LastCallDate"));
+        }
     }
 }

@@ -1156,9 +1156,12 @@ namespace BRINOTOR.Src.Parameterize
         public ViewResult Destroy()
         {
             // Unsubscribe before Cleanup, because Cleanup sets _objAlwaysView to null and the
-            // handler could no longer be removed afterwards.
+            // handlers could no longer be removed afterwards.
             if (_objAlwaysView != null)
+            {
                 _objAlwaysView.ServicePasswordStatus -= ObjAlwaysViewServicePasswordStatus;
+                _objAlwaysView.FullorPartialUploadCompleted -= ObjAlwaysViewFullorPartialReadCompleted;
+            }
             Cleanup();
             return ViewResult.ESuccess;
         }
@@ -1342,6 +1345,7 @@ namespace BRINOTOR.Src.Parameterize
                 // throws after the registrations above have already been made, and the catch
                 // returns EFail.
                 _objAlwaysView.ServicePasswordStatus += ObjAlwaysViewServicePasswordStatus;
+                _objAlwaysView.FullorPartialUploadCompleted += ObjAlwaysViewFullorPartialReadCompleted;
                 
 
                 return blnSuccessful ? ViewResult.ESuccess : ViewResult.EFail;
