@@ -635,7 +635,7 @@ namespace BRINOTOR.Src.Diagnosis
                     this.objAlwaysView.ForceSequence("WRITEDIAGDIAGTFE");
                     break;
                 case "DIAGCONDUCTIVITY":
-                    this.objAlwaysView.ForceSequence("WRITEDIAGDIAGTFE");
+                    this.objAlwaysView.ForceSequence("WRITECONDTIVITYONOFF");
                     break;
                 default:                    
                     break;
