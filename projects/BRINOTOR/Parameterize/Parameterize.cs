@@ -1404,9 +1404,9 @@ namespace BRINOTOR.Src.Parameterize
             listControls.Sort(CompareTabIndex);
             foreach (Control Childcntrl in listControls)
             {
-                // The two control types are told apart by ProductName, and any other control is
+                // The two control types are told apart by type, and any other control is
                 // treated as DTGLblCmbUnit.
-                if (Childcntrl.ProductName == "DTGLblTextUnit")
+                if (Childcntrl is DTGLabelTextUnit)
                 {
                     _labelTextID = _objAlwaysView.LoadResString(((DTGLabelTextUnit)Childcntrl).LabelTextId);
 
@@ -1431,6 +1431,9 @@ namespace BRINOTOR.Src.Parameterize
                 }
                 else
                 {
+                    _labelTextID = _objAlwaysView.LoadResString(((DTGLblCmbUnit)Childcntrl).LabelTextId);
+
+                    _value = GetValueFromObject(((DTGLblCmbUnit)Childcntrl).ObjectNameCombo);
                     if (((DTGLblCmbUnit)Childcntrl).UnitTextId == "")
                     {
                         if (((DTGLblCmbUnit)Childcntrl).ObjectNameUnit != string.Empty)
@@ -1486,6 +1489,7 @@ namespace BRINOTOR.Src.Parameterize
                 {
                     case DataTypeId.dsdUnsignedInteger:
                     case DataTypeId.dsdEnumerated:
+                    case DataTypeId.kEnum:
                         // Indexed enumerations are shown as localised text, with the enum list
                         // from the DDM giving the resource key for the current value.
                         if (formatId == FormatId.fmtIndex)
