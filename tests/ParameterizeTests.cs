@@ -197,18 +197,11 @@ namespace DTM500.Tests
         }
 
         [Fact]
-        public void TheParameterDumpHoldsTheTextFieldsOfEveryPageWithTheirValues()
+        public void TheParameterDumpHoldsEachTextFieldAndChoiceWithItsOwnLabelAndValue()
         {
             Click("DISPLAY_SETTINGS");
             DataTable dump = (DataTable)typeof(Parameterize).GetField("_allParameterProperties", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
             Assert.Contains(dump.Rows.Cast<DataRow>(), r => (string)r[0] == "TRANSMITTER_ID" && (string)r[1] == "T-0001");
-        }
-
-        [Fact]
-        public void TheParameterDumpHoldsEachChoiceWithItsOwnLabelAndValue()
-        {
-            Click("DISPLAY_SETTINGS");
-            DataTable dump = (DataTable)typeof(Parameterize).GetField("_allParameterProperties", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(screen);
             Assert.Contains(dump.Rows.Cast<DataRow>(), r => (string)r[0] == "LANGUAGE" && (string)r[1] == "English");
         }
     }
